@@ -1,0 +1,54 @@
+/***************************************************
+ * ZBItemSkill_609007
+ * 역   할 : 디버프 아이템 스킬 - 광역 디버프 지역 생성
+***************************************************/
+
+using UnityEngine;
+using System.Collections.Generic;
+
+public class ZBItemSkill_609007 : ZBItemSkill
+{
+	private float						_BuffVal;
+	private float						_BuffRange;
+	private List<ZBGameObject>	_TargetObjs = new List<ZBGameObject>();
+
+	public ZBItemSkill_609007(ZBItem ownerItem) : base(ownerItem)
+	{
+		
+	}
+	
+	public override void Cast()
+	{
+		base.Cast();
+
+		_BuffVal = _OwnerItem.ItemInfo.GetAttack(_OwnerItem.ItemInfo.ItemLevel);
+		_BuffRange = _OwnerItem.ItemInfo.GetAttackRange(_OwnerItem.ItemInfo.ItemLevel);
+		PlayEffect();
+		GiveBuff();
+	}
+	
+	//버프주기
+	private void GiveBuff()
+	{
+		//타겟찾기
+		_TargetObjs.Clear();		
+		int[] enemyIndices = ZBWorld.ENEMY_INDICES[_OwnerItem.WorldObj.TeamIndex];
+		for(int i = 0; i < enemyIndices.Length; ++i)
+		{
+			_OwnerItem.OwnerWorld.GetObjectsInRange(_OwnerItem, _BuffRange, enemyIndices[i], _TargetObjs);
+		}
+
+		//버프
+		for(int i = 0; i < _TargetObjs.Count; ++i)
+		{
+			// Enemies in range get ATTACK_DOWN using the item's attack value, lasting for the
+			// item's LifeSpan.
+			_TargetObjs[i].TakeBuff(_OwnerItem.WorldObj, (int)ZBWorldObj.BUFF.ATTACK_DOWN, _BuffVal, _OwnerItem.LifeSpan, 0f, 0f);
+		}		
+	}
+	
+	private void PlayEffect()
+	{
+		ZBEffectManager.Instance.PlayEffect("DebuffArea", false, _OwnerItem.Position3);
+	}
+}

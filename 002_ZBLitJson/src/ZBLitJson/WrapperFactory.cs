@@ -1,0 +1,7 @@
+namespace ZBLitJson
+{
+	/// <summary>
+	/// Takes no arguments, so any parameterless method or lambda returning IJsonWrapper fits.
+	/// </summary>
+	public delegate IJsonWrapper WrapperFactory();
+}
