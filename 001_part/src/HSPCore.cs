@@ -166,7 +166,7 @@ public class HSPCore {
 	/// </summary>
 	public enum HSPOAuthProviderType {
 		TWITTER, MIXI, FACEBOOK, YAHOO, GOOGLE, HANGAME, NAVER, LINE, KAKAO, GREE, HANGAME_EX, GSQUARE, POKETROKET, NEID, 
-		GUEST, EMAIL, HANGAME_JP, HANGAME_JP_EMAIL, PAYCO, BAND
+		GUEST, EMAIL, HANGAME_JP, HANGAME_JP_EMAIL, PAYCO, BAND, AUTO, NOSH
 	}
 
 	/// <summary>
@@ -177,7 +177,9 @@ public class HSPCore {
 		HSP_STATE_INIT = 0,		//init 완료 직후 상태
 		HSP_STATE_ONLINE,		//온라인 상태
 		HSP_STATE_OFFLINE,		//오프라인 상태
-		HSP_STATE_UNAVAILABLE	//통신이 불가능한 상태
+		HSP_STATE_UNAVAILABLE,	//통신이 불가능한 상태
+		HSP_STATE_LOADED,
+		HSP_STATE_REAL
 	}
 
 	/// <summary>
@@ -370,7 +372,7 @@ public class HSPCore {
 		if (callback != null)
 			HSPUnityPluginController.sHandlerMap.Add(handlerNum, callback);
 		
-		// The provider is sent as its ordinal, TWITTER 0 through BAND 19, so reordering or
+		// The provider is sent as its ordinal, TWITTER 0 through NOSH 21, so reordering or
 		// inserting members of HSPOAuthProviderType changes which provider the native side
 		// receives.
 		HSPUnityPluginController.hsp_core_login_oauthprovider((int)oauthProviderType, handlerNum);
@@ -533,7 +535,7 @@ public class HSPCore {
 	/// </summary>
 	public HSPState GetState() {
 		// The native int is cast with no range check. 1 reads as HSP_STATE_ONLINE, and a value
-		// above 3 becomes an unnamed HSPState, so the enum order must match the native values.
+		// above 5 becomes an unnamed HSPState, so the enum order must match the native values.
 		return (HSPState) HSPUnityPluginController.hsp_core_getState();
 	}
 	

@@ -20,7 +20,7 @@ public class ZBAlarm {
 		
 		public bool		bEnable = true;			// 경보시스템에 이 요소를 포함시킬것인가의 판단
 		
-		public Elem(int alarmID, float time, bool bRelMode, bool bLoop)
+		public Elem(int alarmID, float time, bool bRelMode = false, bool bLoop = false)
 		{
 			this.AlarmID = alarmID;
 			this.AlarmTime = time;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using NetDefine;
 
 /// <summary>
 /// Static lookup of survivor definitions keyed by CharID. It is empty until Setup runs, and Setup

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using NetDefine;
 
 /// <summary>
 /// Rows of every [grade, powerlevel] table here are grades 1 to 4 (index grade-1), columns are

@@ -9,6 +9,11 @@ public static class ZBTT
 	public static string SOLDIER_IMG_NAME = "img_soldier";
 	
 	public enum ECursorType { Up = 0, Down, Drag };
+	/// <summary>
+	/// Touch point ids of the lobby tutorial panel that the soul-power steps point at; the other
+	/// steps give theirs as numbers, and none of those uses these.
+	/// </summary>
+	public enum EID { SOUL_POW_ITEM = 36, SoulPowSlot = 37, POW_SOUL_BTN = 46, POW_RESULT_OK = 47 };
 }
 
 /// <summary>

@@ -72,13 +72,13 @@ public abstract class ZBChallenge
 	{
 		_bFinished = true;
 		_bSuccess = true;
-		ZBMessenger<ZBChallenge>.Broadcast((int)ControllerMssg.MID_CH_COMPLETE, this);
+		ZBMessenger<ZBChallenge>.Broadcast(ZBMsgID.CHALLENGE_SUCCEEDED, this);
 	}
 
 	protected virtual void Failed()
 	{
 		_bFinished = true;
 		_bSuccess = false;
-		ZBMessenger<ZBChallenge>.Broadcast((int)ControllerMssg.MID_CH_FAILED, this);
+		ZBMessenger<ZBChallenge>.Broadcast(ZBMsgID.CHALLENGE_FAILED, this);
 	}
 }

@@ -43,13 +43,13 @@ public class ZBChallengeManager
     public void RegisterMessengerListener()
     {
         ZBMessenger<int, Object, Object, ZBParam, ZBParam>.AddListener(
-            ZBMessengerEvents.TASK_DONE, TaskDone);
+            ZBMsgID.TASK_DONE, TaskDone);
     }
 
     public void UnregisterMessengerListener()
     {
         ZBMessenger<int, Object, Object, ZBParam, ZBParam>.RemoveListener(
-            ZBMessengerEvents.TASK_DONE, TaskDone);
+            ZBMsgID.TASK_DONE, TaskDone);
     }
 
     /// <summary>

@@ -111,7 +111,7 @@ public class ZBCharSkillMovingStunAttack : ZBCharSkill
     		_Target.TakeDamage(_OwnerChar.WorldObj, _SkillInfo.AttackType, _OwnerChar.CharAbility.Attack);
             // Param4 sets the stun's length; damage comes first, so the stun still goes on a
             // target that took damage.
-            _Target.TakeBuff(_OwnerChar.WorldObj, (int)EBuffFuncType.Stun, 0f, _SkillInfo.Param4.FloatVal, 1f, 0f);
+            _Target.TakeBuff(_OwnerChar.WorldObj, ZBID.BUFF_STUN, 0f, _SkillInfo.Param4.FloatVal, 1f, 0f);
             PlayHitEffect(_Target);
         }
     }
@@ -128,7 +128,7 @@ public class ZBCharSkillMovingStunAttack : ZBCharSkill
      	for (int i = 0; i < _TargetObjs.Count; i++)
      	{
      		_TargetObjs[i].TakeDamage(_OwnerChar.WorldObj, _SkillInfo.AttackType, _OwnerChar.CharAbility.Attack);
-     		_TargetObjs[i].TakeBuff(_OwnerChar.WorldObj, (int)EBuffFuncType.Stun, 0f, _SkillInfo.Param4.FloatVal, 1f, 0f);
+     		_TargetObjs[i].TakeBuff(_OwnerChar.WorldObj, ZBID.BUFF_STUN, 0f, _SkillInfo.Param4.FloatVal, 1f, 0f);
      		PlayHitEffect(_TargetObjs[i]);
         }
     }
@@ -144,7 +144,7 @@ public class ZBCharSkillMovingStunAttack : ZBCharSkill
      	for (int i = 0; i < _TargetObjs.Count; i++)
      	{
      		_TargetObjs[i].TakeDamage(_OwnerChar.WorldObj, _SkillInfo.AttackType, _OwnerChar.CharAbility.Attack);
-     		_TargetObjs[i].TakeBuff(_OwnerChar.WorldObj, (int)EBuffFuncType.Stun, 0f, _SkillInfo.Param4.FloatVal, 1f, 0f);
+     		_TargetObjs[i].TakeBuff(_OwnerChar.WorldObj, ZBID.BUFF_STUN, 0f, _SkillInfo.Param4.FloatVal, 1f, 0f);
      		PlayHitEffect(_TargetObjs[i]);
         }
     }

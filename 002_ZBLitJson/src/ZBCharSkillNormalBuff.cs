@@ -167,7 +167,7 @@ public class ZBCharSkillNormalBuff : ZBCharSkill
         // The spawned object may not be a range marker, in which case no sprite is set.
         if (_RangeObj != null)
         {
-            bool isHeros = _OwnerChar.WorldObj.ObjType == (int)EWorldObjType.Heros;
+            bool isHeros = _OwnerChar.WorldObj.ObjType == (int)ZBWorld.EType.Human;
             // Sprite picked by the caster's side so each side gets its own circle.
             string sprName = isHeros ? "heal_circle_H" : "heal_circle_Z";
             _RangeObj.SetSprite(sprName);

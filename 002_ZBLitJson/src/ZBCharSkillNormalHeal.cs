@@ -153,7 +153,7 @@ public class ZBCharSkillNormalHeal : ZBCharSkill
         _RangeObj = _OwnerChar.OwnerWorld.SpawnDummyObj("DummyRange", _OwnerChar.Position) as ZBDummyRange;
         if (_RangeObj != null)
         {
-            bool isHeros = _OwnerChar.WorldObj.ObjType == (int)EWorldObjType.Heros;
+            bool isHeros = _OwnerChar.WorldObj.ObjType == (int)ZBWorld.EType.Human;
             // The circle sprite is chosen by the caster's side.
             string sprName = isHeros ? "heal_circle_H" : "heal_circle_Z";
             _RangeObj.SetSprite(sprName);

@@ -156,7 +156,7 @@ public class ZBCharSkillShieldDash : ZBCharSkill
 		if (_OwnerChar.IsTargetInRange (_Target, _SkillInfo.Param1.FloatVal))
 		{
 			// Param4 is the stun duration argument passed to TakeBuff.
-			_Target.TakeBuff (_OwnerChar.WorldObj, EZBBuffType.Stun, 0f, _SkillInfo.Param4.FloatVal, 1f, 0f);
+			_Target.TakeBuff (_OwnerChar.WorldObj, ZBID.BUFF_STUN, 0f, _SkillInfo.Param4.FloatVal, 1f, 0f);
 			PlayHitEffect (_Target);
 		}
 	}
@@ -171,7 +171,7 @@ public class ZBCharSkillShieldDash : ZBCharSkill
 		}
 		for (int i = 0; i < _TargetObjs.Count; i++)
 		{
-			_TargetObjs[i].TakeBuff (_OwnerChar.WorldObj, EZBBuffType.Stun, 0f, _SkillInfo.Param4.FloatVal, 1f, 0f);
+			_TargetObjs[i].TakeBuff (_OwnerChar.WorldObj, ZBID.BUFF_STUN, 0f, _SkillInfo.Param4.FloatVal, 1f, 0f);
 			PlayHitEffect (_TargetObjs[i]);
 		}
 	}
@@ -186,7 +186,7 @@ public class ZBCharSkillShieldDash : ZBCharSkill
 		}
 		for (int i = 0; i < _TargetObjs.Count; i++)
 		{
-			_TargetObjs[i].TakeBuff (_OwnerChar.WorldObj, EZBBuffType.Stun, 0f, _SkillInfo.Param4.FloatVal, 1f, 0f);
+			_TargetObjs[i].TakeBuff (_OwnerChar.WorldObj, ZBID.BUFF_STUN, 0f, _SkillInfo.Param4.FloatVal, 1f, 0f);
 			PlayHitEffect (_TargetObjs[i]);
 		}
 	}

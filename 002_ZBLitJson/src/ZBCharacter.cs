@@ -160,7 +160,7 @@ public class ZBCharacter : ZBGameObject
 	}
 	
 	//! FSMs
-	protected void RegisterState(string stateName, ZBCharState state, int priority)
+	protected void RegisterState(string stateName, ZBCharState state, int priority = 0)
 	{
 		_FSM.RegisterState(stateName, state, priority);
 	}
@@ -186,7 +186,7 @@ public class ZBCharacter : ZBGameObject
 		_FSM.ChangeState(stateName, param1, param2, bForcedly);
 	}
 	
-	public void GotoState(string stateName, object param1, object param2)
+	public void GotoState(string stateName, object param1, object param2 = null)
 	{
 		GotoStateEx(stateName, param1, param2, false);
 	}
@@ -274,7 +274,7 @@ public class ZBCharacter : ZBGameObject
 	
 	//! Char
 	protected void SetCharInfo(ZBCharacterInfo ci, int modelID, ESpawnType st,
-		int infectionCount)
+		int infectionCount = 0)
 	{
 		_CharInfo = ci;
 		_SpawnType = st;

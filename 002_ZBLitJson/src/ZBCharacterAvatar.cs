@@ -294,7 +294,7 @@ public class ZBCharacterAvatar : MonoBehaviour
 		}
 	}
 	
-	public void AttachBalloon(int type, string balloonText, float delay, bool bForcedly)
+	public void AttachBalloon(int type, string balloonText, float delay, bool bForcedly = false)
 	{
 		if (!bForcedly)
 		{

@@ -49,7 +49,7 @@ public class ZBCursor : ZBCursorBase
 		if (animObj == null)
 		{
 			// 참조 이미지
-			int defBaseID		= (itemType == (int)ZBGameDef.ESoulItemType.Equipment) ? 120001 : 609001;
+			int defBaseID		= (itemType == ZBGameDef.SIT_ZOMBIE) ? 120001 : 609001;
 			animName			= string.Format("{0}_Animation", defBaseID);
 			animObj				= ZBAssetServer.LoadAsset<GameObject>(bundleName, animName);
 			if (animObj == null)

@@ -182,6 +182,11 @@ public class ZBEffectManager : MonoBehaviour
         return PlayEffect(effName, bLoop, targetObj, offset, Quaternion.identity, false, 0.0f, 0.0f);
     }
 
+    public void PlayEffect(ZBEffect ze, bool bLoop, GameObject targetObj, Vector3 pos)
+    {
+        PlayEffect(ze, bLoop, targetObj, pos, Quaternion.identity, false, 0.0f, 0.0f);
+    }
+
     public ZBEffect PlayEffect(string effName, bool bLoop, GameObject targetObj)
     {
         return PlayEffect(effName, bLoop, targetObj, Vector3.zero, Quaternion.identity, false, 0.0f, 0.0f);

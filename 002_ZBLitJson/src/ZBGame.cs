@@ -109,21 +109,21 @@ public class ZBGame : MonoBehaviour
 	{
 		_ChallengeManager.RegisterMessengerListener();
 
-		ZBMessenger.AddListener((int)ZBMessageType.NotifyNetProcessing, OnNetProcessing);
-		ZBMessenger.AddListener((int)ZBMessageType.NotifyNetProcessingDone, OnNetProcessDone);
-		ZBMessenger<ZBChallenge>.AddListener((int)ZBMessageType.ChallengeSucceeded, ChallengeSucceeded);
-		ZBMessenger<ZBChallenge>.AddListener((int)ZBMessageType.ChallengeFailed, ChallengeFailed);
-		ZBMessenger<ZBMission>.AddListener((int)ZBMessageType.MissionCompleted, MissionCompleted);
-		ZBMessenger.AddListener((int)ZBMessageType.EndGame, OnEndGame);
+		ZBMessenger.AddListener(ZBMsgID.NET_PROCESSING, OnNetProcessing);
+		ZBMessenger.AddListener(ZBMsgID.NET_PROCESS_DONE, OnNetProcessDone);
+		ZBMessenger<ZBChallenge>.AddListener(ZBMsgID.CHALLENGE_SUCCEEDED, ChallengeSucceeded);
+		ZBMessenger<ZBChallenge>.AddListener(ZBMsgID.CHALLENGE_FAILED, ChallengeFailed);
+		ZBMessenger<ZBMission>.AddListener(ZBMsgID.MISSION_COMPLETED, MissionCompleted);
+		ZBMessenger.AddListener(ZBMsgID.END_GAME, OnEndGame);
 	}
 	protected virtual void UnregisterMessengerListener()	//. Call from OnDisable() method.
 	{
-		ZBMessenger.RemoveListener((int)ZBMessageType.NotifyNetProcessing, OnNetProcessing);
-		ZBMessenger.RemoveListener((int)ZBMessageType.NotifyNetProcessingDone, OnNetProcessDone);
-		ZBMessenger<ZBChallenge>.RemoveListener((int)ZBMessageType.ChallengeSucceeded, ChallengeSucceeded);
-		ZBMessenger<ZBChallenge>.RemoveListener((int)ZBMessageType.ChallengeFailed, ChallengeFailed);
-		ZBMessenger<ZBMission>.RemoveListener((int)ZBMessageType.MissionCompleted, MissionCompleted);
-		ZBMessenger.RemoveListener((int)ZBMessageType.EndGame, OnEndGame);
+		ZBMessenger.RemoveListener(ZBMsgID.NET_PROCESSING, OnNetProcessing);
+		ZBMessenger.RemoveListener(ZBMsgID.NET_PROCESS_DONE, OnNetProcessDone);
+		ZBMessenger<ZBChallenge>.RemoveListener(ZBMsgID.CHALLENGE_SUCCEEDED, ChallengeSucceeded);
+		ZBMessenger<ZBChallenge>.RemoveListener(ZBMsgID.CHALLENGE_FAILED, ChallengeFailed);
+		ZBMessenger<ZBMission>.RemoveListener(ZBMsgID.MISSION_COMPLETED, MissionCompleted);
+		ZBMessenger.RemoveListener(ZBMsgID.END_GAME, OnEndGame);
 		_ChallengeManager.UnregisterMessengerListener();
 	}
 
@@ -133,7 +133,7 @@ public class ZBGame : MonoBehaviour
 	//. Methods about State
 	//----------------------------------------------------------//
 	//. 현재의 State에 대상 State를 등록을 한다
-	protected void RegisterState(string stateName, ZBGameState state, int priority)
+	protected void RegisterState(string stateName, ZBGameState state, int priority = 0)
 	{
 		_FSM.RegisterState(stateName, state, priority);
 	}
@@ -277,7 +277,7 @@ public class ZBGame : MonoBehaviour
 
 		ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold += count;
 		ZBSingletonObj<ZBApp>.Instance.GameData.GameResult.TotEarnedGold.val += count;
-		ZBTaskManager.TaskDone(ZBUserTask.EType.EarnGold, new ZBParam(count));
+		ZBTaskManager.TaskDone(ZBTaskType.EARN_GOLD, new ZBParam(count));
 		_HUD.TopPanel.UpdateGold();
 	}
 	public virtual void OnGetCoin()
@@ -394,7 +394,7 @@ public class ZBGame : MonoBehaviour
 
 		if (_World.DeadCount[(int)ZBWorld.EType.Human].val >= _World.Map.CurMode.TotKillCount)
 		{
-			ZBTaskManager.TaskDone(ZBUserTask.EType.Defense);
+			ZBTaskManager.TaskDone(ZBTaskType.KILL_ALL_HUMANS);
 			FinishBattle(EWinner.Zombie, true);
 			return;
 		}
@@ -476,8 +476,8 @@ public class ZBGame : MonoBehaviour
 
 		switch (hi.CharID)
 		{
-			case 210001:	dressID = _World.Map.GetRandomCivilianID((int)ZBCharInfoTable.ECivilianType.Male); break;
-			case 220001:	dressID = _World.Map.GetRandomCivilianID((int)ZBCharInfoTable.ECivilianType.Female); break;
+			case 210001:	dressID = _World.Map.GetRandomCivilianID((int)ECharGender.Man); break;
+			case 220001:	dressID = _World.Map.GetRandomCivilianID((int)ECharGender.Woman); break;
 		}
 
 		if (dressID < 0)
@@ -584,7 +584,7 @@ public class ZBGame : MonoBehaviour
 			return null;
 
 		ZBGameObject obj = null;
-		if (_SelectedItem.ItemType == (int)ZBDeck.EType.Zombie)	//. Is zombie
+		if (_SelectedItem.ItemType == ZBGameDef.SIT_ZOMBIE)	//. Is zombie
 		{
 			//. Get char info
 			ZBZombieInfo zi = null;
@@ -603,7 +603,7 @@ public class ZBGame : MonoBehaviour
 				if (obj != null)
 				{
 					//. task
-					ZBTaskManager.TaskDone(ZBUserTask.EType.Attack, this, null, new ZBParam(zi.CharID), new ZBParam(_SelectedItem.bFriendItem ? 1 : 0));
+					ZBTaskManager.TaskDone(ZBTaskType.USE_ZOMBIE, this, null, new ZBParam(zi.CharID), new ZBParam(_SelectedItem.bFriendItem ? 1 : 0));
 				}
 			}
 
@@ -617,7 +617,7 @@ public class ZBGame : MonoBehaviour
 				_HUD.BottomPanel.CloseZombieSlot(_SelectedItem.SlotIndex);
 			}
 		}
-		else if (_SelectedItem.ItemType == (int)ZBDeck.EType.Item)	//. Is item
+		else if (_SelectedItem.ItemType == ZBGameDef.SIT_ITEM)	//. Is item
 		{
 			//. Get item info
 			ZBItemInfo ii = ZBItemInfoTable.GetItemInfo(_SelectedItem.ItemId);
@@ -628,7 +628,7 @@ public class ZBGame : MonoBehaviour
 				if (obj != null)
 				{
 					//. task
-					ZBTaskManager.TaskDone(ZBUserTask.EType.UseSkill, this, null, new ZBParam(_SelectedItem.ItemId), ZBParam.Null);
+					ZBTaskManager.TaskDone(ZBTaskType.USE_ITEM, this, null, new ZBParam(_SelectedItem.ItemId), ZBParam.Null);
 
 					//. send stock packet
 					ZBSingletonObj<ZBServerManager>.Instance.SendUseItem(_SelectedItem.ItemId);

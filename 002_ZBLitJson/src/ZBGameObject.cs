@@ -132,7 +132,7 @@ public class ZBGameObject : ZBObject
         
     }
 
-    public virtual void TakeBuff(ZBWorldObj booster, int buffID, float buffVal, float duration, float param1, float param2)
+    public virtual void TakeBuff(ZBWorldObj booster, int buffID, float buffVal, float duration, float param1 = 0f, float param2 = 0f)
     {
 
     }

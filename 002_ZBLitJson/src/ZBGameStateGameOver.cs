@@ -56,8 +56,8 @@ public class ZBGameStateGameOver : ZBGameState {
         // A zero start time means the battle never began, so the battle time is recorded as 0.
         result.BattleTime.val = (_OwnerGame.BattleStartTime > 0.0f) ? (Time.time - _OwnerGame.BattleStartTime) : 0.0f;
         result.TotNumHumans.val = _OwnerGame.World.Map.CurMode.TotKillCount;
-        result.TotNumSpawnedHumans.val = _OwnerGame.World.SpawnCount[(int)ZBCharacter.ELayType.Human].val;
-        result.TotNumDeadHumans.val = _OwnerGame.World.DeadCount[(int)ZBCharacter.ELayType.Human].val;
+        result.TotNumSpawnedHumans.val = _OwnerGame.World.SpawnCount[(int)ZBWorld.EType.Human].val;
+        result.TotNumDeadHumans.val = _OwnerGame.World.DeadCount[(int)ZBWorld.EType.Human].val;
         result.TotNumInfectedHumans.val = _OwnerGame.World.InfectedCount;
         result.TotNumDeadHumansByItem.val = _OwnerGame.World.DeadHumanCountByItem;
         

@@ -108,15 +108,15 @@ public class ZBGameTutorial : ZBGame
 	{
 		switch(obj.WorldObj.ObjType)
 		{
-			case (int)EGameObjectType.Zombie:
+			case (int)ZBWorld.EType.Zombie:
 				ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone((int)TutorialEventType.ZombieAttacked);
 				break;
 			
-			case (int)EGameObjectType.Human:
+			case (int)ZBWorld.EType.Human:
 				ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone((int)TutorialEventType.HumanAttacked);
 				break;
 
-			case (int)EGameObjectType.Item:
+			case (int)ZBWorld.EType.Item:
 				break;
 		}
 	}

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -14,7 +13,7 @@ public class ZBHSPCallBackManager
 			
 			if( result.IsSuccess() ) {
                 ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.HSPMemberID = HSPCore.GetInstance().GetMemberNo();
-                if (HSPCore.GetInstance().GetState() == HSPCore.HSPState.REAL)
+                if (HSPCore.GetInstance().GetState() == HSPCore.HSPState.HSP_STATE_REAL)
                 {
                     HSPServiceProperties servicePro = HSPCore.GetInstance().GetServiceProperties();
                     ZBSingletonObj<ZBServerManager>.Instance.ConnectAddress = "http://" + servicePro.GetServerAddress(HSPServiceProperties.HSPServerName.JP_HA_GAME_00) + "/ZombieServer/";
@@ -22,7 +21,7 @@ public class ZBHSPCallBackManager
 			   ZBSingletonObj<ZBServerManager>.Instance.SendLogin(HSPCore.GetInstance().GetMemberNo().ToString());
             }
 			else {
-                ZBMessenger.Broadcast((int)ZBMessage.MSG_LOGIN_FAIL);
+                ZBMessenger.Broadcast(ZBMsgID.LOGIN_FAIL);
 			}
 			
 			result.Dispose();
@@ -47,9 +46,9 @@ public class ZBHSPCallBackManager
 		{
 			if( result.IsSuccess() ) {							
 				HSPUnityPlugin.Log("[Callback] OnLogout : " + result);
-				if(ZBSingletonObj<ZBApp>.Instance.UserData.HSPLoginType==HSPCore.HSPMappingType.GOOGLE_ID)
+				if(ZBSingletonObj<ZBApp>.Instance.UserData.HSPLoginType==HSPCore.HSPMappingType.GOOGLE)
 					PlayerPrefs.SetInt("LoginType",1);
-				else if(ZBSingletonObj<ZBApp>.Instance.UserData.HSPLoginType==HSPCore.HSPMappingType.FACEBOOK_ID)
+				else if(ZBSingletonObj<ZBApp>.Instance.UserData.HSPLoginType==HSPCore.HSPMappingType.FACEBOOK)
 					PlayerPrefs.SetInt("LoginType",2);
 				Application.LoadLevel("ZBLogin");
 			}
@@ -78,7 +77,7 @@ public class ZBHSPCallBackManager
 					
 					if((resetDate-System.DateTime.Now).TotalSeconds>=0)
 					{
-						ZBMessenger<DateTime>.Broadcast((int)ZBMessage.MSG_LOAD_RANKINGS,resetDate);
+						ZBMessenger<DateTime>.Broadcast(ZBMsgID.RANKING_RESETTIME,resetDate);
 					}
 				}
 			}
@@ -134,7 +133,7 @@ public class ZBHSPCallBackManager
 
 			if (agreeTrueFalse) {
 				PlayerPrefs.SetInt ("agree", 1);
-				ZBMessenger.Broadcast ((int)ZBMessage.MSG_LOGIN);
+				ZBMessenger.Broadcast (ZBMsgID.HSP_TRMS);
 			}
 			HSPUnityPlugin.Log("[Callback] AlertViewWithToastTermsCB - onCheckResult : " + agreeTrueFalse);
 			if (PlayerPrefs.GetInt ("agree").Equals (0)) HSPUtil.AlertViewWithToastTerms(new AlertViewWithToastTermsCB());
@@ -196,8 +195,8 @@ public class ZBHSPCallBackManager
 			
 			if(_success)
 			{
-				ZBMessenger.Broadcast((int)ZBMessage.MSG_HIDE_WAIT_BOX);
-				ZBMessenger.Broadcast((int)ZBMessage.MSG_SHOW_EVENT_INFO);
+				ZBMessenger.Broadcast(ZBMsgID.EVENT_LOBBY);
+				ZBMessenger.Broadcast(ZBMsgID.EVENT_SHOW);
 			}
 		}
 		
@@ -259,8 +258,8 @@ public class ZBHSPCallBackManager
 			}
 			if(_success)
 			{
-				ZBMessenger.Broadcast((int)ZBMessage.MSG_HIDE_WAIT_BOX);
-				ZBMessenger.Broadcast((int)ZBMessage.MSG_SHOW_EVENT_INFO);
+				ZBMessenger.Broadcast(ZBMsgID.EVENT_LOBBY);
+				ZBMessenger.Broadcast(ZBMsgID.EVENT_SHOW);
 			}
 		}
 	}
@@ -284,13 +283,13 @@ public class ZBHSPCallBackManager
 				{
 					PlayerPrefs.SetInt("LoginType",2);
 				}
-				ZBMessenger.Broadcast((int)ZBMessage.MSG_ASK_WAIT_START);
+				ZBMessenger.Broadcast(ZBMsgID.MAPPING_SUCCESS);
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("LOGIN_SUCCESS"));
 			}
 			else
 			{
 				if(prevMemberNo != 0) {
-					ZBMessenger.Broadcast((int)ZBMessage.MSG_COMPLETE_IDP_MAPPING);
+					ZBMessenger.Broadcast(ZBMsgID.RE_MAPPING);
 				} else {
 					ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("LOGIN_FAIL"));
 				}

@@ -133,7 +133,7 @@ public class ZBHuman : ZBCharacter
         float rangeSq = range * range;
         // 999 is above any HP rate, so the first valid human in range is always taken.
         float minHPRate = 999f;
-        List<ZBGameObject> gobjects = _OwnerWorld.Objects[(int)EWorldObjType.Human];
+        List<ZBGameObject> gobjects = _OwnerWorld.Objects[(int)ZBWorld.EType.Human];
         for (int i = 0; i < gobjects.Count; i++)
         {
             ZBGameObject gobj = gobjects[i];
@@ -166,14 +166,14 @@ public class ZBHuman : ZBCharacter
 
         return target;
     }
-    public override void TakeBuff(ZBWorldObj booster, int buffID, float buffVal, float duration, float param1, float param2)
+    public override void TakeBuff(ZBWorldObj booster, int buffID, float buffVal, float duration, float param1 = 0f, float param2 = 0f)
     {
         if (!IsAlive)
             return;
 
         // Humans of type IgnoreItemEffect skip buffs, heals, damage and pulls coming from item
         // objects; the same guard repeats in each handler.
-        if (_HumanInfo.HumanType == EHumanType.IgnoreItemEffect && ZBWorld.IsValidWorldObj(booster) && booster.ObjType == (int)EWorldObjType.Item)
+        if (_HumanInfo.HumanType == EHumanType.IgnoreItemEffect && ZBWorld.IsValidWorldObj(booster) && booster.ObjType == (int)ZBWorld.EType.Item)
             return;
 
         _BuffManager.AddBuff(booster, buffID, buffVal, duration, param1, param2);
@@ -187,7 +187,7 @@ public class ZBHuman : ZBCharacter
         if (_CharAbility.HP >= _CharAbility.MaxHP)
             return;
 
-        if (_HumanInfo.HumanType == EHumanType.IgnoreItemEffect && ZBWorld.IsValidWorldObj(healer) && healer.ObjType == (int)EWorldObjType.Item)
+        if (_HumanInfo.HumanType == EHumanType.IgnoreItemEffect && ZBWorld.IsValidWorldObj(healer) && healer.ObjType == (int)ZBWorld.EType.Item)
             return;
 
         base.TakeHeal(healer, val);
@@ -201,10 +201,10 @@ public class ZBHuman : ZBCharacter
     {
         // Dead or invincible humans take no damage, so no state reaction, effect or sound is
         // played.
-        if (!IsAlive || _CharStatus.IsSet(ZBCharacter.CSF_INVINCIBLE))
+        if (!IsAlive || _CharStatus.IsSet(ZBCharacter.CS_INVINCIBLE))
             return;
 
-        if (_HumanInfo.HumanType == EHumanType.IgnoreItemEffect && ZBWorld.IsValidWorldObj(attacker) && attacker.ObjType == (int)EWorldObjType.Item)
+        if (_HumanInfo.HumanType == EHumanType.IgnoreItemEffect && ZBWorld.IsValidWorldObj(attacker) && attacker.ObjType == (int)ZBWorld.EType.Item)
             return;
 
         base.TakeDamage(attacker, attackType, damage);
@@ -233,7 +233,7 @@ public class ZBHuman : ZBCharacter
 
     public override void BePulled(ZBWorldObj puller, Vector2 pullPos, float pullForce)
     {
-        if (_HumanInfo.HumanType == EHumanType.IgnoreItemEffect && ZBWorld.IsValidWorldObj(puller) && puller.ObjType == (int)EWorldObjType.Item)
+        if (_HumanInfo.HumanType == EHumanType.IgnoreItemEffect && ZBWorld.IsValidWorldObj(puller) && puller.ObjType == (int)ZBWorld.EType.Item)
             return;
 
         base.BePulled(puller, pullPos, pullForce);
@@ -251,7 +251,7 @@ public class ZBHuman : ZBCharacter
 		{
 			killerID = killer.ObjID;
 			
-            if(killer.ObjType == (int)EWorldObjType.Zombie && attackType != (int)EAttackType.Thrown)
+            if(killer.ObjType == (int)ZBWorld.EType.Zombie && attackType != ZBType.ATK_THROW)
             {
                 ZBWorldObjAbility zombieAbility = killer.Ability;
                 // UnityEngine.Random.value is in [0,1], so CurInfectionChance is read as a
@@ -277,11 +277,11 @@ public class ZBHuman : ZBCharacter
 		}
 
         // This runs after the infection roll, so a thrown kill never infects.
-        if (attackType == (int)EAttackType.Thrown)
+        if (attackType == ZBType.ATK_THROW)
             _DeadType = EDeadType.BeThrown;
 
         // The killer ID stays 0 when the killer is not a valid object.
-        ZBTaskManager.TaskDone(ETaskMethodType.CharKilled, new ZBParam(killerID), new ZBParam(_CharInfo.CharID));
+        ZBTaskManager.TaskDone(ZBTaskType.KILL_HUMAN, new ZBParam(killerID), new ZBParam(_CharInfo.CharID));
 
         _OwnerWorld.KillHuman(this, killer);
     }

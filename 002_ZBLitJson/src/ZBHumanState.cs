@@ -238,7 +238,7 @@ public class ZBHumanStateBeThrown : ZBHumanState
     private void PlaySound()
     {
         string soundName;
-        if (_OwnerHuman.CharInfo.Gender == EGENDER.Male)
+        if (_OwnerHuman.CharInfo.Gender == ECharGender.Man)
             soundName = UnityEngine.Random.value > 0.5f ? "male_die00" : "male_die01";
         else
             soundName = UnityEngine.Random.value > 0.5f ? "female_die00" : "female_die01";
@@ -294,7 +294,7 @@ public class ZBHumanStateDying : ZBHumanState
     private void PlayDeadSound()
     {
         string soundName;
-        if (_OwnerHuman.CharInfo.Gender == EGENDER.Male)
+        if (_OwnerHuman.CharInfo.Gender == ECharGender.Man)
             soundName = UnityEngine.Random.value > 0.5f ? "male_die00" : "male_die01";
         else
             soundName = UnityEngine.Random.value > 0.5f ? "female_die00" : "female_die01";

@@ -305,7 +305,7 @@ public class ZBItem : ZBItemBase
         if(_Skill != null)
             _Skill.OwnerItemDied();
 		
-		ZBMessenger<ZBItem>.Broadcast((int)ZBMessage.MSG_DYING_ITEM, this);
+		ZBMessenger<ZBItem>.Broadcast(ZBMsgID.ITEM_DIED, this);
     }
 
     private IEnumerator FadeOut()

@@ -6,7 +6,7 @@ using UnityEngine;
 public class ZBMailInfo
 {
 	public int MailIndex;
-	public EMAILTYPE MailType;
+	public MAILTYPE MailType;
 	
 	public int RewardType;
 	public int RewardValue;

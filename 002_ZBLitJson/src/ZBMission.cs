@@ -47,7 +47,7 @@ public class ZBMission
         _bFinished = true;
         _bSuccess = true;
         
-        ZBMessenger<ZBMission>.Broadcast(ZBMessengerEvents.MISSION_COMPLETED, this);
+        ZBMessenger<ZBMission>.Broadcast(ZBMsgID.MISSION_COMPLETED, this);
     }
 
     public void TaskDone(TaskRef taskType, Object instigator, Object target,
@@ -60,7 +60,7 @@ public class ZBMission
 
         switch (taskType)
         {
-            case ZBTT.KILL_HUMAN:
+            case ZBTaskType.KILL_HUMAN:
                 // A total of zero or less never completes; the counter is not advanced then. With
                 // a total of 3, the third kill completes it.
                 if (_TotKillCount <= 0 || ++_CurKillCount < _TotKillCount)

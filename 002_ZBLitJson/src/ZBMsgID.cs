@@ -55,11 +55,19 @@ public static class ZBMsgID {
 		READY_MAIL_REWARD = 152,
 		LOGIN_FAIL = 153,
 		NOTICEPOPUP_SHOW = 154,
-		LOBBY_MAPSELECT = 201;
+		MAIL_REFRESH = 155,
+		UPDATE_PLAY_DATA = 156,
+		CHAR_SELECT_RESOURCE = 157,
+		SOUL_CHANGE_MONEY = 158,
+		READY_UPGRADE_RESOURCE = 159,
+		ZOMBIE_LIST_UPDATE = 160,
+		INVENTORY_UPDATE = 161,
+		LOBBY_MAPSELECT = 201,
+		LOBBY_RAIDSELECT = 202;
  
 	
 	/// <summary>
-	/// This block starts at 10000, apart from the 100-201 codes above. 10001-10003 equal
+	/// This block starts at 10000, apart from the 100-202 codes above. 10001-10003 equal
 	/// ZBRS.STATUS_RUNNING and its neighbours, so never switch on both sets together.
 	/// </summary>
 	public const int

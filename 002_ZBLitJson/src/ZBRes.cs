@@ -26,6 +26,15 @@ public static class ZBRes {
 		Volatile
 	}
 	
+	/// <summary>
+	/// ZBItemInfo.MoneyType values; they index ZBGameDef.MONEY_ICON_NAMES.
+	/// </summary>
+	public static class ECurrencyType {
+		public const int
+			Gold	= 1,
+			Gem		= 2;
+	}
+	
 	public enum EMsgBoxType {
 		MB_Unknown,
 		MB_OK,

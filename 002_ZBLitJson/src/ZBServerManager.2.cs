@@ -9,7 +9,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 	/// Queues a request to open one mail. Only one open request can be pending; further calls
 	/// return at once until the reply handler clears IsOpenMessage.
 	/// </summary>
-	public void SendOpenMessage(int index, int type)
+	public void SendOpenMessage(int index, int type = 0)
 	{
 		if( IsOpenMessage )
 			return;
@@ -74,7 +74,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 					// unchecked level.
 					ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.CheckLevel(zombieInfo);
 					ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.AddZombieInfo( zombieInfo );
-					ZBMessenger<ZBZombieInfo>.Broadcast(ZBWindowBTN.EMessengerType.GetZombieInven, zombieInfo);
+					ZBMessenger<ZBZombieInfo>.Broadcast(ZBMsgID.GACHA_ZOMBIE, zombieInfo);
 
 					ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.DeleteMailInfo(ZBSingletonObj<ZBUIManager>.Instance.MailIndex);
 				}
@@ -87,7 +87,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 				{
 					ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Pill	= (int)modeResData["user_pill_count"];
 					ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.DeleteMailInfo(ZBSingletonObj<ZBUIManager>.Instance.MailIndex);
-					ZBMessenger.Broadcast(ZBWindowBTN.EMessengerType.ResetReward);
+					ZBMessenger.Broadcast(ZBMsgID.MAIL_REWARD);
 					ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk( ZBStringTable.Get("PILL_GET") );
 				}
 				else
@@ -174,7 +174,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 							// tells it gold (true) or gem (false), and the int is the amount
 							// gained.
 							if( ZBSingletonObj<ZBUIManager>.Instance.CurrentState == UISTATE.E_READY )
-								ZBMessenger<bool, int>.Broadcast(ZBWindowBTN.EMessengerType.ResetCurrency, true, rewCount );
+								ZBMessenger<bool, int>.Broadcast(ZBMsgID.READY_MAIL_REWARD, true, rewCount );
 						}
 					}
 					else if(rewType.Equals(602000))
@@ -184,7 +184,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 							ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gem += rewCount;
 							
 							if( ZBSingletonObj<ZBUIManager>.Instance.CurrentState == UISTATE.E_READY )
-								ZBMessenger<bool, int>.Broadcast(ZBWindowBTN.EMessengerType.ResetCurrency, false, rewCount);
+								ZBMessenger<bool, int>.Broadcast(ZBMsgID.READY_MAIL_REWARD, false, rewCount);
 						}
 					}
 					else if(rewType.Equals(609000))
@@ -201,7 +201,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 					// Every non-pill reward type, including unknown ones, deletes the mail that
 					// the UI has selected. MailIndex is used here, not the index that was sent.
 					ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.DeleteMailInfo(ZBSingletonObj<ZBUIManager>.Instance.MailIndex);
-					ZBMessenger.Broadcast(ZBWindowBTN.EMessengerType.ResetReward);
+					ZBMessenger.Broadcast(ZBMsgID.MAIL_REWARD);
 					ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk( ZBStringTable.Get("REWARD_GET") );
 				}
 
@@ -210,7 +210,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			// MailCount drops by one on every reply that succeeds, including the mail-choose case
 			// where no zombie was added.
 			ZBSingletonObj<ZBUIManager>.Instance.MailCount--;
-			ZBMessenger.Broadcast(ZBWindowBTN.EMessengerType.MailCount);
+			ZBMessenger.Broadcast(ZBMsgID.NEWCHECK);
 		}
 		catch (Exception ex)
 		{
@@ -223,7 +223,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 	/// Unlike SendOpenMessage, nothing stops a second delete from being queued while one is
 	/// pending.
 	/// </summary>
-	public void SendDeleteMessage(int index, int type)
+	public void SendDeleteMessage(int index, int type = 0)
 	{
 		ReqData data				= new ReqData(_JSPDeleteMessage, OnDeleteMessage);
 		data.ClientKey				= GetNewClientKey();
@@ -258,9 +258,9 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.DeleteMailInfo(ZBSingletonObj<ZBUIManager>.Instance.MailIndex);
 								
 			ZBSingletonObj<ZBUIManager>.Instance.MailCount--;
-			ZBMessenger.Broadcast(ZBWindowBTN.EMessengerType.MailCount);
+			ZBMessenger.Broadcast(ZBMsgID.NEWCHECK);
 			
-			ZBMessenger.Broadcast(ZBWindowBTN.EMessengerType.MailDelete);
+			ZBMessenger.Broadcast(ZBMsgID.MAIL_DELETE);
 		}
 		catch (Exception ex)
 		{
@@ -356,7 +356,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			PlayerPrefs.SetInt("DNA",		ZBSingletonObj<ZBApp>.Instance.UserData.SoulInven.SoulInvenList.Count);
 			
 			bool IsDelete           = true;
-			ZBMessenger<bool>.Broadcast(ZBWindowBTN.EMessengerType.DNAUpgrade, IsDelete);
+			ZBMessenger<bool>.Broadcast(ZBMsgID.UPGRADE_DNA, IsDelete);
 		}
 		catch (Exception ex)
 		{
@@ -438,7 +438,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 				}
 			}
 			
-			ZBMessenger.Broadcast(ZBWindowBTN.EMessengerType.DeckReset);
+			ZBMessenger.Broadcast(ZBMsgID.UPDATE_ZOMBIE_DECK);
 		}
 		catch (Exception ex)
 		{
@@ -524,7 +524,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			}
 			
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold	= (int)modeResData["gold"];
-			ZBMessenger<int>.Broadcast(ZBWindowBTN.EMessengerType.BuyItem, (int)modeResData["item_count"]);
+			ZBMessenger<int>.Broadcast(ZBMsgID.ITEMBUY, (int)modeResData["item_count"]);
 		}
 		catch (Exception ex)
 		{
@@ -635,24 +635,24 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			int iRequestType			= _CurReqInfo.Data.Param;
 			if( iRequestType.Equals(4) )		//갱신요청
 			{
-				ZBMessenger.Broadcast(ZBWindowBTN.EMessengerType.FriendListRefresh);
+				ZBMessenger.Broadcast(ZBMsgID.GAME_START_FRIEND);
 			}
 			else if( iRequestType.Equals(3) )		// 게임 친구 신청 보내기
 			{
-				// With at least one entry in the list the find view is shown; with none the invite
-				// view is refreshed.
+				// With at least one entry in the list the raid-help friend select is shown; with none
+				// the result screen is told there is no friend to ask.
 				if( ZBSingletonObj<ZBApp>.Instance.UserData.GameFriendList.Count > 0 )
 				{
-					ZBMessenger.Broadcast( ZBWindowBTN.EMessengerType.InviteFind );
+					ZBMessenger.Broadcast( ZBMsgID.RAID_HELP );
 				}
 				else
 				{
-					ZBMessenger.Broadcast( ZBWindowBTN.EMessengerType.InviteRefresh );
+					ZBMessenger.Broadcast( ZBMsgID.RAID_HELP_NO );
 				}
 			}
 			else if( iRequestType.Equals(1) )			// 알약보내기
 			{
-				ZBMessenger.Broadcast( ZBWindowBTN.EMessengerType.SendPillBtnRefresh );
+				ZBMessenger.Broadcast( ZBMsgID.FRIEND_LIST );
 			}
 			else if( iRequestType.Equals(0) )			// 인게임
 			{
@@ -785,7 +785,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 				}
 			}
 			
-			ZBMessenger.Broadcast( ZBWindowBTN.EMessengerType.InviteRefresh );
+			ZBMessenger.Broadcast( ZBMsgID.FRIEND_REQUEST_LIST );
 		}
 		catch (Exception ex)
 		{
@@ -899,8 +899,8 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			// Stores the new zombie count under the "Character" preference key.
 			PlayerPrefs.SetInt("Character",		ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.ZombieInvenList.Count);
 			
-			ZBMessenger.Broadcast( ZBWindowBTN.EMessengerType.ZombieUpgrade );
-			ZBMessenger.Broadcast(ZBWindowBTN.EMessengerType.DeckReset);
+			ZBMessenger.Broadcast( ZBMsgID.UPGRADE_ZOMBIE );
+			ZBMessenger.Broadcast(ZBMsgID.UPDATE_ZOMBIE_DECK);
 		}
 		catch (Exception ex)
 		{

@@ -41,7 +41,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 				ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.CheckLevel(zombieInfo);
 				ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.AddZombieInfo(zombieInfo);
 				
-				ZBMessenger<ZBZombieInfo>.Broadcast( ZBMessengerType.GachaZombie, zombieInfo );
+				ZBMessenger<ZBZombieInfo>.Broadcast( ZBMsgID.GACHA_ZOMBIE, zombieInfo );
 			}
 
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold				= (int)rootNode["user_gold_count"];
@@ -152,7 +152,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			// 확인용
 			PlayerPrefs.SetInt("DNA", ZBSingletonObj<ZBApp>.Instance.UserData.SoulInven.SoulInvenList.Count);
 			
-			ZBMessenger.Broadcast( ZBMessengerType.EnhanceComplete );
+			ZBMessenger.Broadcast( ZBMsgID.INSTALL_DNA );
 		}
 		catch (Exception ex)
 		{
@@ -497,7 +497,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			// 9990 still broadcasts GameReward but leaves gold, gem and kill totals unchanged.
 			if (error.Equals(9990))
 			{
-				ZBMessenger.Broadcast( ZBMessengerType.GameReward );
+				ZBMessenger.Broadcast( ZBMsgID.END_GAME );
 				
 				return;
 			}
@@ -553,7 +553,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gem			 = (int)rootNode["gem"];
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.KillCnt		     = (int)rootNode["killed_total"];
 			
-			ZBMessenger.Broadcast( ZBMessengerType.GameReward );
+			ZBMessenger.Broadcast( ZBMsgID.END_GAME );
 		}
 		catch (Exception ex)
 		{
@@ -598,7 +598,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 				return;
 			}
 
-			ZBMessenger.Broadcast( ZBMessengerType.ReportRaidQuest );
+			ZBMessenger.Broadcast( ZBMsgID.RAID_HELP_OK );
 			
 		}
 		catch (Exception ex)
@@ -795,7 +795,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			}
 			if (error.Equals(9990))
 			{
-				ZBMessenger.Broadcast( ZBMessengerType.GameReward );
+				ZBMessenger.Broadcast( ZBMsgID.END_GAME );
 
 				return;
 			}
@@ -821,7 +821,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.RP			     = (int)rootNode["relationship_point"];
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.KillCnt		     = (int)rootNode["killed_total"];
 			
-			ZBMessenger.Broadcast( ZBMessengerType.GameReward );
+			ZBMessenger.Broadcast( ZBMsgID.END_GAME );
 			
 		}
 		catch (Exception ex)

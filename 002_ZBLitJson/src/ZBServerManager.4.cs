@@ -348,7 +348,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 				}
 			}
 			
-			ZBMessenger.Broadcast(ZBEvent.GotoBuyComplite);
+			ZBMessenger.Broadcast(ZBMsgID.HIDE_EVENT_DLG);
 			ZBSingletonObj<ZBServerManager>.Instance.SendGetEvent();
 		}
 		catch( Exception e )
@@ -423,8 +423,8 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gem = rootNode["user_gem_count"].AsInt;
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Pill = rootNode["user_pill_count"].AsInt;
 			
-			ZBMessenger.Broadcast(ZBEvent.GotPill);
-			ZBMessenger.Broadcast(ZBEvent.UpdateGem);
+			ZBMessenger.Broadcast(ZBMsgID.PILL_BOOST);
+			ZBMessenger.Broadcast(ZBMsgID.TOPINFO);
 			
 			ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk( ZBStringTable.Get("PILL_BUY_SUCCESS") );
 		}
@@ -446,7 +446,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 			if ( status.Equals(9986) )
 			{
 				ZBSingletonObj<ZBApp>.Instance.UserData.FindFriendList.Clear();
-				ZBMessenger.Broadcast(ZBEvent.GotoFindUser);
+				ZBMessenger.Broadcast(ZBMsgID.FRIEND_FIND);
 				return;
 			}
 			else if ( IsErrorStatus(status) )
@@ -473,7 +473,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 				ZBSingletonObj<ZBApp>.Instance.UserData.FindFriendList.Add(friendInfo);
 			}
 			
-			ZBMessenger.Broadcast(ZBEvent.GotoFindUser);
+			ZBMessenger.Broadcast(ZBMsgID.FRIEND_FIND);
 		}
 		catch( Exception e )
 		{
@@ -513,7 +513,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 				return;
 			}
 			
-			ZBMessenger.Broadcast(ZBEvent.GotoComplete);
+			ZBMessenger.Broadcast(ZBMsgID.FRIEND_REQUEST);
 		}
 		catch( Exception e )
 		{
@@ -541,7 +541,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 			
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.RP = rootNode["relationship_point"].AsInt;
 			
-			ZBMessenger.Broadcast(ZBEvent.GotoFriendList);
+			ZBMessenger.Broadcast(ZBMsgID.FRIEND_ACCEPT);
 		}
 		catch( Exception e )
 		{
@@ -567,8 +567,8 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 				return;
 			}
 			
-			ZBMessenger.Broadcast(ZBEvent.GotoComplite);
-			ZBMessenger.Broadcast(ZBEvent.GotoFriendList);
+			ZBMessenger.Broadcast(ZBMsgID.FRIEND_DELETE);
+			ZBMessenger.Broadcast(ZBMsgID.FRIEND_ACCEPT);
 		}
 		catch( Exception e )
 		{
@@ -591,7 +591,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 			
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.RP = rootNode["user_relationship_point"].AsInt;
 			
-			ZBMessenger.Broadcast(ZBEvent.GotoSendPillComplite);
+			ZBMessenger.Broadcast(ZBMsgID.SEND_PILL);
 		}
 		catch( Exception e )
 		{
@@ -678,8 +678,8 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 
 			// Decremented on every successful claim, even when the reward type matched no branch.
 			ZBSingletonObj<ZBUIManager>.Instance.AchieveCount--;
-			ZBMessenger.Broadcast(ZBEvent.GetAchive);
-			ZBMessenger.Broadcast(ZBEvent.GetAchiveComplite);
+			ZBMessenger.Broadcast(ZBMsgID.ACHIEVEREWARD);
+			ZBMessenger.Broadcast(ZBMsgID.NEWCHECK);
 		}
 		catch( Exception e )
 		{
@@ -798,10 +798,10 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 			// of navigating to the mailbox.
 			if ( _CurReqInfo.Data.Param == 999 )
 			{
-				ZBMessenger.Broadcast(ZBEvent.RefreshMail);
+				ZBMessenger.Broadcast(ZBMsgID.MAIL_REFRESH);
 			}
 			else
-				ZBMessenger.Broadcast(ZBEvent.GotoMailBox);
+				ZBMessenger.Broadcast(ZBMsgID.MAIL_OPEN);
 		}
 		catch( Exception e )
 		{

@@ -168,7 +168,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			ZBSingletonObj<ZBUIManager>.Instance.AchieveCount = (int)resData["achievement_count"];
 			ZBSingletonObj<ZBUIManager>.Instance.FriendCount = (int)resData["game_friend_count_with_request"];
 			
-			ZBMessenger.Broadcast(ZBMSG.ON_NEWCOUNT_UPDATE);
+			ZBMessenger.Broadcast(ZBMsgID.NEWCHECK);
 		}
 		catch(Exception e)
 		{
@@ -214,7 +214,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			// does not flag it. Listeners get false and a gold value of 0.
 			if(resStatus.Equals(9988))
 			{
-				ZBMessenger<bool,int>.Broadcast(ZBMSG.ON_ITEM_UPGRADE_RESULT, false, 0);
+				ZBMessenger<bool,int>.Broadcast(ZBMsgID.ITEM_UPGRADE, false, 0);
 				return;
 			}
 			
@@ -226,7 +226,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 				itemInfo.ItemLevel = (int)resData["item_info"]["level"];
 			}
 			
-			ZBMessenger<bool,int>.Broadcast(ZBMSG.ON_ITEM_UPGRADE_RESULT, true, (int)resData["gold"]);
+			ZBMessenger<bool,int>.Broadcast(ZBMsgID.ITEM_UPGRADE, true, (int)resData["gold"]);
 		}
 		catch(Exception e)
 		{
@@ -277,7 +277,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold = (int)resData["gold"];
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gem = (int)resData["gem"];
 						
-			ZBMessenger.Broadcast(ZBMSG.ON_ZOMBIE_LEVELUP_RESULT);
+			ZBMessenger.Broadcast(ZBMsgID.SKILL_UPGRADE);
 		}
 		catch(Exception e)
 		{
@@ -360,7 +360,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			}
 			// Listeners always get the tutorial index, the raw status and the added index, even
 			// when no reward was given.
-			ZBMessenger<int,int,int>.Broadcast(ZBMSG.ON_TUTORIAL_DOBE, _CurReqInfo.Data.Param, resStatus, addItemIdx);
+			ZBMessenger<int,int,int>.Broadcast(ZBMsgID.TT_DONE_RES_RECV, _CurReqInfo.Data.Param, resStatus, addItemIdx);
 		}
 		catch(Exception e)
 		{
@@ -415,8 +415,8 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold = (int)resData["user_gold_count"];
 			
 			ZBSingletonObj<ZBUIManager>.Instance.MailCount++;
-			ZBMessenger.Broadcast(ZBMSG.ON_NEWCOUNT_UPDATE);
-			ZBMessenger<ZBSoulInfo>.Broadcast(ZBMSG.ON_ZOMBIE_DISMANTLE_RESULT, rewardSoulInfo);
+			ZBMessenger.Broadcast(ZBMsgID.NEWCHECK);
+			ZBMessenger<ZBSoulInfo>.Broadcast(ZBMsgID.ZOMBIE_DISMANTLE, rewardSoulInfo);
 		}
 		catch(Exception e)
 		{
@@ -510,7 +510,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold = (int)resData["gold"];
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gem = (int)resData["gem"];
 			
-			ZBMessenger.Broadcast(ZBMSG.ON_ZOMBIE_UNINSTALLDNA_RESULT);
+			ZBMessenger.Broadcast(ZBMsgID.UNINSTALL_DNA);
 		}
 		catch(Exception e)
 		{
@@ -738,7 +738,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			}
 			userInfo.RankRatio = rankRatio;
 			
-			ZBMessenger.Broadcast(ZBMSG.ON_GET_RANKING_INFO);
+			ZBMessenger.Broadcast(ZBMsgID.RANKING_INFO_RECV);
 		}
 		catch(Exception e)
 		{
@@ -787,7 +787,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			}
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.RankRatio = rankRatio;
 			
-			ZBMessenger.Broadcast(ZBMSG.ON_GET_RANKING_RATIO);
+			ZBMessenger.Broadcast(ZBMsgID.RANKING_RATIO_RECV);
 		}
 		catch(Exception e)
 		{
@@ -965,8 +965,8 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			}
 			else
 			{
-				ZBMessenger.Broadcast(ZBMSG.ON_GET_EVENT);
-				ZBMessenger.Broadcast(ZBMSG.ON_GET_EVENT_UPDATE);
+				ZBMessenger.Broadcast(ZBMsgID.EVENT_SHOW);
+				ZBMessenger.Broadcast(ZBMsgID.EVENT_LOBBY);
 			}
 		}
 		catch(Exception e)

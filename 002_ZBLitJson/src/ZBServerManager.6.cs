@@ -242,7 +242,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			// ends in CriticalError.
 			ZBSingletonObj<ZBApp>.Instance.GameData.RaidResetTime = long.Parse((string)node["remain"]);
 
-			ZBMessenger.Broadcast(ZBEMsg.CHARACTER_RaidResetTimeUpdate);
+			ZBMessenger.Broadcast(ZBMsgID.LOBBY_RAIDRESETTIME);
 		} catch (System.Exception e) {
 			CriticalError(ERR_UNKNOWN, e);
 		}

@@ -353,7 +353,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 				}
 			}
 			// Map locks and challenge flags are fully updated before the UI is told to refresh.
-			ZBMessenger.Broadcast((int)EMsgID.MgUI_UpdatePlayData);
+			ZBMessenger.Broadcast(ZBMsgID.UPDATE_PLAY_DATA);
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold = (int)jResData["gold"];
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gem = (int)jResData["gem"];
 			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.KillCnt = (int)jResData["killed_total"];
@@ -374,7 +374,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 			
 			// Broadcast only after gold and bonus are final, so listeners read the finished
 			// result.
-			ZBMessenger.Broadcast((int)EMsgID.MgUI_GetGameResultData);
+			ZBMessenger.Broadcast(ZBMsgID.END_GAME);
 		} catch (System.Exception e) {
 			CriticalError(ERR_UNKNOWN, e);
 		}
@@ -654,7 +654,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 			}
 			gameResult.TotEarnedGold.val += (int)jResData["gold_extra"];	
 
-			ZBMessenger.Broadcast((int)EMsgID.MgUI_GetGameResultData);
+			ZBMessenger.Broadcast(ZBMsgID.END_GAME);
 		} catch (System.Exception e) {
 			CriticalError(ERR_UNKNOWN, e);
 		}
@@ -701,7 +701,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 			// The lobby notice is raised only when at least one entry exists, while the popup
 			// message below is always broadcast.
 			if (ZBSingletonObj<ZBApp>.Instance.GameData.NotificationArray.Count > 0) {
-				ZBMessenger.Broadcast((int)EMsgID.MgUI_NoticeLobby);
+				ZBMessenger.Broadcast(ZBMsgID.NOTIFICATION);
 			}
 		} catch (System.Exception e) {
 			CriticalError(ERR_UNKNOWN, e);
@@ -767,7 +767,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 										
 				}
 			}			
-			ZBMessenger.Broadcast((int)EMsgID.MgUI_NoticeLobbyPopup);
+			ZBMessenger.Broadcast(ZBMsgID.NOTICEPOPUP_SHOW);
 		} catch (System.Exception e) {
 			CriticalError(ERR_UNKNOWN, e);
 		}

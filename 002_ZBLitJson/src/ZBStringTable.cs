@@ -5,6 +5,17 @@ public static class ZBStringTable
 {
     public static int Language;
 
+    /// <summary>
+    /// Values of Language (saved as "SetLanguage"); LanguageSetup maps them to the string tables.
+    /// </summary>
+    public const int JJSYSTEM_ENGLISH = (int)SystemLanguage.English;
+    public const int JJSYSTEM_KOREAN = (int)SystemLanguage.Korean;
+    public const int JJSYSTEM_JAPANESE = (int)SystemLanguage.Japanese;
+    public const int JJSYSTEM_FRANCE = (int)SystemLanguage.French;
+    public const int JJSYSTEM_SPANISH = (int)SystemLanguage.Spanish;
+    public const int JJSYSTEM_CHINESE_TRADITIONAL = (int)SystemLanguage.Chinese;
+    public const int JJSYSTEM_CHINESE_SIMPLIFIED = 100;
+
     private static ZBStringTable_Base _StrTable = null;
 
 

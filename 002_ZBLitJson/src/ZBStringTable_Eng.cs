@@ -1,4 +1,3 @@
-using ModestTree;
 
 public partial class ZBStringTable_Eng : ZBStringTable_Base
 {

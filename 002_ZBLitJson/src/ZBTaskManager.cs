@@ -13,7 +13,7 @@ public static class ZBTaskManager
     //-------------------------------------------------------
     public static void TaskDone(TaskRef taskType)
     {
-        ZBMessenger<TaskRef, Object, Object, ZBParam, ZBParam>.Broadcast(ZBMessengerEvents.TASK_DONE, 
+        ZBMessenger<TaskRef, Object, Object, ZBParam, ZBParam>.Broadcast(ZBMsgID.TASK_DONE, 
             taskType, 
             null, null,
             ZBParam.Null, ZBParam.Null);
@@ -21,7 +21,7 @@ public static class ZBTaskManager
 
     public static void TaskDone(TaskRef taskType, ZBParam param1)
     {
-        ZBMessenger<TaskRef, Object, Object, ZBParam, ZBParam>.Broadcast(ZBMessengerEvents.TASK_DONE, 
+        ZBMessenger<TaskRef, Object, Object, ZBParam, ZBParam>.Broadcast(ZBMsgID.TASK_DONE, 
             taskType, 
             null, null,
             param1, ZBParam.Null);
@@ -29,7 +29,7 @@ public static class ZBTaskManager
 
     public static void TaskDone(TaskRef taskType, ZBParam param1, ZBParam param2)
     {
-        ZBMessenger<TaskRef, Object, Object, ZBParam, ZBParam>.Broadcast(ZBMessengerEvents.TASK_DONE, 
+        ZBMessenger<TaskRef, Object, Object, ZBParam, ZBParam>.Broadcast(ZBMsgID.TASK_DONE, 
             taskType, 
             null, null,
             param1, param2);
@@ -37,7 +37,7 @@ public static class ZBTaskManager
 
     public static void TaskDone(TaskRef taskType, Object instigator, Object target, ZBParam param1, ZBParam param2)
     {
-        ZBMessenger<TaskRef, Object, Object, ZBParam, ZBParam>.Broadcast(ZBMessengerEvents.TASK_DONE, 
+        ZBMessenger<TaskRef, Object, Object, ZBParam, ZBParam>.Broadcast(ZBMsgID.TASK_DONE, 
             taskType, 
             instigator, target,
             param1, param2);

@@ -11,20 +11,20 @@ public class ZBTutorial_1001001 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == ZBTT.LALA_STATE_ENTERED)
+        if (taskID == ZBTTID.TUTORIAL_GAME_START)
         {
             // Each handler checks the step's state, so repeated events do not re-run a phase.
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == ZBTT.TP_BUTTON_CLICKED)
+        else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
         {
             if (IsActiveButNotStarted()) OnStart();
         }
-        else if (taskID == ZBTT.LALA_TP_OPENED)
+        else if (taskID == ZBTTID.LALA_OPENED)
         {
             if (IsActiveButNotCompleted()) LalaOpened();
         }
-        else if (taskID == ZBTT.LALA_TP_CLOSED)
+        else if (taskID == ZBTTID.LALA_CLOSED)
         {
             if (IsActiveButNotCompleted()) LalaClosed();
         }
@@ -73,11 +73,11 @@ public class ZBTutorial_1001001 : ZBSubTutorial
     private void ResetHumanState()
     {
 		ZBWorld world = ZBApp.Instance.CurGame.World;
-        for (int i = 0; i < world.Objects[(int)ZBObjectType.ePT_Human].Count; ++i)
+        for (int i = 0; i < world.Objects[(int)ZBWorld.EType.Human].Count; ++i)
         {
 			// Every entry in the human list is assumed to be a ZBHuman; a null cast would throw on
 			// the next line.
-			ZBHuman h = world.Objects[(int)ZBObjectType.ePT_Human][i] as ZBHuman;
+			ZBHuman h = world.Objects[(int)ZBWorld.EType.Human][i] as ZBHuman;
 			h.GotoState("Roam");
         }
     }

@@ -10,7 +10,7 @@ public class ZBTutorial_1001002 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == ZBTT.PLAYER_CLICKED_ON_OBJ)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE)
         {
             // The param for a click event is assumed to be a boxed int; any other type throws on
             // unboxing.
@@ -20,15 +20,15 @@ public class ZBTutorial_1001002 : ZBSubTutorial
                 if (IsNotActive()) OnActive();
             }
         }
-        else if (taskID == ZBTT.TP_BUTTON_CLICKED)
+        else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
         {
             if (IsActiveButNotStarted()) OnStart();
         }
-        else if (taskID == ZBTT.DOCTOR_TP_OPENED)
+        else if (taskID == ZBTTID.DOCTOR_OPENED)
         {
             if (IsActiveButNotCompleted()) DoctorOpened();
         }
-        else if (taskID == ZBTT.DOCTOR_TP_CLOSED)
+        else if (taskID == ZBTTID.DOCTOR_CLOSED)
         {
             if (IsActiveButNotCompleted()) DoctorClosed();
         }

@@ -11,7 +11,7 @@ public class ZBTutorial_1001003 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == ZBTT.PLAYER_CLICKED_ON_OBJ)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE)
         {
             int tutorialID = (int) param1;
             if (tutorialID == ZBTutorial_1001002.TID)
@@ -30,7 +30,7 @@ public class ZBTutorial_1001003 : ZBSubTutorial
         base.OnActive();
 
 		// Every freeze has to be matched by the unfreeze in OnComplete, or play stays paused.
-		ZBMessenger<ZBGameObject>.Broadcast(ZBMessengerEvents.GAME_FREEZE, null);
+		ZBMessenger<ZBGameObject>.Broadcast(ZBMsgID.PAUSE_WORLD, null);
 
         ZBGameTutorial game = ZBApp.Instance.CurGame as ZBGameTutorial;
         game.HUD.TutorialPanel.ShowCursor(1, ZBTT.ECursorType.Down);
@@ -39,7 +39,7 @@ public class ZBTutorial_1001003 : ZBSubTutorial
 
     protected override void OnComplete()
     {
-		ZBMessenger<ZBGameObject>.Broadcast(ZBMessengerEvents.GAME_UNFREEZE, null);
+		ZBMessenger<ZBGameObject>.Broadcast(ZBMsgID.RESUME_WORLD, null);
         ZBApp.Instance.CurGame.HUD.TutorialPanel.HideCursor();
         base.OnComplete();
     }   

@@ -21,7 +21,7 @@ public class ZBTutorial_1001004 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == ZBTT.PLAYER_CLICKED_ON_OBJ)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE)
         {
             int tutorialID = (int)param1;
             if (tutorialID == ZBTutorial_1001003.TID)
@@ -39,7 +39,7 @@ public class ZBTutorial_1001004 : ZBSubTutorial
     {
         base.OnActive();
 
-		ZBMessenger<ZBGameObject>.Broadcast(ZBMessengerEvents.GAME_FREEZE, null);
+		ZBMessenger<ZBGameObject>.Broadcast(ZBMsgID.PAUSE_WORLD, null);
 
         ZBApp.Instance.CurGame.HUD.TutorialPanel.ShowCursor(2, ZBTT.ECursorType.Up);
     }
@@ -48,7 +48,7 @@ public class ZBTutorial_1001004 : ZBSubTutorial
     {
         base.OnStart();
 
-		ZBMessenger<ZBGameObject>.Broadcast(ZBMessengerEvents.GAME_UNFREEZE, null);
+		ZBMessenger<ZBGameObject>.Broadcast(ZBMsgID.RESUME_WORLD, null);
 
         ZBGameTutorial game = ZBApp.Instance.CurGame as ZBGameTutorial;
         game.HUD.TutorialPanel.HideCursor();

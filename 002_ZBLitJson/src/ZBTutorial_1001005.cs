@@ -10,7 +10,7 @@ public class ZBTutorial_1001005 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == ZBTT.PLAYER_CLICKED_ON_OBJ)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE)
         {
             int subTutorialID = (int)param1;
             if (subTutorialID == ZBTutorial_1001004.TID)
@@ -29,7 +29,7 @@ public class ZBTutorial_1001005 : ZBSubTutorial
         base.OnActive();
 
         // Paired with the unfreeze in OnComplete.
-        ZBMessenger<ZBGameObject>.Broadcast(ZBMessengerEvents.GAME_FREEZE, null);
+        ZBMessenger<ZBGameObject>.Broadcast(ZBMsgID.PAUSE_WORLD, null);
 
         ZBGameTutorial game = ZBApp.Instance.CurGame as ZBGameTutorial;
         game.HUD.TutorialPanel.ShowCursor(3, ZBTT.ECursorType.Down);
@@ -39,7 +39,7 @@ public class ZBTutorial_1001005 : ZBSubTutorial
 
     protected override void OnComplete()
     {
-        ZBMessenger<ZBGameObject>.Broadcast(ZBMessengerEvents.GAME_UNFREEZE, null);
+        ZBMessenger<ZBGameObject>.Broadcast(ZBMsgID.RESUME_WORLD, null);
         ZBApp.Instance.CurGame.HUD.TutorialPanel.HideCursor();
         base.OnComplete();
     }

@@ -11,7 +11,7 @@ public class ZBTutorial_1001006 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == ZBTT.PLAYER_CLICKED_ON_OBJ)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE)
         {
             int subTutorialID = (int)param1;
             if (subTutorialID == ZBTutorial_1001005.TID)
@@ -29,14 +29,14 @@ public class ZBTutorial_1001006 : ZBSubTutorial
     {
         base.OnActive();
 
-        ZBMessenger<ZBGameObject>.Broadcast(ZBMessengerEvents.GAME_FREEZE, null);
+        ZBMessenger<ZBGameObject>.Broadcast(ZBMsgID.PAUSE_WORLD, null);
 
         ZBApp.Instance.CurGame.HUD.TutorialPanel.ShowCursor(4, ZBTT.ECursorType.Up);
     }
 
     protected override void OnComplete()
     {
-        ZBMessenger<ZBGameObject>.Broadcast(ZBMessengerEvents.GAME_UNFREEZE, null);
+        ZBMessenger<ZBGameObject>.Broadcast(ZBMsgID.RESUME_WORLD, null);
 
         ZBGameTutorial game = ZBApp.Instance.CurGame as ZBGameTutorial;
 

@@ -17,7 +17,7 @@ public class ZBTutorial_1001007 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == ZBTT.PLAYER_CLICKED_ON_OBJ)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE)
         {
             int subTutorialID = (int)param1;
             if (subTutorialID == ZBTutorial_1001004.TID)
@@ -25,7 +25,7 @@ public class ZBTutorial_1001007 : ZBSubTutorial
                 if (IsNotActive()) OnActive();
             }
         }
-        else if (taskID == ZBTT.TUTORIAL_PASSED)
+        else if (taskID == ZBTTID.KILL_HUMAN)
         {
             if (IsActiveButNotCompleted()) CheckComplete();
         }
@@ -65,8 +65,8 @@ public class ZBTutorial_1001007 : ZBSubTutorial
     {
         ZBWorld world = ZBApp.Instance.CurGame.World;
         // Spawned minus dead is at most zero once every human spawned so far is dead.
-        return (world.SpawnCount[(int)ZBObjectType.ePT_Human].val -
-                world.DeadCount[(int)ZBObjectType.ePT_Human].val <= 0);
+        return (world.SpawnCount[(int)ZBWorld.EType.Human].val -
+                world.DeadCount[(int)ZBWorld.EType.Human].val <= 0);
     }
 
     private void CheckComplete()

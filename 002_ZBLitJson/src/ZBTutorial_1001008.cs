@@ -17,7 +17,7 @@ public class ZBTutorial_1001008 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == ZBTT.PLAYER_CLICKED_ON_OBJ)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE)
         {
             int subTutorialID = (int)param1;
             if (subTutorialID == ZBTutorial_1001007.TID)
@@ -42,9 +42,9 @@ public class ZBTutorial_1001008 : ZBSubTutorial
     private ZBZombie GetAliveZombie()
     {
 		ZBWorld world = ZBApp.Instance.CurGame.World;
-		for (int i = 0; i < world.Objects[(int)ZBObjectType.ePT_Zombie].Count; ++i)
+		for (int i = 0; i < world.Objects[(int)ZBWorld.EType.Zombie].Count; ++i)
 		{
-			ZBZombie zb = world.Objects[(int)ZBObjectType.ePT_Zombie][i] as ZBZombie;
+			ZBZombie zb = world.Objects[(int)ZBWorld.EType.Zombie][i] as ZBZombie;
 			// Zombies with the CharID shown here are never selected, so they are not killed by
 			// this step.
 			if (ZBWorld.IsValidGameObj(zb) && zb.CharInfo.CharID != 200055)

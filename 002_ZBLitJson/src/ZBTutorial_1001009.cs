@@ -13,7 +13,7 @@ public class ZBTutorial_1001009 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == ZBTT.PLAYER_CLICKED_ON_OBJ)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE)
         {
             int subTutorialID = (int)param1;
             if (subTutorialID == ZBTutorial_1001008.TID)
@@ -21,7 +21,7 @@ public class ZBTutorial_1001009 : ZBSubTutorial
                 if (IsNotActive()) OnActive();
             }
         }
-        else if (taskID == ZBTT.TP_BUTTON_CLICKED)
+        else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
         {
             // A button press before Lala arrives is ignored, because the speech panel opens only
             // on arrival.
@@ -30,11 +30,11 @@ public class ZBTutorial_1001009 : ZBSubTutorial
                 OnStart();
             }
         }
-        else if (taskID == ZBTT.LALA_TP_OPENED)
+        else if (taskID == ZBTTID.LALA_OPENED)
         {
             if (IsActiveButNotCompleted()) LalaOpened();
         }
-        else if (taskID == ZBTT.LALA_TP_CLOSED)
+        else if (taskID == ZBTTID.LALA_CLOSED)
         {
             if (IsActiveButNotCompleted()) LalaClosed();
         }

@@ -11,7 +11,7 @@ public class ZBTutorial_1001010: ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == ZBTT.TASK_TUTORIAL_COMPLETE)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			// Chains only on completion of 1001009; IsNotActive keeps a repeated completion event
 			// from reopening the speech.

@@ -11,7 +11,7 @@ public class ZBTutorial_1001013: ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == ZBTT.TASK_TUTORIAL_COMPLETE)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			if ((int)param1 == 1001012)
 			{
@@ -91,9 +91,9 @@ public class ZBTutorial_1001013: ZBSubTutorial
 	void SetAllHumanStateToRoam()
 	{
 		ZBWorld world = ZBSingletonObj<ZBApp>.Instance.CurGame.World;
-		for (int i = 0; i < world.Objects[(int)ZBWorld.ECHARACTER_TYPE.HUMAN].Count; ++i)
+		for (int i = 0; i < world.Objects[(int)ZBWorld.EType.Human].Count; ++i)
 		{
-			ZBHuman human = (ZBHuman)world.Objects[(int)ZBWorld.ECHARACTER_TYPE.HUMAN][i];
+			ZBHuman human = (ZBHuman)world.Objects[(int)ZBWorld.EType.Human][i];
 			human.GotoState("Roam");
 		}
 	}

@@ -11,7 +11,7 @@ public class ZBTutorial_1002003 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == ZBTT.TASK_TUTORIAL_COMPLETE)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			// Waits on 10020021, the message box step, rather than on 1002002.
 			if ((int)param1 == 10020021)

@@ -10,7 +10,7 @@ public class ZBTutorial_1002007 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == ZBTT.TASK_TUTORIAL_COMPLETE)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE)
         {
             if ((int)param1 == 1002006)
             {

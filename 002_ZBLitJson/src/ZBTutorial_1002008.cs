@@ -11,7 +11,7 @@ public class ZBTutorial_1002008 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == ZBTT.TASK_TUTORIAL_COMPLETE)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE)
         {
             if ((int)param1 == 1002007)
             {

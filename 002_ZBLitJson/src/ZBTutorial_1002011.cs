@@ -28,7 +28,7 @@ public class ZBTutorial_1002011 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_COMPLETED)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			if ((int)param1 == 1002010)
 			{
@@ -40,7 +40,7 @@ public class ZBTutorial_1002011 : ZBSubTutorial
 			}
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_LOBBY_TO_CHARACTER)
+		else if (taskID == ZBTTID.ENTER_CHARACTER)
 		{
 			if (IsNotActive())
 			{
@@ -49,25 +49,25 @@ public class ZBTutorial_1002011 : ZBSubTutorial
 			}
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_INVEN_ITEM_BEGIN_DRAG)
+		else if (taskID == ZBTTID.INVEN_ITEM_BEGIN_DRAG)
 		{
 			if (IsActive())
 				OnInvenItemBeginDrag(instigator);
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_INVEN_ITEM_END_DRAG)
+		else if (taskID == ZBTTID.INVEN_ITEM_END_DRAG)
 		{
 			if (IsActive())
 				OnInvenItemEndDrag(instigator);
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_OPEN_MSG_BOX)
+		else if (taskID == ZBTTID.MSG_BOX_OPENED)
 		{
 			if (IsActive())
 				OnMsgBoxOpen();
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_CLOSE_MSG_BOX)
+		else if (taskID == ZBTTID.MSG_BOX_CLOSED)
 		{
 			if (IsActive())
 				OnMsgBoxClose();

@@ -19,7 +19,7 @@ public class ZBTutorial_1002012 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_COMPLETED)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			// Starts right after the equip step completes; no other event is needed.
 			if ((int)param1 == 1002011)
@@ -29,7 +29,7 @@ public class ZBTutorial_1002012 : ZBSubTutorial
 			}
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_CURSOR_CLICKED)
+		else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
 		{
 			if (IsActiveButNotCompleted())
 				OnComplete();

@@ -24,7 +24,7 @@ public class ZBTutorial_1002013 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_COMPLETED)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			if ((int)param1 == 1002012)
 			{
@@ -36,7 +36,7 @@ public class ZBTutorial_1002013 : ZBSubTutorial
 			}
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_GOTO_READY)
+		else if (taskID == ZBTTID.ENTER_READY)
 		{
 			if (IsNotActive())
 			{
@@ -45,7 +45,7 @@ public class ZBTutorial_1002013 : ZBSubTutorial
 			}
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_CURSOR_CLICKED)
+		else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
 		{
 			if (IsActiveButNotCompleted())
 				OnComplete();

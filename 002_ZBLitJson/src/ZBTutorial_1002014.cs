@@ -24,7 +24,7 @@ public class ZBTutorial_1002014 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_COMPLETED)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			if ((int)param1 == 1002013)
 			{
@@ -35,7 +35,7 @@ public class ZBTutorial_1002014 : ZBSubTutorial
 			}
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_SHOW_FRIEND_SELECT)
+		else if (taskID == ZBTTID.FRIEND_ZOMBIE_DLG_OPEN)
 		{
 			// A friend select shown before the previous step completed is ignored.
 			if (IsNotActive() && _Flags.IsSet(COMPLETE_PREV_TT))
@@ -44,7 +44,7 @@ public class ZBTutorial_1002014 : ZBSubTutorial
 			}
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_CURSOR_CLICKED)
+		else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
 		{
 			if (IsActiveButNotCompleted())
 				OnComplete();

@@ -20,7 +20,7 @@ public class ZBTutorial_1002015 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_COMPLETED)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			// Starts as soon as the friend step completes.
 			if ((int)param1 == 1002014)
@@ -30,7 +30,7 @@ public class ZBTutorial_1002015 : ZBSubTutorial
 			}
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_CURSOR_CLICKED)
+		else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
 		{
 			if (IsActiveButNotCompleted())
 				OnComplete();

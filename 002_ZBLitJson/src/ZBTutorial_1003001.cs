@@ -22,7 +22,7 @@ public class ZBTutorial_1003001 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_GOTO_READY)
+		if (taskID == ZBTTID.ENTER_READY)
 		{
 			if (IsNotActive())
 				ConditionalActive();

@@ -18,25 +18,25 @@ public class ZBTutorial_10030011 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_COMPLETED)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			// Follows directly from 1003001 completing.
 			if ((int)param1 == 1003001)
 				if (IsNotActive())
 					OnActive();
 		}
-		else if (taskID == (int)ZBTT.ETaskType.ET_START_LALA)
+		else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
 		{
 			if (IsActiveButNotStarted())
 				OnStart();
 		}
-		else if (taskID == (int)ZBTT.ETaskType.ET_OPEN_NPC)
+		else if (taskID == ZBTTID.LALA_OPENED)
 		{
 			// Open and close only count once the step is active and not yet completed.
 			if (IsActiveButNotCompleted())
 				LalaOpened();
 		}
-		else if (taskID == (int)ZBTT.ETaskType.ET_CLOSE_NPC)
+		else if (taskID == ZBTTID.LALA_CLOSED)
 		{
 			if (IsActiveButNotCompleted())
 				LalaClosed();

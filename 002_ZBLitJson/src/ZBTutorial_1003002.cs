@@ -18,14 +18,14 @@ public class ZBTutorial_1003002 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_COMPLETED)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			// Runs right after 10030011 completes.
 			if ((int)param1 == 10030011)
 				if (IsNotActive())
 					OnActive();
 		}
-		else if (taskID == (int)ZBTT.ETaskType.ET_CURSOR_CLICKED)
+		else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
 		{
 			if (IsActiveButNotCompleted())
 				OnComplete();

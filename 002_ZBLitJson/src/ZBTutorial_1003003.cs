@@ -25,7 +25,7 @@ public class ZBTutorial_1003003 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_COMPLETED)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			if ((int)param1 == 10030021)
 			{
@@ -37,7 +37,7 @@ public class ZBTutorial_1003003 : ZBSubTutorial
 			}
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_GOTO_CHOOSE)
+		else if (taskID == ZBTTID.ENTER_CHOOSE)
 		{
 			if (IsNotActive())
 			{
@@ -46,7 +46,7 @@ public class ZBTutorial_1003003 : ZBSubTutorial
 			}
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_CURSOR_CLICKED)
+		else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
 		{
 			if (IsActiveButNotCompleted())
 				OnComplete();

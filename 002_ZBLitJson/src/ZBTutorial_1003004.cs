@@ -29,18 +29,18 @@ public class ZBTutorial_1003004 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_COMPLETED)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			if ((int)param1 == 1003003)
 				if (IsNotActive())
 					OnActive();
 		}
-		else if (taskID == (int)ZBTT.ETaskType.ET_CHOOSE_OPTION)
+		else if (taskID == ZBTTID.CHOOSE_READY)
 		{
 			if (IsActive())
 				ShowCursor();
 		}
-		else if (taskID == (int)ZBTT.ETaskType.ET_CURSOR_CLICKED)
+		else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
 		{
 			if (IsActiveButNotCompleted())
 				OnChoose();

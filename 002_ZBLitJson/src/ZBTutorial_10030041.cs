@@ -29,29 +29,29 @@ public class ZBTutorial_10030041 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_COMPLETED)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			if ((int)param1 == 1003004)
 				if (IsNotActive())
 					OnActive();
 		}
-		else if (taskID == (int)ZBTT.ETaskType.ET_COMPLETE_CHOOSE)
+		else if (taskID == ZBTTID.CHOOSE_DONE)
 		{
 			// Accepted any time while active, since the speech has not opened yet.
 			if (IsActive())
 				ChooseDone();
 		}
-		else if (taskID == (int)ZBTT.ETaskType.ET_START_LALA)
+		else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
 		{
 			if (IsActiveButNotStarted())
 				OnStart();
 		}
-		else if (taskID == (int)ZBTT.ETaskType.ET_OPEN_NPC)
+		else if (taskID == ZBTTID.LALA_OPENED)
 		{
 			if (IsActiveButNotCompleted())
 				LalaOpened();
 		}
-		else if (taskID == (int)ZBTT.ETaskType.ET_CLOSE_NPC)
+		else if (taskID == ZBTTID.LALA_CLOSED)
 		{
 			if (IsActiveButNotCompleted())
 				LalaClosed();

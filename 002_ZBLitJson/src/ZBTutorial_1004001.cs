@@ -22,25 +22,25 @@ public class ZBTutorial_1004001 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_GOTO_READY)
+		if (taskID == ZBTTID.ENTER_READY)
 		{
 			if (IsNotActive())
 				ConditionalActive();
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_START_LALA)
+		else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
 		{
 			if (IsActiveButNotStarted())
 				OnStart();
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_OPEN_NPC)
+		else if (taskID == ZBTTID.LALA_OPENED)
 		{
 			if (IsActiveButNotCompleted())
 				LalaOpened();
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_CLOSE_NPC)
+		else if (taskID == ZBTTID.LALA_CLOSED)
 		{
 			if (IsActiveButNotCompleted())
 				LalaClosed();

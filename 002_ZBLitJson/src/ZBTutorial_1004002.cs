@@ -18,7 +18,7 @@ public class ZBTutorial_1004002 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_COMPLETED)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			// Follows directly from 1004001 completing.
 			if ((int)param1 == 1004001)
@@ -26,19 +26,19 @@ public class ZBTutorial_1004002 : ZBSubTutorial
 					OnActive();
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_START_LALA)
+		else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
 		{
 			if (IsActiveButNotStarted())
 				OnStart();
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_OPEN_DOCTOR)
+		else if (taskID == ZBTTID.DOCTOR_OPENED)
 		{
 			if (IsActiveButNotCompleted())
 				DoctorOpened();
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_CLOSE_DOCTOR)
+		else if (taskID == ZBTTID.DOCTOR_CLOSED)
 		{
 			if (IsActiveButNotCompleted())
 				DoctorClosed();

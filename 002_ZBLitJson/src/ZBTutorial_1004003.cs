@@ -19,7 +19,7 @@ public class ZBTutorial_1004003 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_COMPLETED)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			// Starts right after the doctor speech step.
 			if ((int)param1 == 1004002)
@@ -27,7 +27,7 @@ public class ZBTutorial_1004003 : ZBSubTutorial
 					OnActive();
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_CURSOR_CLICKED)
+		else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
 		{
 			if (IsActiveButNotCompleted())
 				OnComplete();

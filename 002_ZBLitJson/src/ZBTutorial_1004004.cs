@@ -25,7 +25,7 @@ public class ZBTutorial_1004004 : ZBSubTutorial
 
 	public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
 	{
-		if (taskID == (int)ZBTT.ETaskType.ET_COMPLETED)
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
 			if ((int)param1 == 1004003)
 			{
@@ -37,7 +37,7 @@ public class ZBTutorial_1004004 : ZBSubTutorial
 			}
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_LOBBY_TO_CHARACTER)
+		else if (taskID == ZBTTID.ENTER_CHARACTER)
 		{
 			if (IsNotActive())
 			{
@@ -46,7 +46,7 @@ public class ZBTutorial_1004004 : ZBSubTutorial
 			}
 		}
 
-		else if (taskID == (int)ZBTT.ETaskType.ET_CURSOR_CLICKED)
+		else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
 		{
 			if (IsActiveButNotCompleted())
 				OnComplete();

@@ -39,21 +39,21 @@ public class ZBTutorial_1006005 : ZBSubTutorial
                 ConditionalActive();
             }
         }
-        else if (taskID == (int)(ZBTasking.TaskType.BEGIN_DRAG_POW_MODE_SOUL))
+        else if (taskID == ZBTTID.SOUL_POW_ITEM_BEGIN_DRAG)
         {
             // Drag and message box events are handled only while active; they control only the
             // cursor's visibility.
             if (IsActive()) OnSoulItemBeginDrag(instigator);
         }
-        else if (taskID == (int)(ZBTasking.TaskType.END_DRAG_POW_MODE_SOUL))
+        else if (taskID == ZBTTID.SOUL_POW_ITEM_END_DRAG)
         {
             if (IsActive()) OnSoulItemEndDrag(instigator);
         }
-        else if (taskID == (int)(ZBTasking.TaskType.OPEN_MSG_BOX))
+        else if (taskID == ZBTTID.MSG_BOX_OPENED)
         {
             if (IsActive()) OnMsgBoxOpen();
         }
-        else if (taskID == (int)(ZBTasking.TaskType.CLOSE_MSG_BOX))
+        else if (taskID == ZBTTID.MSG_BOX_CLOSED)
         {
             if (IsActive()) OnMsgBoxClose();
         }

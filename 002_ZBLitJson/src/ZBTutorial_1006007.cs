@@ -26,7 +26,7 @@ public class ZBTutorial_1006007 : ZBSubTutorial
                 _Flags.Set(COMPLETE_PREV_TT);
             }
         }
-        else if ( taskID == (int)ZBTasking.TaskType.OPEN_DLG_SOUL_POW_RESULT)
+        else if ( taskID == ZBTTID.SOUL_POW_DONE)
         {
             // The result dialog's open event starts the step only after 1006006 has finished. A
             // dialog opened outside this flow is ignored.

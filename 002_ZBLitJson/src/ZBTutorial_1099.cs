@@ -67,12 +67,12 @@ public class ZBTutorial_1099001 : ZBSubTutorial
         if (ZBSingletonObj<ZBTutorialManager>.Instance.IsAnyTutorialActive(_PriorTutorials)) return;
         ZBGameData gdata = ZBSingletonObj<ZBApp>.Instance.GameData;
         // Fail count..
-        if (gdata.ContSameMapFailedCount < 2 || gdata.CurGameInfo.GameMode != EGameMode.MISSION || gdata.CurGameInfo.MapID != gdata.PrevMapID) return;
+        if (gdata.ContSameMapFailedCount < 2 || gdata.CurGameInfo.GameMode != EZBGAMEMODE.E_NORMAL || gdata.CurGameInfo.MapID != gdata.PrevMapID) return;
         OnActive();
     }
 
-    void RegisterMessengerListener() { ZBMessenger<int, int, int>.AddListener((int)EZBCallback.SERVER_RECV_TUTORIAL_CLEAR, OnRecvTutorialDone); }
-    void UnregisterMessengerListener() { ZBMessenger<int, int, int>.RemoveListener((int)EZBCallback.SERVER_RECV_TUTORIAL_CLEAR, OnRecvTutorialDone); }
+    void RegisterMessengerListener() { ZBMessenger<int, int, int>.AddListener(ZBMsgID.TT_DONE_RES_RECV, OnRecvTutorialDone); }
+    void UnregisterMessengerListener() { ZBMessenger<int, int, int>.RemoveListener(ZBMsgID.TT_DONE_RES_RECV, OnRecvTutorialDone); }
 
     protected override void OnActive()
     {
@@ -235,8 +235,8 @@ public class ZBTutorial_1099004 : ZBSubTutorial
     /// <summary>
     /// The listener is registered before the request is sent, so the mailbox update is not missed.
     /// </summary>
-    void RegisterMessengerListener() { ZBMessenger.AddListener((int)EZBCallback.MAILBOX_UPDATED, OnReceiveItem); }
-    void UnregisterMessengerListener() { ZBMessenger.RemoveListener((int)EZBCallback.MAILBOX_UPDATED, OnReceiveItem); }
+    void RegisterMessengerListener() { ZBMessenger.AddListener(ZBMsgID.MAIL_REFRESH, OnReceiveItem); }
+    void UnregisterMessengerListener() { ZBMessenger.RemoveListener(ZBMsgID.MAIL_REFRESH, OnReceiveItem); }
 
     protected override void OnActive()
     {

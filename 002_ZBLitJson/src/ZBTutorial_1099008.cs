@@ -17,11 +17,11 @@ public class ZBTutorial_1099008 : ZBSubTutorial {
 	}
 
 	override public void OnTutorialTaskDone( int taskID, GameObject instigator, System.Object param1, System.Object param2 ) {
-		if(taskID == (int)ETaskID.UI_COMPLETE &&
+		if(taskID == ZBTTID.TUTORIAL_COMPLETE &&
 			(int)param1 == 1099007 ) {
 			// 준비화면의 튜토리얼이 동작, 시작한다.
 			if(IsNotActive()) { OnActive(); }
-		} else if( taskID == (int)ETaskID.ON_ACTION ) {
+		} else if( taskID == ZBTTID.TUTORIAL_RECT_TOUCH ) {
 			// 선물 획득후 유저의 요청에 응답이 오면,
 			if(IsActiveButNotCompleted()
 				&& !_Flags.IsSet(GIFT_CLICK) ) {
@@ -30,7 +30,7 @@ public class ZBTutorial_1099008 : ZBSubTutorial {
 				_Flags.Set(GIFT_CLICK);
 				ClickGiftItem();
 			}
-		} else if( taskID == (int)ETaskID.MAIL_CLOSED) {
+		} else if( taskID == ZBTTID.MSG_BOX_CLOSED) {
 			// 선물 획득후 유저요청에 응답화면이 닫히면,
 			if( IsActiveButNotCompleted() && _Flags.IsSet(GIFT_CLICK) ) {
 				OnComplete();

@@ -13,11 +13,11 @@ public class ZBTutorial_1099009 : ZBSubTutorial {
 	/// Activated when 1099008 completes. Any ON_ACTION while active finishes the step.
 	/// </summary>
 	override public void OnTutorialTaskDone( int taskID, GameObject instigator, System.Object param1, System.Object param2 ) {
-		if (taskID == (int)ETaskID.UI_COMPLETE &&
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE &&
 		   (int)param1 == 1099008 ) {
 			// 튜토리얼(listID::1099008) 완료.
 			if(IsNotActive()) { OnActive(); }
-		} else if( taskID == (int)ETaskID.ON_ACTION) {
+		} else if( taskID == ZBTTID.TUTORIAL_RECT_TOUCH) {
 			// 유저 동작시 튜토리얼 완료.
 			if( IsActiveButNotCompleted() ) {
 				OnComplete();

@@ -16,11 +16,11 @@ public class ZBTutorial_1099010 : ZBSubTutorial {
 	}
 
 	override public void OnTutorialTaskDone( int taskID, GameObject instigator, System.Object param1, System.Object param2 ) {
-		if(taskID == (int)ETaskID.UI_COMPLETE &&
+		if(taskID == ZBTTID.TUTORIAL_COMPLETE &&
 			(int)param1 == 1099009 ) {
 			// 우편함이 닫히면 준비화면의 튜토리얼시작
 			if(IsNotActive()) { OnActive(); }
-		} else if( taskID == (int)ETaskID.ON_ACTION) {
+		} else if( taskID == ZBTTID.TUTORIAL_RECT_TOUCH) {
 			// 개구리 선택시 완료.
 			if( IsActiveButNotCompleted() ) {
 				SelectFrogItem();

@@ -13,12 +13,12 @@ public class ZBTutorial_1099011 : ZBSubTutorial {
 	/// Starts when the frog step 1099010 completes. The quick-start ON_ACTION completes it.
 	/// </summary>
 	override public void OnTutorialTaskDone( int taskID, GameObject instigator, System.Object param1, System.Object param2 ) {
-		if(taskID == (int)ETaskID.UI_COMPLETE &&
+		if(taskID == ZBTTID.TUTORIAL_COMPLETE &&
 		   (int)param1 == 1099010 ) {
 			// 튜토리얼(listID::1099010) 완료.
 			// 개구리선택후 준비화면에서 튜토리얼시작
 			if(IsNotActive()) { OnActive(); }
-		} else if( taskID == (int)ETaskID.ON_ACTION) {
+		} else if( taskID == ZBTTID.TUTORIAL_RECT_TOUCH) {
 			// 빠른시작 선택시 튜토리얼 시작으로 전이됨
 			if( IsActiveButNotCompleted() ) {
 				OnComplete();

@@ -15,16 +15,16 @@ public class ZBTutorial_1099012 : ZBSubTutorial {
 	override public void OnTutorialTaskDone( int taskID, GameObject instigator, System.Object param1, System.Object param2 ) {
 		// Completion of 1099011 only arms the flag. Activation waits until the friends list
 		// closes, so the cursor is not shown over the list.
-		if(taskID == (int)ETaskID.UI_COMPLETE &&
+		if(taskID == ZBTTID.TUTORIAL_COMPLETE &&
 		   (int)param1 == 1099011 ) {
 			// 빠른시작 클릭시 후 튜토리얼시작 준비.
 			if(IsNotActive()) { _Flags.Set(COMPLETE_PREV_TT); }
-		} else if( taskID == (int)ETaskID.FRIENDS_LIST_CLOSED ) {
+		} else if( taskID == ZBTTID.FRIEND_ZOMBIE_DLG_OPEN ) {
 			// 친구목록이 닫히면 튜토리얼 시작
 			if( IsNotActive() && _Flags.IsSet(COMPLETE_PREV_TT) ) {
 				OnActive();
 			}
-		} else if( taskID == (int)ETaskID.ON_ACTION) {
+		} else if( taskID == ZBTTID.TUTORIAL_RECT_TOUCH) {
 			// 친구지원에서 도움요청선택시 튜토리얼 완료
 			if( IsActiveButNotCompleted() ) {
 				OnComplete();

@@ -11,12 +11,12 @@ public class ZBTutorial_1099013 : ZBSubTutorial {
 
 	override public void OnTutorialTaskDone( int taskID, GameObject instigator, System.Object param1, System.Object param2 ) {
 		// Activated when 1099012 completes. An ON_ACTION while active completes it.
-		if(taskID == (int)ETaskID.UI_COMPLETE &&
+		if(taskID == ZBTTID.TUTORIAL_COMPLETE &&
 		   (int)param1 == 1099012 ) {
 			// 튜토리얼(listID::1099012) 완료.
 			// 친구목록이 뜨면 이 튜토리얼 시작.
 			if(IsNotActive()) { OnActive(); }
-		} else if( taskID == (int)ETaskID.ON_ACTION) {
+		} else if( taskID == ZBTTID.TUTORIAL_RECT_TOUCH) {
 			// 친구지원확인창에서 확인선택시 튜토리얼 완료
 			if( IsActiveButNotCompleted() ) {
 				OnComplete();

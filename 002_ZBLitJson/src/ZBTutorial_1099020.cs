@@ -15,16 +15,16 @@ public class ZBTutorial_1099020 : ZBSubTutorial {
 	override public void OnTutorialTaskDone( int taskID, GameObject instigator, System.Object param1, System.Object param2 ) {
 		// Two-phase start, as in 1099012. Completion of 1099013 arms the flag, and activation
 		// happens only on LOADING_DONE, once the in-game HUD is in use.
-		if(taskID == (int)ETaskID.UI_COMPLETE &&
+		if(taskID == ZBTTID.TUTORIAL_COMPLETE &&
 		   (int)param1 == 1099013 ) {
 			// 도움요청후 후 튜토리얼시작 준비.
 			if(IsNotActive()) { _Flags.Set(COMPLETE_PREV_TT); }
-		} else if( taskID == (int)ETaskID.LOADING_DONE ) {
+		} else if( taskID == ZBTTID.ENTER_GAME ) {
 			// 로딩완료 후 튜토리얼 시작
 			if( IsNotActive() && _Flags.IsSet(COMPLETE_PREV_TT) ) {
 				OnActive();
 			}
-		} else if (taskID == (int)ETaskID.ON_ACTION) {
+		} else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH) {
 			// 연막 사용시 튜토리얼 완료
 			if( IsActiveButNotCompleted() ) {
 				OnComplete();

@@ -10,11 +10,11 @@ public class ZBTutorial_1099021 : ZBSubTutorial {
 	}
 
 	override public void OnTutorialTaskDone( int taskID, GameObject instigator, System.Object param1, System.Object param2 ) {
-		if (taskID == (int)ETaskID.UI_COMPLETE &&
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE &&
 		   (int)param1 == 1099020 ) {
 			// 화면터치상태에서 상황캐릭터 발언창을 닫을때 시작
 			if(IsNotActive()) { OnActive(); }
-		} else if( taskID == (int)ETaskID.ON_ACTION) {
+		} else if( taskID == ZBTTID.TUTORIAL_RECT_TOUCH) {
 			// 연막 사용시 튜토리얼 완료
 			if( IsActiveButNotCompleted() ) {
 				OnComplete();
@@ -30,7 +30,7 @@ public class ZBTutorial_1099021 : ZBSubTutorial {
 		
 		// The pause here is paired with the ID_GMPASS broadcast in OnComplete. Keep the two
 		// together.
-		ZBMessenger<ZBGameObject>.Broadcast( ZBMessageId.ID_GMPAUSE, null );
+		ZBMessenger<ZBGameObject>.Broadcast( ZBMsgID.PAUSE_WORLD, null );
 		
 		ZBGame game = ZBSingletonObj<ZBApp>.Instance.CurGame;
 		game.HUD.TutorialPanel.ShowCursor( 1, ZBTT.ECursorType.Down );
@@ -38,7 +38,7 @@ public class ZBTutorial_1099021 : ZBSubTutorial {
 	}
 
 	override protected void OnComplete() {
-		ZBMessenger<ZBGameObject>.Broadcast( ZBMessageId.ID_GMPASS, null );
+		ZBMessenger<ZBGameObject>.Broadcast( ZBMsgID.RESUME_WORLD, null );
 		
 		// 설정 튜토리얼 종료 후 게임 시작
 		ZBGame game = ZBSingletonObj<ZBApp>.Instance.CurGame;

@@ -19,12 +19,12 @@ public class ZBTutorial_1099022 : ZBSubTutorial {
 	}
 
 	override public void OnTutorialTaskDone( int taskID, GameObject instigator, System.Object param1, System.Object param2 ) {
-		if (taskID == (int)ETaskID.UI_COMPLETE &&
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE &&
 		   (int)param1 == 1099021 ) {
 			// 튜토리얼(listID::1099021) 완료.
 			// 상황캐릭터 발언창을 닫을때 시작
 			if(IsNotActive()) { OnActive(); }
-		} else if(taskID == (int)ETaskID.ON_ACTION){
+		} else if(taskID == ZBTTID.TUTORIAL_RECT_TOUCH){
 			// 유저 동작시 아이템을 놓는다
 			if( IsActiveButNotStarted() ) {
 				// ON_ACTION is accepted only before Start, so a second tap during the delay cannot
@@ -37,7 +37,7 @@ public class ZBTutorial_1099022 : ZBSubTutorial {
 	override protected void OnActive() {
 		base.OnActive();
 
-		ZBMessenger<ZBGameObject>.Broadcast( ZBMessageId.ID_GMPAUSE, null );
+		ZBMessenger<ZBGameObject>.Broadcast( ZBMsgID.PAUSE_WORLD, null );
 
 		// 에티터상에서 위치조정
 		ZBSingletonObj<ZBApp>.Instance.CurGame.HUD.TutorialPanel.ShowCursor( 6, ZBTT.ECursorType.Up );
@@ -46,7 +46,7 @@ public class ZBTutorial_1099022 : ZBSubTutorial {
 	override protected void OnStart() {
 		base.OnStart();
 
-		ZBMessenger<ZBGameObject>.Broadcast( ZBMessageId.ID_GMPASS, null );
+		ZBMessenger<ZBGameObject>.Broadcast( ZBMsgID.RESUME_WORLD, null );
 
 		// 아이템을 놓음.
 		ZBGame game = ZBSingletonObj<ZBApp>.Instance.CurGame;

@@ -15,7 +15,7 @@ public class ZBTutorial_1099024 : ZBSubTutorial {
 	/// There is no ON_ACTION branch. Only a qualifying drag completes this step.
 	/// </summary>
 	override public void OnTutorialTaskDone( int taskID, GameObject instigator, System.Object param1, System.Object param2 ) {
-		if (taskID == (int)ETaskID.UI_COMPLETE &&
+		if (taskID == ZBTTID.TUTORIAL_COMPLETE &&
 		   (int)param1 == 1099023 &&
 		   IsNotActive()) {
 			OnActive();
@@ -25,7 +25,7 @@ public class ZBTutorial_1099024 : ZBSubTutorial {
 	override protected void OnActive() {
 		base.OnActive();
 		
-		ZBMessenger<ZBGameObject>.Broadcast( ZBMessageId.ID_GMPAUSE, null );
+		ZBMessenger<ZBGameObject>.Broadcast( ZBMsgID.PAUSE_WORLD, null );
 		
 		ZBUIGmPanelTutorial tutPanel = ZBSingletonObj<ZBApp>.Instance.CurGame.HUD.TutorialPanel;
 		tutPanel.ShowDragCursor( 10, 11, 1.0f );
@@ -64,7 +64,7 @@ public class ZBTutorial_1099024 : ZBSubTutorial {
 		// at x=300 and up at x=240 gives 60 and passes. Otherwise the drag cursor reappears and
 		// the player tries again.
 		if( bInside && _TouchDownPosX - touchPos.x > 50 ) {
-			ZBMessenger<ZBGameObject>.Broadcast( ZBMessageId.ID_GMPASS, null );
+			ZBMessenger<ZBGameObject>.Broadcast( ZBMsgID.RESUME_WORLD, null );
 
 			// Touch up is forwarded only on success. The matching touch down was already forwarded
 			// in OnBeginDrag.

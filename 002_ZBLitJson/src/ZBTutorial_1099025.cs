@@ -21,22 +21,22 @@ public class ZBTutorial_1099025 : ZBSubTutorial {
 	/// step.
 	/// </summary>
 	override public void OnTutorialTaskDone( int taskID, GameObject instigator, System.Object param1, System.Object param2 ) {
-		if(taskID == (int)ETaskID.UI_COMPLETE &&
+		if(taskID == ZBTTID.TUTORIAL_COMPLETE &&
 		   (int)param1 == 1099024 ) {
 			// 튜토리얼(listID::1099024) 완료.
 			// 연막을 사용후 시작
 			if(IsNotActive()) { OnActive(); }
-		} else if( taskID == (int)ETaskID.UI_ON_TOUCH_SCREEN_PANEL_CLICK ) {
+		} else if( taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH ) {
 			// 터치상태에서 화면을 터치하면 데이터튜토리얼을 나가게 된다.
 			if( IsActiveButNotStarted() ) {
 				OnStart();
 			}
-		} else if( taskID == (int)ETaskID.UI_COMMENTARY_OPENED ) {
+		} else if( taskID == ZBTTID.LALA_OPENED ) {
 			// 코멘터리 발언창이 열리면 터치상태 패널을 갱신
 			if( IsActiveButNotCompleted() ) {
 				LalaOpened();
 			}
-		} else if( taskID == (int)ETaskID.UI_COMMENTARY_CLOSED) {
+		} else if( taskID == ZBTTID.LALA_CLOSED) {
 			// 코멘터리 발언창이 닫히면 본 튜토리얼을 종료
 			if( IsActiveButNotCompleted() ) {
 				LalaClosed();
@@ -72,7 +72,7 @@ public class ZBTutorial_1099025 : ZBSubTutorial {
 	/// 1099020.
 	/// </summary>
 	override protected void OnComplete() {
-		ZBMessenger<ZBGameObject>.Broadcast( ZBMessageId.ID_GMPASS, null );
+		ZBMessenger<ZBGameObject>.Broadcast( ZBMsgID.RESUME_WORLD, null );
 		
 		// 말풍선타입 코멘터리 종료
 		ZBUIGmPanelTutorial tutPanel = ZBSingletonObj<ZBApp>.Instance.CurGame.HUD.TutorialPanel;
@@ -83,7 +83,7 @@ public class ZBTutorial_1099025 : ZBSubTutorial {
 	}
 
 	private void OpenLala() {
-		ZBMessenger<ZBGameObject>.Broadcast( ZBMessageId.ID_GMPAUSE, null );
+		ZBMessenger<ZBGameObject>.Broadcast( ZBMsgID.PAUSE_WORLD, null );
 		
 		// 게임을 정지시킨 후 튜토리얼 시작
 		// 튜토리얼 내용 : LALA

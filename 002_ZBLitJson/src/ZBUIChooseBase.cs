@@ -97,11 +97,11 @@ public class ZBUIChooseBase : ZBUIHUD
 
 	protected void RegisterMessengerListener()
 	{
-        ZBMessenger<ZBZombieInfo>.AddListener(ZBEvent.Zombie_Chooose_Play, OnStartChoosePlay);
+        ZBMessenger<ZBZombieInfo>.AddListener(ZBMsgID.GACHA_ZOMBIE, OnStartChoosePlay);
 	}
 	protected void UnregisterMessengerListener()
 	{
-        ZBMessenger<ZBZombieInfo>.RemoveListener(ZBEvent.Zombie_Chooose_Play, OnStartChoosePlay);
+        ZBMessenger<ZBZombieInfo>.RemoveListener(ZBMsgID.GACHA_ZOMBIE, OnStartChoosePlay);
 	}
 
     /// <summary>

@@ -263,7 +263,7 @@ public class ZBUIDlgCharacterInfo : ZBUIDlg
         // 정보창 준비.
         UpdateInfo();
 
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ETUTORIALTYPE.E_PREONDITION_2_002_ZOMBOREC);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.ENTER_ZOMBIE_INFO);
         
         // The base activation runs last, after every panel has been filled in.
         base.Activate(param1, param2);
@@ -284,16 +284,16 @@ public class ZBUIDlgCharacterInfo : ZBUIDlg
     private void RegisterMessengerListener()
     {
         // DNA장착완료.
-        ZBMessenger.AddListener(EMSG_TYPE.E_SOUL_EQUIP_END, OnSoulEquipEnd); 
-        ZBMessenger.AddListener(EMSG_TYPE.E_DNA_UNINSTALL_END, OnDNAUnInstallEnd);   
-        ZBMessenger<ZBSoulInfo>.AddListener(EMSG_TYPE.E_ZOMBIE_DNA_END, OnDismantleEnd);    
+        ZBMessenger.AddListener(ZBMsgID.INSTALL_DNA, OnSoulEquipEnd); 
+        ZBMessenger.AddListener(ZBMsgID.UNINSTALL_DNA, OnDNAUnInstallEnd);   
+        ZBMessenger<ZBSoulInfo>.AddListener(ZBMsgID.ZOMBIE_DISMANTLE, OnDismantleEnd);    
     }
 
     private void UnregisterMessengerListener()
     {               
-        ZBMessenger.RemoveListener(EMSG_TYPE.E_SOUL_EQUIP_END, OnSoulEquipEnd);
-        ZBMessenger.RemoveListener(EMSG_TYPE.E_DNA_UNINSTALL_END, OnDNAUnInstallEnd);
-        ZBMessenger<ZBSoulInfo>.RemoveListener(EMSG_TYPE.E_ZOMBIE_DNA_END, OnDismantleEnd);
+        ZBMessenger.RemoveListener(ZBMsgID.INSTALL_DNA, OnSoulEquipEnd);
+        ZBMessenger.RemoveListener(ZBMsgID.UNINSTALL_DNA, OnDNAUnInstallEnd);
+        ZBMessenger<ZBSoulInfo>.RemoveListener(ZBMsgID.ZOMBIE_DISMANTLE, OnDismantleEnd);
     }
 
 
@@ -445,17 +445,17 @@ public class ZBUIDlgCharacterInfo : ZBUIDlg
                     _ZombieDna[i].spriteName = _ZombieInfo.Soulinfo[i].SoulSprite + "B";
                     switch (_ZombieInfo.Soulinfo[i].SoulType)
                     {
-                        case ESOULTYPE.E_BUBA:
+                        case ZBID.SOUL_LIFE:
                             {
                                 lifeSpan = lifeSpan + _ZombieInfo.Soulinfo[i].SoulValue;
                             }
                             break;
-                        case ESOULTYPE.E_SISE:
+                        case ZBID.SOUL_INFECTION:
                             {
                                 infectionChance = infectionChance + _ZombieInfo.Soulinfo[i].SoulValue;
                             }
                             break;
-                        case ESOULTYPE.E_MAETDOL:
+                        case ZBID.SOUL_ATTACKSPEED:
                             {
                                 attackSpeed = attackSpeed + _ZombieInfo.Soulinfo[i].SoulValue;
                             }
@@ -537,10 +537,10 @@ public class ZBUIDlgCharacterInfo : ZBUIDlg
         // the inventory's copy after the equip.
         _ZombieInfo = ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.GetZombieInfoIndex(_ZombieInfo.Index);        
         UpdateSoulInfo();
-        ZBMessenger<ZBZombieInfo>.Broadcast(EMSG_TYPE.E_CHAR_INFO_UPDATE, _ZombieInfo);
-        ZBMessenger.Broadcast(EMSG_TYPE.E_ZOMBIE_CHANGE_INFO);//좀비 리스트를 갱신한다.
+        ZBMessenger<ZBZombieInfo>.Broadcast(ZBMsgID.ZOMBIEINFO_SET, _ZombieInfo);
+        ZBMessenger.Broadcast(ZBMsgID.ZOMBIE_LIST_UPDATE);//좀비 리스트를 갱신한다.
 
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ETUTORIALTYPE.E_MAP_1_EPI_DNA_2_034_ZOMBINFO);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.SOUL_EQUIP_SUCCESS);
     }
 
     public void OnDNAUnInstallEnd()
@@ -549,8 +549,8 @@ public class ZBUIDlgCharacterInfo : ZBUIDlg
         // Unlike the equip handler, this keeps the current panel open.
         _ZombieInfo = ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.GetZombieInfoIndex(_ZombieInfo.Index);
         UpdateSoulInfo();
-        ZBMessenger<ZBZombieInfo>.Broadcast(EMSG_TYPE.E_CHAR_INFO_UPDATE, _ZombieInfo);
-        ZBMessenger.Broadcast(EMSG_TYPE.E_ZOMBIE_CHANGE_INFO);//좀비 리스트를 갱신한다.
+        ZBMessenger<ZBZombieInfo>.Broadcast(ZBMsgID.ZOMBIEINFO_SET, _ZombieInfo);
+        ZBMessenger.Broadcast(ZBMsgID.ZOMBIE_LIST_UPDATE);//좀비 리스트를 갱신한다.
 
         //강제로 발동.
         _DNAEquip.OnSoulEquip();
@@ -636,7 +636,7 @@ public class ZBUIDlgCharacterInfo : ZBUIDlg
         // The zombie leaves the inventory here, but _ZombieInfo keeps the reference, so the dialog
         // can still display it until it closes.
         ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.RemoveZombieInfo(_ZombieInfo);
-        ZBMessenger.Broadcast(EMSG_TYPE.E_ZOMBIE_CHANGE_INFO);
+        ZBMessenger.Broadcast(ZBMsgID.ZOMBIE_LIST_UPDATE);
         // This result animation blocks back in OnABB while it is playing.
         animation.Play("zombie_apart_result1");
     }
@@ -715,7 +715,7 @@ public class ZBUIDlgCharacterInfo : ZBUIDlg
                     // character upgrade state.
                     if (!ZBSingletonObj<ZBUIManager>.Instance.CurrentState.Equals(UISTATE.E_CHARACTER_UPGRADE))
                     {
-                        ZBMessenger.Broadcast(EMSG_TYPE.E_ZOMBIE_CHANGE_INFO);
+                        ZBMessenger.Broadcast(ZBMsgID.ZOMBIE_LIST_UPDATE);
                     }
                     HideSelf();
                 }

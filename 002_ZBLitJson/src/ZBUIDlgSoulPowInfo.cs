@@ -167,7 +167,7 @@ public class ZBUIDlgSoulPowInfo : ZBUIDlg
         float curSoulValue = _ResultSoulInfo.SoulValue;
         float prevSoulValue = prevSoulInfo.SoulValue;
 
-        if (!_ResultSoulInfo.SoulType.Equals(ESoulType.BlackHole))
+        if (!_ResultSoulInfo.SoulType.Equals(ZBID.SOUL_INFECTION))
         {
             // Every type except BlackHole is shown at ten times its stored value, matching the
             // slot labels.
@@ -235,12 +235,12 @@ public class ZBUIDlgSoulPowInfo : ZBUIDlg
 
     public void OKButtonShown()
     {
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone((int)ETutorialTask.PowDone);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.SOUL_POW_DONE);
     }
 
     public void OnOK()
     {
-        ZBMessenger.Broadcast((int)EGameMessage.PowResultFinished);
+        ZBMessenger.Broadcast(ZBMsgID.DNA_POW_DONE);
         HideSelf();
     }
 

@@ -50,7 +50,7 @@ public class ZBUIDDSoulEquipItem : ZBUIDragDropItem
 				float val = info.SoulValue;
 				// Every ability type except ByZombieVirusType is shown at ten times its stored
 				// value, so a stored 1.5 reads "+15".
-				if(!info.SoulType.Equals((int)AbilityType.ByZombieVirusType))
+				if(!info.SoulType.Equals(ZBID.SOUL_INFECTION))
 				{
 					val *= 10.0f;
 				}
@@ -146,7 +146,7 @@ public class ZBUIDDSoulInvenItem : ZBUIDragDropItem
 		if(_SoulAbility!=null)
 		{
 			float val = _SoulInfo.SoulValue;
-			if(!_SoulInfo.SoulType.Equals((int)AbilityType.ByZombieVirusType))
+			if(!_SoulInfo.SoulType.Equals(ZBID.SOUL_INFECTION))
 			{
 				val *= 10.0f;
 			}
@@ -187,7 +187,7 @@ public class ZBUIDDSoulInvenItem : ZBUIDragDropItem
 				if(_EquipSlot!=null)
 				{
 					//DNA의 등급이 낮은데 장착하려 하는 경우
-					if( _SoulInfo.SoulType == (int)AbilityType.ByZombieVirusType && _ZombieInfo.InfectionChance == 0)
+					if( _SoulInfo.SoulType == ZBID.SOUL_INFECTION && _ZombieInfo.InfectionChance == 0)
 					{
                         ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("DNA_EQUIP_ERROR"));
 					}
@@ -243,7 +243,7 @@ public class ZBUIDDSoulInvenItem : ZBUIDragDropItem
 	//메시지 Yes No
 	public void MsgBoxYesNo_OnYesButtonClick(int data)
 	{
-		if(data.Equals((int)MsgBoxResult.MBR_Yes))
+		if(data.Equals(ZBUIMsgBox.BT_YES))
 		{
 			_Hud.SetDNAEquip(_EquipSlot.SoulInfo, _SoulInfo);
 			_EquipSlot.SetSoulInfo(_SoulInfo, _Hud);

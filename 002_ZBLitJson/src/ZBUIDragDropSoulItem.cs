@@ -49,7 +49,7 @@ public class ZBUIDragDropSoulItem : ZBUIDragDropItem
             float val = _SoulInfo.SoulValue;
             // Non-BlackHole values display times ten, matching the power-up dialog; 0.5 shows as
             // "+5".
-            if (!_SoulInfo.SoulType.Equals(ESoulType.BlackHole))
+            if (!_SoulInfo.SoulType.Equals(ZBID.SOUL_INFECTION))
             {
                 val *= 10.0f;
             }
@@ -79,7 +79,7 @@ public class ZBUIDragDropSoulItem : ZBUIDragDropItem
 
         NGUITools.MarkParentAsChanged(_DragObject);
 
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone( (int)ETutorialTask.TowerDragDropStart, gameObject );
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone( ZBTTID.SOUL_POW_ITEM_BEGIN_DRAG, gameObject );
 
     }
 
@@ -114,6 +114,6 @@ public class ZBUIDragDropSoulItem : ZBUIDragDropItem
             _bSlot = false;
         }
 
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone( (int)ETutorialTask.TowerDragDropEnd, gameObject );
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone( ZBTTID.SOUL_POW_ITEM_END_DRAG, gameObject );
     }
 }

@@ -63,7 +63,7 @@ public class ZBUIDragDropSoulPowItem : ZBUIDragDropItem
 			if (_SoulAbility != null)
 			{
 				float val =_SoulInfo.SoulValue;
-				if (!_SoulInfo.SoulType.Equals(ESoulType.BlackHole))
+				if (!_SoulInfo.SoulType.Equals(ZBID.SOUL_INFECTION))
 				{
 					val *= 10.0f;
 				}

@@ -10,13 +10,13 @@ public class ZBUIEventType3 : ZBUIEventTypeBase
 	{
 		// Only listens while this layout is enabled, so a package bought elsewhere does not close
 		// a hidden dialog.
-		ZBMessenger.AddListener(ZBEnumMessengerType.BUY_EVENT_PACKAGE_PRODUCT_OK, OnHideDlg);
+		ZBMessenger.AddListener(ZBMsgID.HIDE_EVENT_DLG, OnHideDlg);
 	}
 
 	public override void OnDisable()
 	{
 		base.OnDisable();
-		ZBMessenger.RemoveListener(ZBEnumMessengerType.BUY_EVENT_PACKAGE_PRODUCT_OK, OnHideDlg);
+		ZBMessenger.RemoveListener(ZBMsgID.HIDE_EVENT_DLG, OnHideDlg);
 	}
 
 	private void OnHideDlg()

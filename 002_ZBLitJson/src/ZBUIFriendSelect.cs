@@ -208,7 +208,7 @@ public class ZBUIFriendSelect : ZBUIDlg
 
 	private void MsgBoxYesNo_OnClose(int btnIndex, int data)
 	{
-		if(btnIndex == (int)ZBEnumMessageBtn.E_YES)
+		if(btnIndex == ZBUIMsgBox.BT_YES)
 		{
 			HideSelf();
 		}

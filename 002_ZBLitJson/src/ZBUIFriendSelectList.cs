@@ -37,12 +37,12 @@ public class ZBUIFriendSelectList : MonoBehaviour
 	private void RegisterMessengerListener()
 	{
 		// Registering while enabled means only visible rows take part in single selection.
-		ZBMessenger<int>.AddListener(ZBEnumMessengerType.USE_FACEBOOK_FRIEND_SELECT, OnGameSelect);
+		ZBMessenger<int>.AddListener(ZBMsgID.FRIEND_GAME_SELECT, OnGameSelect);
 	}
 
 	private void UnregisterMessengerListener()
 	{
-		ZBMessenger<int>.RemoveListener(ZBEnumMessengerType.USE_FACEBOOK_FRIEND_SELECT, OnGameSelect);
+		ZBMessenger<int>.RemoveListener(ZBMsgID.FRIEND_GAME_SELECT, OnGameSelect);
 	}
 
 	public void SetFriend(ZBUIFriendSelect hud, ZBFriendInfo info)
@@ -82,7 +82,7 @@ public class ZBUIFriendSelectList : MonoBehaviour
         {
             _FriendCheck.gameObject.SetActive(true);
             // Every other row that gets this broadcast unchecks itself, so only one stays checked.
-            ZBMessenger<int>.Broadcast(ZBEnumMessengerType.USE_FACEBOOK_FRIEND_SELECT, FriendInfo.UserIndex);
+            ZBMessenger<int>.Broadcast(ZBMsgID.FRIEND_GAME_SELECT, FriendInfo.UserIndex);
             _HUD.FriendUserIndex = FriendInfo.UserIndex;
             ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.SetFriendZombie(FriendInfo.ZombieInfo);
         }

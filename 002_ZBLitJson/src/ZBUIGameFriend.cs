@@ -55,16 +55,16 @@ public class ZBUIGameFriend : ZBUIHUD {
 
 	private void RegisterMessengerListener()
 	{
-		ZBMessenger.AddListener((int)ZBEMessengerID.UPDATE_SENDPILL, new ZBCallback (OnSendPill));
-		ZBMessenger.AddListener((int)ZBEMessengerID.UPDATE_DELETEFRIEND, new ZBCallback (OnFriendDelete));
+		ZBMessenger.AddListener(ZBMsgID.SEND_PILL, new ZBCallback (OnSendPill));
+		ZBMessenger.AddListener(ZBMsgID.FRIEND_DELETE, new ZBCallback (OnFriendDelete));
 	}
 
 	private void UnregisterMessengerListener()
 	{
 		// Removing with a new delegate relies on delegate equality by target and method, matching
 		// the one added in Register.
-		ZBMessenger.RemoveListener((int)ZBEMessengerID.UPDATE_SENDPILL, new ZBCallback (OnSendPill));
-		ZBMessenger.RemoveListener((int)ZBEMessengerID.UPDATE_DELETEFRIEND, new ZBCallback (OnFriendDelete));
+		ZBMessenger.RemoveListener(ZBMsgID.SEND_PILL, new ZBCallback (OnSendPill));
+		ZBMessenger.RemoveListener(ZBMsgID.FRIEND_DELETE, new ZBCallback (OnFriendDelete));
 	}
 
 	public void FriendSetup()

@@ -63,16 +63,16 @@ public class ZBUIGameFriendInvite : ZBUIHUD {
 
 	private void RegisterMessengerListener()
 	{
-		ZBMessenger.AddListener((int)ZBEMessengerID.UPDATE_USER_SEARCH, new ZBCallback (OnFriendFindResult));
-		ZBMessenger.AddListener((int)ZBEMessengerID.UPDATE_FRIENDREQ, new ZBCallback (OnFriendRequest));
-		ZBMessenger.AddListener((int)ZBEMessengerID.UPDATE_ACCEPTFRIEND, new ZBCallback (OnAcceptFriend));
+		ZBMessenger.AddListener(ZBMsgID.FRIEND_FIND, new ZBCallback (OnFriendFindResult));
+		ZBMessenger.AddListener(ZBMsgID.FRIEND_REQUEST, new ZBCallback (OnFriendRequest));
+		ZBMessenger.AddListener(ZBMsgID.FRIEND_ACCEPT, new ZBCallback (OnAcceptFriend));
 	}
 	
 	private void UnregisterMessengerListener()
 	{
-		ZBMessenger.RemoveListener((int)ZBEMessengerID.UPDATE_USER_SEARCH, new ZBCallback (OnFriendFindResult));
-		ZBMessenger.RemoveListener((int)ZBEMessengerID.UPDATE_FRIENDREQ, new ZBCallback (OnFriendRequest));
-		ZBMessenger.RemoveListener((int)ZBEMessengerID.UPDATE_ACCEPTFRIEND, new ZBCallback (OnAcceptFriend));
+		ZBMessenger.RemoveListener(ZBMsgID.FRIEND_FIND, new ZBCallback (OnFriendFindResult));
+		ZBMessenger.RemoveListener(ZBMsgID.FRIEND_REQUEST, new ZBCallback (OnFriendRequest));
+		ZBMessenger.RemoveListener(ZBMsgID.FRIEND_ACCEPT, new ZBCallback (OnAcceptFriend));
 	}
 
 	public void OnFriendFind()

@@ -38,14 +38,14 @@ public class ZBUIGmItemUseGrp1 : ZBUIGmItemUseGrp
     private void OnEnable()
     {
         // Cleared when enabled or disabled, so a reopened panel always spawns a fresh item.
-        ZBMessenger<ZBItem>.AddListener(ZBMessengerMessageEvent.ITEM_DIED, ItemDied);
+        ZBMessenger<ZBItem>.AddListener(ZBMsgID.ITEM_DIED, ItemDied);
         _TargetItem = null;
     }
 
     private void OnDisable()
     {
         _TargetItem = null;
-        ZBMessenger<ZBItem>.RemoveListener(ZBMessengerMessageEvent.ITEM_DIED, ItemDied);
+        ZBMessenger<ZBItem>.RemoveListener(ZBMsgID.ITEM_DIED, ItemDied);
     }
 
     private void InitTouchPanelEventHandlers()
@@ -130,7 +130,7 @@ public class ZBUIGmItemUseGrp1 : ZBUIGmItemUseGrp
     {
         var itemType = ZBSingletonObj<ZBApp>.Instance.CurGame.SelectedItem.ItemType;
         // Only the camp bomb is spawned here. For other item types a touch does nothing.
-        if (itemType != EItemList._E_ITEM_LIST_CAMPBOMB)
+        if (itemType != ZBGameDef.SIT_ITEM)
             return null;
 
         return ZBSingletonObj<ZBApp>.Instance.CurGame.SpawnSelectedItem(GetItemPosFromTouchPos(touchPos)) as ZBItem;

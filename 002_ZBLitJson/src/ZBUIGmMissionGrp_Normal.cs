@@ -1,5 +1,4 @@
 using UnityEngine;
-using _Toast;
 
 /// <summary>
 /// Mission panel for normal-mode maps: shows the city name, the difficulty-mode markers and up to

@@ -1,5 +1,4 @@
 using UnityEngine;
-using _Toast;
 
 /// <summary>
 /// Mission panel for raid maps: shows the raid name, the boss to kill, its image and the completion

@@ -1,5 +1,4 @@
 using UnityEngine;
-using _Toast;
 
 /// <summary>
 /// Boss warning banner; its text is filled from either string keys or the current raid map before

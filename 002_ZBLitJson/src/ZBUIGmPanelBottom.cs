@@ -1,5 +1,4 @@
 using UnityEngine;
-using _Toast;
 
 /// <summary>
 /// Bottom slot bar with one array of nine slots: items at 0 to 2, own zombies at 3 to 7, and the

@@ -1,5 +1,4 @@
 using UnityEngine;
-using _Toast;
 
 /// <summary>
 /// End-of-game result panel; once the result animation finishes it records progress and shows the

@@ -1,5 +1,4 @@
 using UnityEngine;
-using _Toast;
 
 /// <summary>
 /// Holds the item-use groups and hides them when the selected slot changes.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Text;
-using NodeCanvas;
 
 /// <summary>
 /// Top bar of the battle screen: gold, gems, kill count, elapsed time and mission text.
@@ -135,7 +134,7 @@ public class ZBUIGmPanelTop : MonoBehaviour
     public void UpdateMissionDesc()
     {
         ZBGameInfo gameInfo = ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo;
-        if (gameInfo.GameMode == EZBGAMEMODE.E_NOMAL)
+        if (gameInfo.GameMode == EZBGAMEMODE.E_NORMAL)
         {
             ZBMapInfo mapInfo = ZBMapInfoTable.GetMapInfo(gameInfo.MapID);
             if (mapInfo == null)

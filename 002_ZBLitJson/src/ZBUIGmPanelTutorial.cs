@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using NodeCanvas;
-using ZBTT;
+using static ZBTT;
 
 /// <summary>
 /// Tutorial overlay: input blocking, speech background, touch and drag targets, and cursors placed
@@ -256,7 +255,7 @@ public class ZBUIGmPanelTutorial : MonoBehaviour
             return;
         }
 
-        ZBUITTCursor cursor = _Cursor[(int)ECursorType.DRAG];
+        ZBUITTCursor cursor = _Cursor[(int)ECursorType.Drag];
         cursor.SetTweenPosInfo(Vector3.zero, toTP.pos - fromTP.pos, 0, duration);
         cursor.transform.localPosition = fromTP.pos;
 

@@ -106,7 +106,7 @@ public class ZBUIHUD : MonoBehaviour
         ShowDlg(dlgID, 0, null);
     }
 
-    public void ShowDlg(ZBRes.EDlgID dlgID, object param1, object param2)
+    public void ShowDlg(ZBRes.EDlgID dlgID, object param1, object param2 = null)
     {
         _DlgManager.ShowDlg(dlgID, param1, param2);
     }

@@ -51,7 +51,7 @@ public class ZBUIHUDAssetLoad : ZBUIHUD
         HSPCore.CreateInstance(ZBSingletonObj<ZBApp>.Instance.GAMENUMBER, ZBSingletonObj<ZBApp>.Instance.GAMENAME, ZBSingletonObj<ZBApp>.Instance.GAMEVERSION);
 
         // Service properties are loaded only when HSP has not reached the loaded state.
-        if (HSPCore.GetInstance().GetState() != HSPCore.HSPState.STATE_LOADED)
+        if (HSPCore.GetInstance().GetState() != HSPCore.HSPState.HSP_STATE_LOADED)
         {
             HSPCore.GetInstance().GetServiceProperties().LoadServiceProperties(new ZBHSPCallBackManager.LoadServicePropertiesCB());
         }

@@ -92,13 +92,13 @@ public class ZBUIHUDFriend : ZBUIHUD
     {
         // Every listener added here must be removed in OnDisable, or a disabled hub would still
         // react to replies.
-        ZBMessenger.AddListener(ZBMessengerMessageEvent.FRIEND_GAMEFRIEND, GameFriend);
-        ZBMessenger.AddListener(ZBMessengerMessageEvent.FRIEND_REQUEST, GameFriendRequset);
+        ZBMessenger.AddListener(ZBMsgID.FRIEND_LIST, GameFriend);
+        ZBMessenger.AddListener(ZBMsgID.FRIEND_REQUEST_LIST, GameFriendRequset);
     }
     private void UnregisterMessengerListener()
     {
-        ZBMessenger.RemoveListener(ZBMessengerMessageEvent.FRIEND_GAMEFRIEND, GameFriend);
-        ZBMessenger.RemoveListener(ZBMessengerMessageEvent.FRIEND_REQUEST, GameFriendRequset);
+        ZBMessenger.RemoveListener(ZBMsgID.FRIEND_LIST, GameFriend);
+        ZBMessenger.RemoveListener(ZBMsgID.FRIEND_REQUEST_LIST, GameFriendRequset);
     }
     /// <summary>
     /// Hides every tab button state and panel; the handlers below then turn on exactly one "select"

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using NodeCanvas;
 
 /// <summary>
 /// Battle screen HUD: owns the sub-panels, starts the battle and handles network error dialogs.
@@ -83,7 +82,7 @@ public class ZBUIHUDGame : ZBUIHUD
 
         // Stores the current difficulty clear at start so OpenZombieInfo can later tell whether
         // this run raised it.
-        if(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.GameMode == EZBGAMEMODE.E_NOMAL)
+        if(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.GameMode == EZBGAMEMODE.E_NORMAL)
             _CurrentMapDiffiultClear = ZBMapInfoTable.GetMapInfo(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID).DiffiultClear;
     }
 

@@ -152,14 +152,14 @@ public class ZBUIHUDLobby : ZBUIHUD {
     /* IZBMessengerUser                                                     */
     /************************************************************************/
     void RegisterMessengerListener() {
-        ZBMessenger.AddListener(ZBMessageType.UserInfoSetted,   OnNewCheck);
-        ZBMessenger.AddListener(ZBMessageType.UpdateEvent ,     OnEventCheck);
-        ZBMessenger.AddListener(ZBMessageType.GetNotification,  OnNotificationStart);
+        ZBMessenger.AddListener(ZBMsgID.NEWCHECK,   OnNewCheck);
+        ZBMessenger.AddListener(ZBMsgID.EVENT_LOBBY ,     OnEventCheck);
+        ZBMessenger.AddListener(ZBMsgID.NOTIFICATION,  OnNotificationStart);
     }
     void UnregisterMessengerListener() {
-        ZBMessenger.RemoveListener(ZBMessageType.UserInfoSetted,    OnNewCheck );
-        ZBMessenger.RemoveListener(ZBMessageType.UpdateEvent,       OnEventCheck);
-        ZBMessenger.RemoveListener(ZBMessageType.GetNotification,   OnNotificationStart);
+        ZBMessenger.RemoveListener(ZBMsgID.NEWCHECK,    OnNewCheck );
+        ZBMessenger.RemoveListener(ZBMsgID.EVENT_LOBBY,       OnEventCheck);
+        ZBMessenger.RemoveListener(ZBMsgID.NOTIFICATION,   OnNotificationStart);
     }
 
     /************************************************************************/
@@ -313,7 +313,7 @@ public class ZBUIHUDLobby : ZBUIHUD {
                 }
 
                 //시간 Check에 따른 스프라이트설정
-                if( ZBSingletonObj<ZBApp>.Instance.UserData.EventList[i].EventCheckType == (int)ZBDefine.EVENT_CHECK_TYPE.Time ) {
+                if( ZBSingletonObj<ZBApp>.Instance.UserData.EventList[i].EventCheckType == (int)ZBEventCheckType.Time ) {
                     _EventBtn2_Sprite.spriteName = "601001";
                 } else {
                     _EventBtn2_Sprite.spriteName = "602001";

@@ -89,28 +89,28 @@ public class ZBUIHUDLogin : ZBUIHUD
 
     private void RegisterMessengerListener()
     {
-        ZBMessenger.AddListener(ZBEventType.NetProcessing, OnNetProcessing);
-        ZBMessenger.AddListener(ZBEventType.NetProcessDone, OnNetProcessDone);
-        ZBMessenger.AddListener(ZBEventType.NetError, OnNetError);
-        ZBMessenger<int>.AddListener(ZBEventType.NetReqError, OnNetReqError);
-        ZBMessenger.AddListener(ZBEventType.NetCriticalError, OnNetCriticalError);
-        ZBMessenger.AddListener(ZBEventType.Login_Sucess, OnLoginSucess);
-        ZBMessenger<int>.AddListener(ZBEventType.New_Account, OnNewAccount);
-        ZBMessenger.AddListener(ZBEventType.AGREEMENT_TO_TERMS, OnTremsCheck);
-        ZBMessenger.AddListener(ZBEventType.Login_Fail, OnLoginFail);
+        ZBMessenger.AddListener(ZBMsgID.NET_PROCESSING, OnNetProcessing);
+        ZBMessenger.AddListener(ZBMsgID.NET_PROCESS_DONE, OnNetProcessDone);
+        ZBMessenger.AddListener(ZBMsgID.NET_ERROR, OnNetError);
+        ZBMessenger<int>.AddListener(ZBMsgID.NET_REQ_ERROR, OnNetReqError);
+        ZBMessenger.AddListener(ZBMsgID.NET_CRITICAL_ERROR, OnNetCriticalError);
+        ZBMessenger.AddListener(ZBMsgID.LOGINSUCESS, OnLoginSucess);
+        ZBMessenger<int>.AddListener(ZBMsgID.NEW_ACCOUNT, OnNewAccount);
+        ZBMessenger.AddListener(ZBMsgID.HSP_TRMS, OnTremsCheck);
+        ZBMessenger.AddListener(ZBMsgID.LOGIN_FAIL, OnLoginFail);
     }
 
     private void UnregisterMessengerListener()
     {
-        ZBMessenger.RemoveListener(ZBEventType.NetProcessing, OnNetProcessing);
-        ZBMessenger.RemoveListener(ZBEventType.NetProcessDone, OnNetProcessDone);
-        ZBMessenger.RemoveListener(ZBEventType.NetError, OnNetError);
-        ZBMessenger<int>.RemoveListener(ZBEventType.NetReqError, OnNetReqError);
-        ZBMessenger.RemoveListener(ZBEventType.NetCriticalError, OnNetCriticalError);
-        ZBMessenger.RemoveListener(ZBEventType.Login_Sucess, OnLoginSucess);
-        ZBMessenger<int>.RemoveListener(ZBEventType.New_Account, OnNewAccount);
-        ZBMessenger.RemoveListener(ZBEventType.AGREEMENT_TO_TERMS, OnTremsCheck);
-        ZBMessenger.RemoveListener(ZBEventType.Login_Fail, OnLoginFail);
+        ZBMessenger.RemoveListener(ZBMsgID.NET_PROCESSING, OnNetProcessing);
+        ZBMessenger.RemoveListener(ZBMsgID.NET_PROCESS_DONE, OnNetProcessDone);
+        ZBMessenger.RemoveListener(ZBMsgID.NET_ERROR, OnNetError);
+        ZBMessenger<int>.RemoveListener(ZBMsgID.NET_REQ_ERROR, OnNetReqError);
+        ZBMessenger.RemoveListener(ZBMsgID.NET_CRITICAL_ERROR, OnNetCriticalError);
+        ZBMessenger.RemoveListener(ZBMsgID.LOGINSUCESS, OnLoginSucess);
+        ZBMessenger<int>.RemoveListener(ZBMsgID.NEW_ACCOUNT, OnNewAccount);
+        ZBMessenger.RemoveListener(ZBMsgID.HSP_TRMS, OnTremsCheck);
+        ZBMessenger.RemoveListener(ZBMsgID.LOGIN_FAIL, OnLoginFail);
     }
 
     //========================================================================================
@@ -146,18 +146,18 @@ public class ZBUIHUDLogin : ZBUIHUD
 
     public void OnTremsCheck()
     {
-        HSPCore.HSPOAuthProviderType curLoginType = HSPCore.HSPOAuthProviderType.HSP_OAUTH_PROVIDERTYPE_AUTO;
+        HSPCore.HSPOAuthProviderType curLoginType = HSPCore.HSPOAuthProviderType.AUTO;
         bool isInitLogin = false;
 
         // Stored login types 0, 4 and any unlisted value, including 3, all fall back to auto
         // login.
         switch (PlayerPrefs.GetInt("LoginType"))
         {
-            case 0: curLoginType = HSPCore.HSPOAuthProviderType.HSP_OAUTH_PROVIDERTYPE_AUTO; break;
-            case 1: curLoginType = HSPCore.HSPOAuthProviderType.HSP_OAUTH_PROVIDERTYPE_NOSH; break;
-            case 2: curLoginType = HSPCore.HSPOAuthProviderType.HSP_OAUTH_PROVIDERTYPE_TWITTER; break;
-            case 4: curLoginType = HSPCore.HSPOAuthProviderType.HSP_OAUTH_PROVIDERTYPE_AUTO; break;
-            default: curLoginType = HSPCore.HSPOAuthProviderType.HSP_OAUTH_PROVIDERTYPE_AUTO; break;
+            case 0: curLoginType = HSPCore.HSPOAuthProviderType.AUTO; break;
+            case 1: curLoginType = HSPCore.HSPOAuthProviderType.NOSH; break;
+            case 2: curLoginType = HSPCore.HSPOAuthProviderType.TWITTER; break;
+            case 4: curLoginType = HSPCore.HSPOAuthProviderType.AUTO; break;
+            default: curLoginType = HSPCore.HSPOAuthProviderType.AUTO; break;
         }
 
         HSPCore.GetInstance().Login(curLoginType, new ZBHSPCallBackManager.LoginCB());
@@ -174,7 +174,7 @@ public class ZBUIHUDLogin : ZBUIHUD
 
         // Players who finished the start tutorial go to the game load scene. Everyone else goes to
         // the tutorial.
-        if (ZBSingletonObj<ZBTutorialManager>.Instance.IsTutorialCompleted(ZBEnum.ETutorialType.TRU_START))
+        if (ZBSingletonObj<ZBTutorialManager>.Instance.IsTutorialCompleted(ZBTutorial_1001.TID))
         {
             ZBApp.LoadLevel("ZBGameLoad", 1);
         }

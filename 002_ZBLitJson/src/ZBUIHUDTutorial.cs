@@ -51,20 +51,20 @@ public class ZBUIHUDTutorial : ZBUIHUD
 
     private void RegisterMessengerListener()
     {
-        ZBMessenger.AddListener(ZBEventType.NETWORK_PROCESSING, OnNetProcessing);
-        ZBMessenger.AddListener(ZBEventType.NETWORK_PROCDONE, OnNetProcessDone);
-        ZBMessenger.AddListener(ZBEventType.NETWORK_ERROR, OnNetError);
-        ZBMessenger<int>.AddListener(ZBEventType.NETWORK_REQ_ERROR, OnNetReqError);
-        ZBMessenger.AddListener(ZBEventType.NETWORK_CRITICAL_ERROR, OnNetCriticalError);
+        ZBMessenger.AddListener(ZBMsgID.NET_PROCESSING, OnNetProcessing);
+        ZBMessenger.AddListener(ZBMsgID.NET_PROCESS_DONE, OnNetProcessDone);
+        ZBMessenger.AddListener(ZBMsgID.NET_ERROR, OnNetError);
+        ZBMessenger<int>.AddListener(ZBMsgID.NET_REQ_ERROR, OnNetReqError);
+        ZBMessenger.AddListener(ZBMsgID.NET_CRITICAL_ERROR, OnNetCriticalError);
     }
 
     private void UnregisterMessengerListener()
     {
-        ZBMessenger.RemoveListener(ZBEventType.NETWORK_PROCESSING, OnNetProcessing);
-        ZBMessenger.RemoveListener(ZBEventType.NETWORK_PROCDONE, OnNetProcessDone);
-        ZBMessenger.RemoveListener(ZBEventType.NETWORK_ERROR, OnNetError);
-        ZBMessenger<int>.RemoveListener(ZBEventType.NETWORK_REQ_ERROR, OnNetReqError);
-        ZBMessenger.RemoveListener(ZBEventType.NETWORK_CRITICAL_ERROR, OnNetCriticalError);
+        ZBMessenger.RemoveListener(ZBMsgID.NET_PROCESSING, OnNetProcessing);
+        ZBMessenger.RemoveListener(ZBMsgID.NET_PROCESS_DONE, OnNetProcessDone);
+        ZBMessenger.RemoveListener(ZBMsgID.NET_ERROR, OnNetError);
+        ZBMessenger<int>.RemoveListener(ZBMsgID.NET_REQ_ERROR, OnNetReqError);
+        ZBMessenger.RemoveListener(ZBMsgID.NET_CRITICAL_ERROR, OnNetCriticalError);
     }
 
     private void Init()

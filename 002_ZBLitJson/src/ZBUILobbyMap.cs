@@ -82,12 +82,12 @@ public class ZBUILobbyMap : MonoBehaviour
 
     private void RegisterMessengerListener()
     {
-        ZBMessenger<int>.AddListener(ZBMessengerType.UI_ONMAPSELECT, OnMapSelectCheck);
+        ZBMessenger<int>.AddListener(ZBMsgID.LOBBY_MAPSELECT, OnMapSelectCheck);
     }
 
     private void UnregisterMessengerListener()
     {
-        ZBMessenger<int>.RemoveListener(ZBMessengerType.UI_ONMAPSELECT, OnMapSelectCheck);
+        ZBMessenger<int>.RemoveListener(ZBMsgID.LOBBY_MAPSELECT, OnMapSelectCheck);
     }
 
     /// <summary>
@@ -1104,7 +1104,7 @@ public class ZBUILobbyMap : MonoBehaviour
             // The broadcast must come before the button is shown. Every other enabled panel hides
             // its own select button in OnMapSelectCheck, so only one region shows a button at a
             // time.
-            ZBMessenger<int>.Broadcast(ZBMessengerType.UI_ONMAPSELECT, _MapID);
+            ZBMessenger<int>.Broadcast(ZBMsgID.LOBBY_MAPSELECT, _MapID);
 
             _SelectBtnObj.SetActive(true);
 

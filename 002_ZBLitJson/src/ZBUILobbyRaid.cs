@@ -53,14 +53,14 @@ public class ZBUILobbyRaid : MonoBehaviour
 
     private void RegisterMessengerListener()
     {
-        ZBMessenger<int>.AddListener(ZBEventType.MapSelectCheck, OnMapSelectCheck);
-        ZBMessenger.AddListener(ZBEventType.RaidResetTime, OnRaidResetTime);
+        ZBMessenger<int>.AddListener(ZBMsgID.LOBBY_RAIDSELECT, OnMapSelectCheck);
+        ZBMessenger.AddListener(ZBMsgID.LOBBY_RAIDRESETTIME, OnRaidResetTime);
     }
 
     private void UnregisterMessengerListener()
     {
-        ZBMessenger<int>.RemoveListener(ZBEventType.MapSelectCheck, OnMapSelectCheck);
-        ZBMessenger.RemoveListener(ZBEventType.RaidResetTime, OnRaidResetTime);
+        ZBMessenger<int>.RemoveListener(ZBMsgID.LOBBY_RAIDSELECT, OnMapSelectCheck);
+        ZBMessenger.RemoveListener(ZBMsgID.LOBBY_RAIDRESETTIME, OnRaidResetTime);
     }
 
     /// <summary>
@@ -232,7 +232,7 @@ public class ZBUILobbyRaid : MonoBehaviour
         yield return new WaitForSeconds(1.3f);
         _Open.SetActive(true);
 
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBEnum.EPeriodType.PERIOD_RAID_OPEN, gameObject, _RaidIndex, null);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.RAID_OPEN, gameObject, _RaidIndex, null);
     }
 
     /// <summary>
@@ -241,7 +241,7 @@ public class ZBUILobbyRaid : MonoBehaviour
     /// </summary>
     public void OnAreaSelect(GameObject obj)
     {
-        ZBMessenger<int>.Broadcast(ZBEventType.MapSelectCheck, _RaidIndex);
+        ZBMessenger<int>.Broadcast(ZBMsgID.LOBBY_RAIDSELECT, _RaidIndex);
 
         _Enter.SetActive(true);
 
@@ -281,7 +281,7 @@ public class ZBUILobbyRaid : MonoBehaviour
     /// </summary>
     void OnClearInfo(GameObject obj)
     {
-        ZBMessenger<int>.Broadcast(ZBEventType.MapSelectCheck, _RaidIndex);
+        ZBMessenger<int>.Broadcast(ZBMsgID.LOBBY_RAIDSELECT, _RaidIndex);
 
         _ClearInfo.SetActive(true);
     }

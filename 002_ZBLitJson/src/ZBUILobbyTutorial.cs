@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ZBTT;
+using static ZBTT;
 
 /// <summary>
 /// Lobby tutorial overlay. Touch point layouts are read once from child objects in Awake, so later
@@ -258,7 +258,7 @@ public class ZBUILobbyTutorial : MonoBehaviour
 		_TouchRectPanel.SetRect(touchPoint.pos + touchPoint.bcCenter, touchPoint.bcSize);
 	}
 
-	public void ShowDragCursor(int fromPointID, int toPointID, float duration)
+	public void ShowDragCursor(int fromPointID, int toPointID, float duration = 1.0f)
 	{
 		HideCursor();
 

@@ -197,15 +197,15 @@ public class ZBUIMailDlg : ZBUIDlg
 			if (ZBSingletonObj<ZBUIManager>.Instance.CurrentState == UISTATE.E_CHARACTER || 
 				ZBSingletonObj<ZBUIManager>.Instance.CurrentState == UISTATE.E_CHARACTER_UPGRADE)
 			{			
-				ZBMessenger.Broadcast(ZBEMessengerType.CharSelectResource);
+				ZBMessenger.Broadcast(ZBMsgID.CHAR_SELECT_RESOURCE);
 			}
 			else if (ZBSingletonObj<ZBUIManager>.Instance.CurrentState == UISTATE.E_SOUL)
 			{			
-				ZBMessenger.Broadcast(ZBEMessengerType.Soul_ChangeMoney);
+				ZBMessenger.Broadcast(ZBMsgID.SOUL_CHANGE_MONEY);
 			}
 			else if (ZBSingletonObj<ZBUIManager>.Instance.CurrentState == UISTATE.E_READY)
 			{			
-				ZBMessenger.Broadcast(ZBEMessengerType.ReadyUpgradeResource);
+				ZBMessenger.Broadcast(ZBMsgID.READY_UPGRADE_RESOURCE);
 			}
 		}
 
@@ -213,14 +213,14 @@ public class ZBUIMailDlg : ZBUIDlg
 
 	private void RegisterMessengerListener()
 	{
-		ZBMessenger.AddListener(ZBEMessengerType.OnMailReward, OnMailReward);
-		ZBMessenger.AddListener(ZBEMessengerType.OnMailDelete, OnMailDelete);
+		ZBMessenger.AddListener(ZBMsgID.MAIL_REWARD, OnMailReward);
+		ZBMessenger.AddListener(ZBMsgID.MAIL_DELETE, OnMailDelete);
 	}
 	
 	private void UnregisterMessengerListener()
 	{
-		ZBMessenger.RemoveListener(ZBEMessengerType.OnMailReward, OnMailReward);
-		ZBMessenger.RemoveListener(ZBEMessengerType.OnMailDelete, OnMailDelete);
+		ZBMessenger.RemoveListener(ZBMsgID.MAIL_REWARD, OnMailReward);
+		ZBMessenger.RemoveListener(ZBMsgID.MAIL_DELETE, OnMailDelete);
 	}
 	
 	

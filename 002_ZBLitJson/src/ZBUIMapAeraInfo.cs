@@ -134,10 +134,10 @@ public class ZBUIMapAeraInfo : ZBUIHUD {
 				// sprite and text.
 				switch( _MapRaidInfo.MissionsCompletes[i] / 100000 ) {
 				case 1:
-					ZBBaseZombieInfo info = ZBBaseZombieInfoTable.GetBaseZombieInfo(_MapRaidInfo.MissionsCompletes[i]);
-					_MissionRewardSprites[i].atlas = ZBSingletonObj<ZBUIManager>.Instance.GetZombieImgAtlas(info.AtlasImgType);
-					_MissionRewardSprites[i].spriteName = info.SpriteName;
-					_MissionRewardLabels[i].text = info.Name;
+					ZBBaseZombieInfo zInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(_MapRaidInfo.MissionsCompletes[i]);
+					_MissionRewardSprites[i].atlas = ZBSingletonObj<ZBUIManager>.Instance.GetZombieImgAtlas(zInfo.AtlasImgType);
+					_MissionRewardSprites[i].spriteName = zInfo.SpriteName;
+					_MissionRewardLabels[i].text = zInfo.Name;
 					break;
 				case 6:
 					// The 601 check is separate from the following if/else chain, so a 601 id is

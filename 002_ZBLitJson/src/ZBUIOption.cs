@@ -122,7 +122,7 @@ public class ZBUIOption : ZBUIDlg
         // text they had from the prefab or an earlier open.
         if (HSPCore.GetInstance() != null)
         {
-            if (HSPCore.GetInstance().GetLoginType() == HSPCore.HSPLoginType.HSPLT_FACEBOOK)
+            if (HSPCore.GetInstance().GetLoginType() == HSPCore.HSPLoginType.FACEBOOK)
             {
                 _FacebookLabel.text = ZBStringTable.Get("CONNECTING");
             }
@@ -136,7 +136,7 @@ public class ZBUIOption : ZBUIDlg
             _GoogleObj.SetActive(true);
             _GameCenterObj.SetActive(false);
 
-            if (HSPCore.GetInstance().GetLoginType() == HSPCore.HSPLoginType.HSPLT_GOOGLE)
+            if (HSPCore.GetInstance().GetLoginType() == HSPCore.HSPLoginType.GOOGLE)
             {
                 _GoogleLabel.text = ZBStringTable.Get("CONNECTING");
             }
@@ -220,13 +220,13 @@ public class ZBUIOption : ZBUIDlg
     /// </summary>
     public void OnMappingSucess()
     {
-        if (HSPCore.GetInstance().GetLoginType() == HSPCore.HSPLoginType.HSPLT_FACEBOOK)
+        if (HSPCore.GetInstance().GetLoginType() == HSPCore.HSPLoginType.FACEBOOK)
         {
             _FacebookLabel.text = ZBStringTable.Get("CONNECTING");
             _GoogleLabel.text = ZBStringTable.Get("LOGIN");
             _GameCenterLabel.text = ZBStringTable.Get("LOGIN");
         }
-        else if (HSPCore.GetInstance().GetLoginType() == HSPCore.HSPLoginType.HSPLT_GOOGLE)
+        else if (HSPCore.GetInstance().GetLoginType() == HSPCore.HSPLoginType.GOOGLE)
         {
             _FacebookLabel.text = ZBStringTable.Get("LOGIN");
             _GoogleLabel.text = ZBStringTable.Get("CONNECTING");
@@ -245,14 +245,14 @@ public class ZBUIOption : ZBUIDlg
         if (HSPCore.GetInstance() == null)
             return;
 
-        if (HSPCore.GetInstance().GetLoginType() == HSPCore.HSPLoginType.HSPLT_FACEBOOK)
+        if (HSPCore.GetInstance().GetLoginType() == HSPCore.HSPLoginType.FACEBOOK)
             return;
 
         string _loginType = string.Empty;
         _loginType = "Google";
-        ZBSingletonObj<ZBApp>.Instance.UserData.HSPLoginType = HSPCore.HSPMappingType.HSPMAPPING_FACEBOOK;
+        ZBSingletonObj<ZBApp>.Instance.UserData.HSPLoginType = HSPCore.HSPMappingType.FACEBOOK;
         //페이스북으로 연동하기
-        if (HSPCore.GetInstance().GetLoginType() != HSPCore.HSPLoginType.HSPLT_GOOGLE)
+        if (HSPCore.GetInstance().GetLoginType() != HSPCore.HSPLoginType.GOOGLE)
         {
             HSPCore.GetInstance().RequestMappingToAccount(ZBSingletonObj<ZBApp>.Instance.UserData.HSPLoginType,
                 false, new ZBHSPCallBackManager.ReMappingAndMemberNoCB());
@@ -275,11 +275,11 @@ public class ZBUIOption : ZBUIDlg
 
         // Mirror of OnFacebookMapping: skip if already on Google, and ask for confirmation only
         // when the current login is Facebook.
-        if (HSPCore.GetInstance().GetLoginType() == HSPCore.HSPLoginType.HSPLT_GOOGLE)
+        if (HSPCore.GetInstance().GetLoginType() == HSPCore.HSPLoginType.GOOGLE)
             return;
         _loginType = "Google";
-        ZBSingletonObj<ZBApp>.Instance.UserData.HSPLoginType = HSPCore.HSPMappingType.HSPMAPPING_GOOGLE;
-        if (HSPCore.GetInstance().GetLoginType() != HSPCore.HSPLoginType.HSPLT_FACEBOOK)
+        ZBSingletonObj<ZBApp>.Instance.UserData.HSPLoginType = HSPCore.HSPMappingType.GOOGLE;
+        if (HSPCore.GetInstance().GetLoginType() != HSPCore.HSPLoginType.FACEBOOK)
         {
             HSPCore.GetInstance().RequestMappingToAccount(ZBSingletonObj<ZBApp>.Instance.UserData.HSPLoginType,
                 false, new ZBHSPCallBackManager.ReMappingAndMemberNoCB());

@@ -73,20 +73,20 @@ public class ZBUIReadyItemShop : ZBUIHUD
 
 	private void RegisterMessengerListener()
 	{
-		ZBMessenger<int>.AddListener(ZBRes.EMessageID.BUY_ITEM, OnItemProcess);
-		ZBMessenger<bool, int>.AddListener(ZBRes.EMessageID.UPGRADE_ITEM, OnItemUpgradeEnd);
-		ZBMessenger.AddListener(ZBRes.EMessageID.READY_GAME_START, OnGameStart);
-		ZBMessenger.AddListener(ZBRes.EMessageID.BUY_ITEM_CLICK, OnGetItem);
-		ZBMessenger<bool, int>.AddListener(ZBRes.EMessageID.MAIL_REWARD, OnMailReward);
+		ZBMessenger<int>.AddListener(ZBMsgID.ITEMBUY, OnItemProcess);
+		ZBMessenger<bool, int>.AddListener(ZBMsgID.ITEM_UPGRADE, OnItemUpgradeEnd);
+		ZBMessenger.AddListener(ZBMsgID.GAME_START, OnGameStart);
+		ZBMessenger.AddListener(ZBMsgID.GET_ITEM, OnGetItem);
+		ZBMessenger<bool, int>.AddListener(ZBMsgID.READY_MAIL_REWARD, OnMailReward);
 	}
 
 	private void UnregisterMessengerListener()
 	{
-		ZBMessenger<int>.RemoveListener(ZBRes.EMessageID.BUY_ITEM, OnItemProcess);
-		ZBMessenger<bool, int>.RemoveListener(ZBRes.EMessageID.UPGRADE_ITEM, OnItemUpgradeEnd);
-		ZBMessenger.RemoveListener(ZBRes.EMessageID.READY_GAME_START, OnGameStart);
-		ZBMessenger.RemoveListener(ZBRes.EMessageID.BUY_ITEM_CLICK, OnGetItem);
-		ZBMessenger<bool, int>.RemoveListener(ZBRes.EMessageID.MAIL_REWARD, OnMailReward);
+		ZBMessenger<int>.RemoveListener(ZBMsgID.ITEMBUY, OnItemProcess);
+		ZBMessenger<bool, int>.RemoveListener(ZBMsgID.ITEM_UPGRADE, OnItemUpgradeEnd);
+		ZBMessenger.RemoveListener(ZBMsgID.GAME_START, OnGameStart);
+		ZBMessenger.RemoveListener(ZBMsgID.GET_ITEM, OnGetItem);
+		ZBMessenger<bool, int>.RemoveListener(ZBMsgID.READY_MAIL_REWARD, OnMailReward);
 	}
 
 	/// <summary>

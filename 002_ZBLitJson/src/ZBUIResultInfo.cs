@@ -65,14 +65,14 @@ public class ZBUIResultInfo : MonoBehaviour
 
 	void RegisterMessengerListener()
 	{
-		ZBMessenger.AddListener(ZBMessengerEvent.FRIEND_LIST_NO_FRIEND, OnRaidHelpNoFriend);
-		ZBMessenger.AddListener(ZBMessengerEvent.RAID_HELP_OK, OnRaidHelpOk);
+		ZBMessenger.AddListener(ZBMsgID.RAID_HELP_NO, OnRaidHelpNoFriend);
+		ZBMessenger.AddListener(ZBMsgID.RAID_HELP_OK, OnRaidHelpOk);
 	}
 
 	void UnregisterMessengerListener()
 	{
-		ZBMessenger.RemoveListener(ZBMessengerEvent.FRIEND_LIST_NO_FRIEND, OnRaidHelpNoFriend);
-		ZBMessenger.RemoveListener(ZBMessengerEvent.RAID_HELP_OK, OnRaidHelpOk);
+		ZBMessenger.RemoveListener(ZBMsgID.RAID_HELP_NO, OnRaidHelpNoFriend);
+		ZBMessenger.RemoveListener(ZBMsgID.RAID_HELP_OK, OnRaidHelpOk);
 	}
 
 	void OnRaidHelpNoFriend()

@@ -11,7 +11,7 @@ public class ZBUIShopPill : ZBUIHUD
     {
         // The listener lives only while the shop is enabled, so a boost message arriving while it
         // is hidden is not handled here.
-        ZBMessenger.AddListener( (int)EGameMessage.PillBoost, OnPillBoost );
+        ZBMessenger.AddListener( ZBMsgID.PILL_BOOST, OnPillBoost );
 
         // The booster offer is shown only until the user owns the boost.
         if ( ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.IsPillBoost )
@@ -26,7 +26,7 @@ public class ZBUIShopPill : ZBUIHUD
 
     void OnDisable()
     {
-        ZBMessenger.RemoveListener((int)EGameMessage.PillBoost, OnPillBoost);
+        ZBMessenger.RemoveListener(ZBMsgID.PILL_BOOST, OnPillBoost);
     }
 
     // 알약 구매
@@ -69,7 +69,7 @@ public class ZBUIShopPill : ZBUIHUD
     // 구매
     private void MsgBoxYesNo_OnClose( int btnIndex, int data )
     {
-        if( btnIndex == (int)EZBMessageBoxResultButton.RB_YES )
+        if( btnIndex == ZBUIMsgBox.BT_YES )
         {
             // Only a Yes answer reaches the server; any other button drops the purchase.
             ZBSingletonObj<ZBServerManager>.Instance.SendBuyPill( data );

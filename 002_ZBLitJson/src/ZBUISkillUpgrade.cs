@@ -62,12 +62,12 @@ public class ZBUISkillUpgrade : MonoBehaviour
 
     private void RegisterMessengerListener()
     {
-        ZBMessenger.AddListener(ZBEventType.SKILL_UP_GRADE_END, OnSkillUpgradeEnd);
+        ZBMessenger.AddListener(ZBMsgID.SKILL_UPGRADE, OnSkillUpgradeEnd);
     }
 
     private void UnregisterMessengerListener()
     {
-        ZBMessenger.RemoveListener(ZBEventType.SKILL_UP_GRADE_END, OnSkillUpgradeEnd);
+        ZBMessenger.RemoveListener(ZBMsgID.SKILL_UPGRADE, OnSkillUpgradeEnd);
     }
 
     public void OnSkillUpGrade()
@@ -179,7 +179,7 @@ public class ZBUISkillUpgrade : MonoBehaviour
             _UpgradeMaterialZombie = null;
         }
 
-        ZBMessenger.Broadcast(ZBEventType.UPDATE_INVENTORY);
+        ZBMessenger.Broadcast(ZBMsgID.INVENTORY_UPDATE);
 
         // Re-reads the upgraded character from the inventory by index so the panel shows its new
         // skill level.

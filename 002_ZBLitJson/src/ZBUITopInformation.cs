@@ -165,46 +165,46 @@ public class ZBUITopInformation : ZBUIHUD
 
     void RegisterMessengerListener()
     {
-        ZBMessenger.AddListener((int)ZBEventType.E_NET_PROCESSING, OnNetProcessing);
-        ZBMessenger.AddListener((int)ZBEventType.E_NET_PROCESS_DONE, OnNetProcessDone);
-        ZBMessenger.AddListener((int)ZBEventType.E_NET_ERROR, OnNetError);
+        ZBMessenger.AddListener(ZBMsgID.NET_PROCESSING, OnNetProcessing);
+        ZBMessenger.AddListener(ZBMsgID.NET_PROCESS_DONE, OnNetProcessDone);
+        ZBMessenger.AddListener(ZBMsgID.NET_ERROR, OnNetError);
         // Request errors carry an int error number, so they use the generic messenger. The remove
         // call must use the same generic type.
-        ZBMessenger<int>.AddListener((int)ZBEventType.E_NET_REQ_ERROR, OnNetReqError);
-        ZBMessenger.AddListener((int)ZBEventType.E_NET_CRITICAL_ERROR, OnNetCriticalError);
+        ZBMessenger<int>.AddListener(ZBMsgID.NET_REQ_ERROR, OnNetReqError);
+        ZBMessenger.AddListener(ZBMsgID.NET_CRITICAL_ERROR, OnNetCriticalError);
 
-        ZBMessenger.AddListener((int)ZBEventType.E_TOPINFO, OnTopInfo);
+        ZBMessenger.AddListener(ZBMsgID.TOPINFO, OnTopInfo);
 
-        ZBMessenger.AddListener((int)ZBEventType.E_MAIL_OPEN, OnMailOpen);
+        ZBMessenger.AddListener(ZBMsgID.MAIL_OPEN, OnMailOpen);
 
-        ZBMessenger.AddListener((int)ZBEventType.E_FRIEND_SELECT, OnFriendSelect);
-        ZBMessenger.AddListener((int)ZBEventType.E_RAID_HELP, OnRaidHelp);
-        ZBMessenger.AddListener((int)ZBEventType.E_NEW_CHECK, OnNewCheck);
+        ZBMessenger.AddListener(ZBMsgID.GAME_START_FRIEND, OnFriendSelect);
+        ZBMessenger.AddListener(ZBMsgID.RAID_HELP, OnRaidHelp);
+        ZBMessenger.AddListener(ZBMsgID.NEWCHECK, OnNewCheck);
 
-        ZBMessenger.AddListener((int)ZBEventType.E_EVENT_SHOW, OnEventShow);
+        ZBMessenger.AddListener(ZBMsgID.EVENT_SHOW, OnEventShow);
 
-        ZBMessenger.AddListener((int)ZBEventType.E_NOTICE_SHOW, OnNoticeShow);
+        ZBMessenger.AddListener(ZBMsgID.NOTICEPOPUP_SHOW, OnNoticeShow);
     }
 
     void UnregisterMessengerListener()
     {
-        ZBMessenger.RemoveListener((int)ZBEventType.E_NET_PROCESSING, OnNetProcessing);
-        ZBMessenger.RemoveListener((int)ZBEventType.E_NET_PROCESS_DONE, OnNetProcessDone);
-        ZBMessenger.RemoveListener((int)ZBEventType.E_NET_ERROR, OnNetError);
-        ZBMessenger<int>.RemoveListener((int)ZBEventType.E_NET_REQ_ERROR, OnNetReqError);
-        ZBMessenger.RemoveListener((int)ZBEventType.E_NET_CRITICAL_ERROR, OnNetCriticalError);
+        ZBMessenger.RemoveListener(ZBMsgID.NET_PROCESSING, OnNetProcessing);
+        ZBMessenger.RemoveListener(ZBMsgID.NET_PROCESS_DONE, OnNetProcessDone);
+        ZBMessenger.RemoveListener(ZBMsgID.NET_ERROR, OnNetError);
+        ZBMessenger<int>.RemoveListener(ZBMsgID.NET_REQ_ERROR, OnNetReqError);
+        ZBMessenger.RemoveListener(ZBMsgID.NET_CRITICAL_ERROR, OnNetCriticalError);
 
-        ZBMessenger.RemoveListener((int)ZBEventType.E_TOPINFO, OnTopInfo);
+        ZBMessenger.RemoveListener(ZBMsgID.TOPINFO, OnTopInfo);
 
-        ZBMessenger.RemoveListener((int)ZBEventType.E_MAIL_OPEN, OnMailOpen);
+        ZBMessenger.RemoveListener(ZBMsgID.MAIL_OPEN, OnMailOpen);
 
-        ZBMessenger.RemoveListener((int)ZBEventType.E_FRIEND_SELECT, OnFriendSelect);
-        ZBMessenger.RemoveListener((int)ZBEventType.E_RAID_HELP, OnRaidHelp);
-        ZBMessenger.RemoveListener((int)ZBEventType.E_NEW_CHECK, OnNewCheck);
+        ZBMessenger.RemoveListener(ZBMsgID.GAME_START_FRIEND, OnFriendSelect);
+        ZBMessenger.RemoveListener(ZBMsgID.RAID_HELP, OnRaidHelp);
+        ZBMessenger.RemoveListener(ZBMsgID.NEWCHECK, OnNewCheck);
 
-        ZBMessenger.RemoveListener((int)ZBEventType.E_EVENT_SHOW, OnEventShow);
+        ZBMessenger.RemoveListener(ZBMsgID.EVENT_SHOW, OnEventShow);
 
-        ZBMessenger.RemoveListener((int)ZBEventType.E_NOTICE_SHOW, OnNoticeShow);
+        ZBMessenger.RemoveListener(ZBMsgID.NOTICEPOPUP_SHOW, OnNoticeShow);
     }
 
     void SetInformation()
@@ -508,14 +508,14 @@ public class ZBUITopInformation : ZBUIHUD
     }
 
     /// <summary>
-    /// Only entries whose Type is MessageType_Event are shown here. OnEventShow_Time shows the
+    /// Only entries whose Type is the notice type (2) are shown here. OnEventShow_Time shows the
     /// rest.
     /// </summary>
     public void OnEventShow_Normal()
     {
         for (int i = 0; i < ZBSingletonObj<ZBApp>.Instance.UserData.EventList.Count; i++)
         {
-            if (ZBSingletonObj<ZBApp>.Instance.UserData.EventList[i].Type.Equals((int)ZBMessageType.MessageType_Event))
+            if (ZBSingletonObj<ZBApp>.Instance.UserData.EventList[i].Type.Equals((int)EUIType.UI_NOTICE_POPUP))
             {
                 ShowDlg(ZBRes.EDlgID.EventInfo, ZBSingletonObj<ZBApp>.Instance.UserData.EventList[i]);
             }
@@ -526,7 +526,7 @@ public class ZBUITopInformation : ZBUIHUD
     {
         for (int i = 0; i < ZBSingletonObj<ZBApp>.Instance.UserData.EventList.Count; i++)
         {
-            if (!ZBSingletonObj<ZBApp>.Instance.UserData.EventList[i].Type.Equals((int)ZBMessageType.MessageType_Event))
+            if (!ZBSingletonObj<ZBApp>.Instance.UserData.EventList[i].Type.Equals((int)EUIType.UI_NOTICE_POPUP))
             {
                 ShowDlg(ZBRes.EDlgID.EventInfo, ZBSingletonObj<ZBApp>.Instance.UserData.EventList[i]);
             }

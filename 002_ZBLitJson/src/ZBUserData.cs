@@ -1,4 +1,4 @@
-using HSPCore;
+using static HSPCore;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

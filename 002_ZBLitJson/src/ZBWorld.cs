@@ -13,6 +13,17 @@ public class ZBWorld : MonoBehaviour
     public const int GRENADE = 5;
     public const int WO_MAX = 6;
 
+    /// <summary>
+    /// The same numbers as the constants above, for callers that name an object kind.
+    /// </summary>
+    public enum EType
+    {
+        Zombie = ZOMBIE,
+        Human = HUMAN,
+        MapObject = MAPOBJ,
+        Item = ITEM,
+    }
+
     public const int TEAM_NONE    = 0;
     public const int TEAM_ZOMBIE  = 1;
     public const int TEAM_HUMAN   = 2;
@@ -166,14 +177,14 @@ public class ZBWorld : MonoBehaviour
 
     void RegisterMessengerListener()
     {
-        ZBMessenger<ZBGameObject>.AddListener((int)ZBMSG.PAUSE_WORLD, PauseWorld);
-        ZBMessenger<ZBGameObject>.AddListener((int)ZBMSG.RESUME_WORLD, ResumeWorld);
+        ZBMessenger<ZBGameObject>.AddListener(ZBMsgID.PAUSE_WORLD, PauseWorld);
+        ZBMessenger<ZBGameObject>.AddListener(ZBMsgID.RESUME_WORLD, ResumeWorld);
     }
 
     void UnregisterMessengerListener()
     {
-        ZBMessenger<ZBGameObject>.RemoveListener((int)ZBMSG.PAUSE_WORLD, PauseWorld);
-        ZBMessenger<ZBGameObject>.RemoveListener((int)ZBMSG.RESUME_WORLD, ResumeWorld);
+        ZBMessenger<ZBGameObject>.RemoveListener(ZBMsgID.PAUSE_WORLD, PauseWorld);
+        ZBMessenger<ZBGameObject>.RemoveListener(ZBMsgID.RESUME_WORLD, ResumeWorld);
     }
 
     void NewObjectList()
@@ -381,7 +392,7 @@ public class ZBWorld : MonoBehaviour
         return newHuman;
     }
 
-    public ZBZombie SpawnZombie(ZBZombieInfo zi, Vector2 pos, ZBCharacter.ESpawnType st, int infectionCount)
+    public ZBZombie SpawnZombie(ZBZombieInfo zi, Vector2 pos, ZBCharacter.ESpawnType st, int infectionCount = 0)
     {
         if (zi == null)
         {
@@ -419,7 +430,7 @@ public class ZBWorld : MonoBehaviour
         }
 
         // 인간 좀비 ID는 두개 다 가능, 1개인 상황. 치명적이진 않음
-        int reviveCharID = human.CharInfo.Gender == EZBGENDER.MALE ? 110001 : 120001;
+        int reviveCharID = human.CharInfo.Gender == ECharGender.Man ? 110001 : 120001;
         ZBBaseZombieInfo resBaseZombieInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(reviveCharID);
         // Stats come from the infected-zombie base info; the gender-specific base info supplies
         // only the sprite name.
@@ -885,7 +896,7 @@ public class ZBWorld : MonoBehaviour
 
         _bPaused = true;
 
-        ZBMessenger<ZBGameObject>.Broadcast((int)ZBMSG.WORLD_PAUSED, instigator);
+        ZBMessenger<ZBGameObject>.Broadcast(ZBMsgID.WORLD_PAUSED, instigator);
     }
 
     void ResumeWorld(ZBGameObject instigator)
@@ -899,7 +910,7 @@ public class ZBWorld : MonoBehaviour
 
         _bPaused = false;
 
-        ZBMessenger<ZBGameObject>.Broadcast((int)ZBMSG.WORLD_RESUMED, instigator);
+        ZBMessenger<ZBGameObject>.Broadcast(ZBMsgID.WORLD_RESUMED, instigator);
     }
 
     //////////////////////////////////////////////////////////////////////////////////////////

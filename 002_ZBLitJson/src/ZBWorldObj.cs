@@ -1,6 +1,16 @@
 public class ZBWorldObj
 {
     /// <summary>
+    /// Buff ids that items give; ZBCharBuffManager makes the buff for each ZBID.BUFF_ number.
+    /// </summary>
+    public enum BUFF
+    {
+        SPEED_UP = ZBID.BUFF_CHEERLEADER,
+        ATTACK_UP = ZBID.BUFF_ADRENALIN,
+        ATTACK_DOWN = ZBID.BUFF_H1N1,
+    }
+
+    /// <summary>
     /// Assigned by ZBWorld; 0 means not spawned into a world.
     /// </summary>
     public int WUID;                // World-wide Unique ID

@@ -367,7 +367,7 @@ public class ZBZombie : ZBCharacter
       
     #region Event Interfaces
 
-    public override void TakeBuff(ZBWorldObj booster, int buffID, float buffVal, float duration, float param1, float param2)
+    public override void TakeBuff(ZBWorldObj booster, int buffID, float buffVal, float duration, float param1 = 0f, float param2 = 0f)
     {
         if (!IsAlive)
             return;
@@ -426,7 +426,7 @@ public class ZBZombie : ZBCharacter
     {
         // Only the human shout impact kill gives the thrown-away death; every other kill uses the
         // normal dying animation.
-        if (attackType == ZBCharAttackType.HumanShoutImpact)
+        if (attackType == ZBType.ATK_THROW)
         {
             _DeadType = EDeadType.BeThrown;
         }

@@ -1,0 +1,6 @@
+public enum EItemType
+{
+	Normal,
+	Meat,
+	Trap,
+}

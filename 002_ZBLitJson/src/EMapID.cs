@@ -1,0 +1,80 @@
+/// <summary>
+/// Map numbers: the last three digits of a city's MapID (31001009 is 9), which index the server's
+/// mission string. STAGE_1 and BOSS are a nation's first and last city in ZBMapInfoTree; CHINA_SHOP is
+/// the number inside China's range that Taiwan's one city (31004024) takes.
+/// </summary>
+public enum EMapID
+{
+	KOREA_STAGE_1 = 1,
+	KOREA_BOSS = 9,
+	JAPAN_STAGE_1 = 10,
+	JAPAN_BOSS = 16,
+	NORTHKOREA_STAGE_1 = 17,
+	NORTHKOREA_BOSS = 18,
+	CHINA_STAGE_1 = 19,
+	CHINA_BOSS = 27,
+	CHINA_SHOP = 24,
+	TAIWAN_BOSS = 24,
+	MONGOL_BOSS = 28,
+	VIETNAM_STAGE_1 = 29,
+	VIETNAM_BOSS = 30,
+	PHIL_BOSS = 31,
+	CAMBODIA_BOSS = 32,
+	INDONESIA_BOSS = 33,
+	MALAYSIA_BOSS = 34,
+	SINGAPORE_BOSS = 35,
+	THAILAND_STAGE_1 = 36,
+	THAILAND_BOSS = 38,
+	BANGLADESH_BOSS = 39,
+	NEPAL_BOSS = 40,
+	INDIA_STAGE_1 = 41,
+	INDIA_BOSS = 45,
+	PAKISTAN_BOSS = 46,
+	TURKMENISTAN_BOSS = 47,
+	UZBEKISTAN_BOSS = 48,
+	KAZAKHSTAN_BOSS = 49,
+	AFGHANISTAN_BOSS = 50,
+	IRAN_BOSS = 51,
+	UAE_BOSS = 52,
+	IRAQ_BOSS = 53,
+	SAUDIARABIA_STAGE_1 = 54,
+	SAUDIARABIA_BOSS = 56,
+	SYRIA_BOSS = 57,
+	LEBANON_BOSS = 58,
+	ISRAEL_BOSS = 59,
+	TURKEY_STAGE_1 = 60,
+	TURKEY_BOSS = 62,
+	GREECE_BOSS = 63,
+	ROMANIA_BOSS = 64,
+	UKRAINE_STAGE_1 = 65,
+	UKRAINE_BOSS = 67,
+	ESTONIA_BOSS = 68,
+	RUSSIA_STAGE_1 = 69,
+	RUSSIA_BOSS = 71,
+	FINLAND_BOSS = 72,
+	POLAND_BOSS = 73,
+	GERMANY_STAGE_1 = 74,
+	GERMANY_BOSS = 77,
+	NORWAY_BOSS = 78,
+	NETHERLANDS_STAGE_1 = 79,
+	NETHERLANDS_BOSS = 80,
+	SWITZERLAND_STAGE_1 = 81,
+	SWITZERLAND_BOSS = 82,
+	ITALY_STAGE_1 = 83,
+	ITALY_BOSS = 86,
+	FRANCE_STAGE_1 = 87,
+	FRANCE_BOSS = 90,
+	SPAIN_STAGE_1 = 91,
+	SPAIN_BOSS = 93,
+	UNITEDKINGDOM_STAGE_1 = 94,
+	UNITEDKINGDOM_BOSS = 97,
+	ICELAND_BOSS = 98,
+}
+
+/// <summary>
+/// ZBMapInfo.DiffiultClear counts the cleared difficulties: 1 easy, 2 normal, 3 hard.
+/// </summary>
+public enum EClearMode
+{
+	NORMAL_CLEAR = 2,
+}

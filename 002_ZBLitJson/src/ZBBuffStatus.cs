@@ -1,0 +1,7 @@
+public enum ZBBuffStatus
+{
+	Activated,
+	Reactivated,
+	Decreased,
+	Removed,
+}

@@ -1,0 +1,9 @@
+// Stands in for NGUI's RealTime: time that ignores Time.timeScale, from the engine stand-in's clock.
+using UnityEngine;
+
+public static class RealTime
+{
+	public static float time { get { return Time.realtimeSinceStartup; } }
+
+	public static float deltaTime { get { return Time.unscaledDeltaTime; } }
+}
