@@ -16,7 +16,7 @@ public struct ZBParam
     [FieldOffset(0)]
     public float FloatVal;
 
-    [FieldOffset(4)]
+    [FieldOffset(8)]
     public object ObjVal;
 
     public ZBParam(int val){

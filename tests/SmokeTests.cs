@@ -1,0 +1,2 @@
+using Xunit;
+public class SmokeTests : GameTest { [Fact] public void Starts() { UnityEngine.EngineHost.RunFrame(); } }
