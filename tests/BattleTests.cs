@@ -1,16 +1,41 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
+/// <summary>
+/// Issue 3's jobs: a character's attack skill hitting when its tk2d clip reaches the frame that
+/// carries the attack event, and a dialog driven by NGUI tweens that the game waits on.
+/// </summary>
 public class BattleTests : GameTest
 {
-	readonly ITestOutputHelper _Out;
-	public BattleTests(ITestOutputHelper o) { _Out = o; }
+	ZBWorld _World;
+	public static StringWriter Log = new StringWriter();
 
-	static ZBPooledObject CharPrefab<T>(string name) where T : ZBCharacter
+	// The battle scene's world, effect manager and character pools; the owner game is there only to
+	// hear of spawns (its Awake wants the whole battle scene: camera, HUD, map).
+	void BuildBattle()
 	{
-		GameObject go = new GameObject(name);
+		Console.SetOut(Log);
+		GameObject worldObj = EngineHost.BuildSceneRoot("_world", typeof(ZBWorld));
+		worldObj.tag = "World";
+		_World = worldObj.GetComponent<ZBWorld>();
+		GameObject gameObj = new GameObject("_game");
+		gameObj.SetActive(false);
+		_World.OwnerGame = gameObj.AddComponent<ZBGame>();
+		EngineHost.BuildSceneRoot("_effects", typeof(ZBEffectManager));
+		GameObject pools = new GameObject("_pools");
+		ZBObjectPool.NewPool(pools, "Zombie", CharPrefab<ZBZombie>(), 1, 1, 4, ZBObjectPool.EPoolExceededMode.Ignore, false, 1f);
+		ZBObjectPool.NewPool(pools, "Human", CharPrefab<ZBHuman>(), 1, 1, 4, ZBObjectPool.EPoolExceededMode.Ignore, false, 1f);
+	}
+
+	// A character prefab as the game's has it: the character on the root, its model (avatar, sprite,
+	// animator) under _Model and a shadow sprite under the avatar.
+	static ZBPooledObject CharPrefab<T>() where T : ZBCharacter
+	{
+		GameObject go = new GameObject(typeof(T).Name);
 		go.SetActive(false);
 		go.AddComponent<ZBPooledObject>();
 		EngineHost.FillSceneData(go.AddComponent<T>());
@@ -22,33 +47,40 @@ public class BattleTests : GameTest
 		return go.GetComponent<ZBPooledObject>();
 	}
 
+	ZBZombie SpawnZombie(Vector2 pos)
+	{
+		return _World.SpawnZombie(new ZBZombieInfo(ZBBaseZombieInfoTable.GetBaseZombieInfo(110001)), pos, ZBCharacter.ESpawnType.Tutorial);
+	}
+
+	ZBHuman SpawnHuman(Vector2 pos, ZBHumanInfo hi)
+	{
+		return _World.SpawnHuman(hi, hi.CharID, pos, ZBCharacter.ESpawnType.Tutorial);
+	}
+
+	// No art ships, so the attack clips are blank: mark frame 3 of each facing's clip with the event.
+	static void MarkAttackFrame(ZBCharacter c, string eventInfo, int frames = 8)
+	{
+		foreach (string name in new[] { "attk_135", "attk_045" }) {
+			tk2dSpriteAnimationClip clip = c.Avatar.Animator.Library.GetClipByName(name);
+			while (clip.frames.Length < frames) clip.frames = new List<tk2dSpriteAnimationFrame>(clip.frames) { new tk2dSpriteAnimationFrame() }.ToArray();
+			clip.frames[3].triggerEvent = true;
+			clip.frames[3].eventInfo = eventInfo;
+		}
+	}
+
 	[Fact]
 	public void Probe()
 	{
-		GameObject worldObj = EngineHost.BuildSceneRoot("_world", typeof(ZBWorld));
-		worldObj.tag = "World";
-		ZBWorld world = worldObj.GetComponent<ZBWorld>();
-		GameObject gameObj = new GameObject("_game");
-		gameObj.SetActive(false);
-		world.OwnerGame = gameObj.AddComponent<ZBGame>();
-		EngineHost.BuildSceneRoot("_effects", typeof(ZBEffectManager));
-		GameObject pools = new GameObject("_pools");
-		ZBObjectPool.NewPool(pools, "Zombie", CharPrefab<ZBZombie>("zombie"), 1, 1, 4, ZBObjectPool.EPoolExceededMode.Ignore, false, 1f);
-		ZBObjectPool.NewPool(pools, "Human", CharPrefab<ZBHuman>("human"), 1, 1, 4, ZBObjectPool.EPoolExceededMode.Ignore, false, 1f);
-
-		ZBZombie zombie = world.SpawnZombie(new ZBZombieInfo(ZBBaseZombieInfoTable.GetBaseZombieInfo(110001)), Vector2.zero, ZBCharacter.ESpawnType.Tutorial);
-		ZBHuman human = world.SpawnHuman(new ZBHumanInfo { CharID = 210001, HP = 100f }, 210001, new Vector2(1f, 0.5f), ZBCharacter.ESpawnType.Tutorial);
-		_Out.WriteLine("z " + zombie + " h " + human);
-		EngineHost.RunFrames(2);
-		foreach (string n in new[] { "attk_135", "attk_045" }) {
-			tk2dSpriteAnimationClip clip = zombie.Avatar.Animator.Library.GetClipByName(n);
-			clip.frames[3].triggerEvent = true;
-			clip.frames[3].eventInfo = "attk";
-		}
+		BuildBattle();
+		ZBZombie zombie = SpawnZombie(Vector2.zero);
+		ZBHuman human = SpawnHuman(new Vector2(1f, 0.5f), new ZBHumanInfo { CharID = 210001 });
+		MarkAttackFrame(zombie, "attk");
+		EngineHost.RunFrame();
 		zombie.GotoState("Skill", human);
-		for (int i = 0; i < 10; i++) {
+		for (int i = 0; i < 12; i++) {
 			EngineHost.RunFrame();
-			_Out.WriteLine(i + " hp " + human.CharAbility.HP + " frame " + zombie.Avatar.Animator.CurrentFrame + " clip " + zombie.Avatar.Animator.CurrentClip?.name);
+			Log.WriteLine(i + " hp " + human.CharAbility.HP + " frame " + zombie.Avatar.Animator.CurrentFrame);
 		}
+		Assert.Fail(Log.ToString());
 	}
 }

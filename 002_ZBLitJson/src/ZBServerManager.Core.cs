@@ -23,7 +23,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 	// Reply statuses: 1000 to 1999 are not errors (1001: done, with a reward).
 	const int RES_OK			= 1000;
 	const int RES_NO_USER		= 9986;
-	const int RES_BAD_NICKNAME	= 9984;
+	const int RES_BAD_NICKNAME	= 9981;
 	const int RES_DUP_NICKNAME	= 9989;
 	const int ERR_UNKNOWN		= 9999;
 
@@ -139,6 +139,8 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			if (www == null || (!www.isDone && (float)_Clock.Elapsed.TotalSeconds - _CurReqInfo.SendTime < RES_TIMEOUT))
 				continue;
 
+			// Each WWW sent is bracketed by NET_WWW_START and NET_WWW_DONE (ZBUIManager's back-button lock).
+			ZBMessenger.Broadcast(ZBMsgID.NET_WWW_DONE);
 			if (!www.isDone || !string.IsNullOrEmpty(www.error))
 			{
 				Debug.Log("[Server] " + _CurReqInfo.Data.JspFile + " failed: " + (www.isDone ? www.error : "timeout"));
@@ -173,6 +175,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 
 		_CurReqInfo.www			= new WWW(ConnectAddress + _CurReqInfo.Data.JspFile, _CurReqInfo.Data.wwwForm);
 		_CurReqInfo.SendTime	= (float)_Clock.Elapsed.TotalSeconds;
+		ZBMessenger.Broadcast(ZBMsgID.NET_WWW_START);
 	}
 
 	string GetNewClientKey()

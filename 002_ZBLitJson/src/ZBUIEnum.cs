@@ -92,11 +92,12 @@ public enum ZBEventCheckType
 
 /// <summary>
 /// The "type" of a game friend list request (see ZBServerManager.SendGetGameFriendList: 0 in game,
-/// 1 pill, 3 invite, 4 refresh).
+/// 1 pill, 3 invite, 4 refresh). The result screen's raid-help invite is 3: its reply is answered
+/// with RAID_HELP or RAID_HELP_NO, which the result screen listens to.
 /// </summary>
 public static class ZBEventFriendType
 {
-	public const int E_JOB_RAID_TICKET_INVITE = 2;
+	public const int E_JOB_RAID_TICKET_INVITE = 3;
 }
 
 public static class ZBUIDefine

@@ -19,9 +19,9 @@ public static class GameServer
 {
 	// Statuses, as the client's handlers read them.
 	const int OK = 1000, ME = 3001, NO_RAID = 9979, NO_RP = 9977, FULL = 9982, NO_TICKET = 9985, NO_USER = 9986,
-		SHORT = 9987, BAD_NICK = 9984, DUP_NICK = 9989, FAILED = 9990, NO_PILL = 9998;
+		SHORT = 9987, BAD_NICK = 9981, DUP_NICK = 9989, FAILED = 9990, NO_PILL = 9998;
 	const int MAX_FRIENDS = 30, MAX_ZOMBIES = 100, MAX_SOULS = 100, MAX_PILLS = 99;
-	const int ZOMBIE_GOLD = 3000, ZOMBIE_GEM = 30, GACHA_GOLD = 1000, GACHA_GEM = 10, DNA_GEM = 5;
+	const int ZOMBIE_GOLD = 3000, ZOMBIE_GEM = 30, GACHA_GOLD = 2000, GACHA_GEM = 10, GACHA_RP = 50, DNA_GEM = 5;
 	const string MAIL_TIME = "604800000";	// a mail is kept 7 days (ms)
 
 	static readonly int[] GachaTypes = { 110001, 120001, 100041, 100042, 100043, 100044, 100045 };
@@ -309,15 +309,18 @@ public static class GameServer
 		["BuyZombie.jsp"] = ("<BUY_ZOMBIE_RESPONSE_SECRET>", r => {
 			User u = r.U;
 			if (u.Zombies.Count >= MAX_ZOMBIES) return Status(FULL);
-			if (!Pay(u, r.I("payType") == 0 ? ZOMBIE_GOLD : 0, r.I("payType") == 0 ? 0 : ZOMBIE_GEM)) return Status(SHORT);
+			if (!Pay(u, r.I("payType") == 1 ? ZOMBIE_GOLD : 0, r.I("payType") == 1 ? 0 : ZOMBIE_GEM)) return Status(SHORT);
 			NewZombie(u, r.I("zombie_index"));
 			return Obj("user_gold_count", u.Gold, "user_gem_count", u.Gem);
 		}),
 		["GachaZombie.jsp"] = ("GACHA_ZOMBIE_RES_SALT", r => {
 			User u = r.U;
-			bool deluxe = r.I("type") != 0;
+			int t = r.I("type");	// 1 gold, 3 relationship points, 2 and 4 (a second draw) gems
+			bool deluxe = t == 2 || t == 4;
 			if (u.Zombies.Count >= MAX_ZOMBIES) return Status(FULL);
-			if (!Pay(u, deluxe ? 0 : GACHA_GOLD, deluxe ? GACHA_GEM : 0)) return Status(SHORT);
+			if (t == 3 && u.RP < GACHA_RP) return Status(NO_RP);
+			if (!Pay(u, t == 1 ? GACHA_GOLD : 0, deluxe ? GACHA_GEM : 0)) return Status(SHORT);
+			if (t == 3) u.RP -= GACHA_RP;
 			if (deluxe) u.GachaDeluxe++;
 			JSONClass z = NewZombie(u, GachaTypes[_Rand.Next(GachaTypes.Length)]);
 			return Obj("zombie_info", z, "user_gold_count", u.Gold, "user_gem_count", u.Gem, "user_relationship_point", u.RP, "gacha_count_deluxe", u.GachaDeluxe);

@@ -47,7 +47,7 @@ namespace UnityEngine
 
 		// Fields a scene would have filled (public or [SerializeField], of GameObject or a concrete Component
 		// type) that are null get a child object named after the field, and so do the placeholders' own fields,
-		// each type once along a path.
+		// each type once along a path. A serialized array left null becomes empty, as a scene never holds a null one.
 		public static void FillSceneData(Component c)
 		{
 			Engine._Suspend++;
@@ -235,6 +235,7 @@ namespace UnityEngine
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
 					Type ft = f.FieldType;
 					if (!Object.IsSerialized(f) || f.IsDefined(typeof(HideInInspector), false)) continue;
+					if (ft.IsArray && f.GetValue(c) == null) { f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0)); continue; }
 					if (ft != typeof(GameObject) && (!typeof(Component).IsAssignableFrom(ft) || ft.IsAbstract || ft.ContainsGenericParameters)) continue;
 					if ((Object)f.GetValue(c) || path.Contains(ft)) continue;
 					GameObject child = new GameObject(f.Name);

@@ -8,30 +8,20 @@ namespace UnityEngine
 		float _x, _y, _w, _h;
 
 		public Rect(float x, float y, float width, float height) { _x = x; _y = y; _w = width; _h = height; }
-		public Rect(Vector2 position, Vector2 size) : this(position.x, position.y, size.x, size.y) { }
-
-		public static Rect MinMaxRect(float xmin, float ymin, float xmax, float ymax) { return new Rect(xmin, ymin, xmax - xmin, ymax - ymin); }
 
 		public float x { get { return _x; } set { _x = value; } }
 		public float y { get { return _y; } set { _y = value; } }
 		public float width { get { return _w; } set { _w = value; } }
 		public float height { get { return _h; } set { _h = value; } }
 
-		public Vector2 position { get { return new Vector2(_x, _y); } set { _x = value.x; _y = value.y; } }
-		public Vector2 size { get { return new Vector2(_w, _h); } set { _w = value.x; _h = value.y; } }
 		public Vector2 center { get { return new Vector2(_x + _w * 0.5f, _y + _h * 0.5f); } set { _x = value.x - _w * 0.5f; _y = value.y - _h * 0.5f; } }
-		public Vector2 min { get { return new Vector2(xMin, yMin); } set { xMin = value.x; yMin = value.y; } }
-		public Vector2 max { get { return new Vector2(xMax, yMax); } set { xMax = value.x; yMax = value.y; } }
 
 		public float xMin { get { return _x; } set { float m = xMax; _x = value; _w = m - _x; } }
 		public float yMin { get { return _y; } set { float m = yMax; _y = value; _h = m - _y; } }
 		public float xMax { get { return _x + _w; } set { _w = value - _x; } }
 		public float yMax { get { return _y + _h; } set { _h = value - _y; } }
 
-		public void Set(float x, float y, float width, float height) { _x = x; _y = y; _w = width; _h = height; }
-
 		public bool Contains(Vector2 point) { return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax; }
-		public bool Contains(Vector3 point) { return Contains((Vector2)point); }
 
 		public bool Overlaps(Rect other)
 		{
@@ -67,8 +57,6 @@ namespace UnityEngine
 
 		public void Encapsulate(Vector3 point) { SetMinMax(Vector3.Min(min, point), Vector3.Max(max, point)); }
 		public void Encapsulate(Bounds bounds) { Encapsulate(bounds.min); Encapsulate(bounds.max); }
-		public void Expand(float amount) { _extents += new Vector3(amount, amount, amount) * 0.5f; }
-		public void Expand(Vector3 amount) { _extents += amount * 0.5f; }
 
 		public bool Contains(Vector3 point)
 		{
