@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -12,13 +11,11 @@ using Xunit;
 public class BattleTests : GameTest
 {
 	ZBWorld _World;
-	public static StringWriter Log = new StringWriter();
 
 	// The battle scene's world, effect manager and character pools; the owner game is there only to
 	// hear of spawns (its Awake wants the whole battle scene: camera, HUD, map).
 	void BuildBattle()
 	{
-		Console.SetOut(Log);
 		GameObject worldObj = EngineHost.BuildSceneRoot("_world", typeof(ZBWorld));
 		worldObj.tag = "World";
 		_World = worldObj.GetComponent<ZBWorld>();
@@ -69,18 +66,99 @@ public class BattleTests : GameTest
 	}
 
 	[Fact]
-	public void Probe()
+	public void ZombieAttackHitsOnTheEventFrameAndAgainOnEachRecast()
 	{
 		BuildBattle();
 		ZBZombie zombie = SpawnZombie(Vector2.zero);
 		ZBHuman human = SpawnHuman(new Vector2(1f, 0.5f), new ZBHumanInfo { CharID = 210001 });
 		MarkAttackFrame(zombie, "attk");
-		EngineHost.RunFrame();
 		zombie.GotoState("Skill", human);
-		for (int i = 0; i < 12; i++) {
-			EngineHost.RunFrame();
-			Log.WriteLine(i + " hp " + human.CharAbility.HP + " frame " + zombie.Avatar.Animator.CurrentFrame);
-		}
-		Assert.Fail(Log.ToString());
+
+		// Zombie 110001 hits for 14; the human has 100 HP.
+		Assert.True(EngineHost.RunUntil(() => human.CharAbility.HP < 100f, 30));
+		Assert.Equal(3, zombie.Avatar.Animator.CurrentFrame);
+		Assert.Equal(86f, human.CharAbility.HP);
+		Assert.True(EngineHost.RunUntil(() => human.CharAbility.HP < 86f, 30));
+		Assert.Equal(3, zombie.Avatar.Animator.CurrentFrame);
+		Assert.Equal(72f, human.CharAbility.HP);
+	}
+
+	[Theory]
+	[InlineData("attk2", 1, false)]
+	[InlineData("attk2", 2, true)]
+	[InlineData("attk3", 2, false)]
+	public void ExtraHitFramesCountFromTheirSkillLevel(string eventInfo, int skillLevel, bool hits)
+	{
+		BuildBattle();
+		ZBZombie zombie = SpawnZombie(Vector2.zero);
+		ZBHuman human = SpawnHuman(new Vector2(1f, 0.5f), new ZBHumanInfo { CharID = 210001 });
+		zombie.CharInfo.SkillLevel = skillLevel;
+		MarkAttackFrame(zombie, eventInfo);
+		zombie.GotoState("Skill", human);
+		EngineHost.RunUntil(() => zombie.Avatar.Animator.CurrentFrame >= 5, 10);
+		Assert.Equal(hits ? 86f : 100f, human.CharAbility.HP);
+	}
+
+	[Fact]
+	public void TargetOutOfReachAtTheHitFrameTakesNoHit()
+	{
+		BuildBattle();
+		ZBZombie zombie = SpawnZombie(Vector2.zero);
+		ZBHuman human = SpawnHuman(new Vector2(1f, 0.5f), new ZBHumanInfo { CharID = 210001 });
+		MarkAttackFrame(zombie, "attk");
+		zombie.GotoState("Skill", human);
+		EngineHost.RunFrame();
+		human.MoveTo(new Vector2(4f, 0f));	// past the skill's reach of 2 before frame 3
+		EngineHost.RunUntil(() => zombie.Avatar.Animator.CurrentFrame >= 5, 10);
+		Assert.Equal(100f, human.CharAbility.HP);
+	}
+
+	[Fact]
+	public void KilledZombieIsCountedAndGoesBackToItsPoolAfterItsDeathClip()
+	{
+		BuildBattle();
+		ZBZombie zombie = SpawnZombie(Vector2.zero);
+		ZBHuman human = SpawnHuman(new Vector2(1f, 0.5f), new ZBHumanInfo { CharID = 260001, DefSkillID = 260001, Attack = 50f });
+		MarkAttackFrame(human, "attk", 30);	// a long swing: the hunter is still in it when the body is gone
+		human.GotoState("Skill", zombie);
+
+		Assert.True(EngineHost.RunUntil(() => !zombie.IsAlive, 10));
+		Assert.Equal(1, _World.DeadCount[ZBWorld.ZOMBIE].val);
+		Assert.Contains(zombie, _World.Objects[ZBWorld.ZOMBIE]);
+		Assert.True(EngineHost.RunUntil(() => !zombie.gameObject.activeSelf, 20));
+		Assert.Empty(_World.Objects[ZBWorld.ZOMBIE]);
+		Assert.Same(zombie, SpawnZombie(Vector2.zero));
+	}
+
+	// The map's name slides in when the battle opens; the dialog waits 3 s, plays its tweens back and
+	// hides 1 s later, once they are back where they started.
+	[Fact]
+	public void MapNameDialogHidesOnceItsCloseTweenHasRun()
+	{
+		ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID = 31003018;
+		GameObject hudObj = new GameObject("_hud");
+		hudObj.SetActive(false);
+		ZBUIHUD hud = hudObj.AddComponent<ZBUIHUD>();
+		GameObject dlgObj = new GameObject("dlg_map name");
+		dlgObj.transform.SetParent(hudObj.transform, false);
+		dlgObj.SetActive(false);
+		ZBUIGmDlgMapName dlg = dlgObj.AddComponent<ZBUIGmDlgMapName>();
+		EngineHost.FillSceneData(hud);
+		EngineHost.FillSceneData(dlg);
+		typeof(ZBUIDlg).GetField("_DlgID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, ZBRes.EDlgID.GM_MapName);
+		typeof(ZBUIHUD).GetField("_DlgList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(hud, new ZBUIDlg[] { dlg });
+		TweenPosition tween = dlg.transform.Find("_Tween").GetComponent<TweenPosition>();
+		tween.from = new Vector3(0f, 100f, 0f);
+		tween.duration = 0.5f;
+		hudObj.SetActive(true);
+
+		hud.ShowDlg(ZBRes.EDlgID.GM_MapName);
+		Assert.True(dlgObj.activeSelf && hud.IsDlgOpened(ZBRes.EDlgID.GM_MapName));
+		EngineHost.RunFrames(30);
+		Assert.Equal(tween.to, tween.transform.localPosition);
+		Assert.True(EngineHost.RunUntil(() => !dlgObj.activeSelf, 150));
+		Assert.InRange(Time.time, 4f, 4.1f);
+		Assert.Equal(tween.from, tween.transform.localPosition);
+		Assert.False(hud.IsDlgOpened(ZBRes.EDlgID.GM_MapName));
 	}
 }

@@ -1,33 +1,151 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
+/// <summary>
+/// Messages and tutorial tasks that the game reports reaching the listeners and tutorial steps that wait on them,
+/// and the messenger's rules under them.
+/// </summary>
 public class MessengerTests : GameTest
 {
-	readonly ITestOutputHelper _Out;
-	public MessengerTests(ITestOutputHelper o) { _Out = o; }
+	static ZBPooledObject HumanPrefab()
+	{
+		GameObject go = new GameObject("human");
+		go.SetActive(false);
+		go.AddComponent<ZBPooledObject>();
+		EngineHost.FillSceneData(go.AddComponent<ZBHuman>());
+		GameObject model = go.transform.Find("_Model").gameObject;
+		model.AddComponent<tk2dSprite>();
+		model.AddComponent<tk2dSpriteAnimator>();
+		EngineHost.FillSceneData(model.AddComponent<ZBCharacterAvatar>());
+		model.transform.Find("_Shadow").gameObject.AddComponent<tk2dSprite>();
+		return go.GetComponent<ZBPooledObject>();
+	}
 
 	[Fact]
-	public void ProbeNet()
+	public void ServerRequestShowsTheTopBarsLoadingPanelUntilItsReply()
 	{
-		var l = new TcpListener(IPAddress.Loopback, 0); l.Start(); int port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
-		Environment.SetEnvironmentVariable("ZB_SERVER_ADDRESS", "127.0.0.1:" + port);
+		string address = Environment.GetEnvironmentVariable("ZB_SERVER_ADDRESS");
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		Environment.SetEnvironmentVariable("ZB_SERVER_ADDRESS", "127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port);
+		probe.Stop();
 		GameServer.Start();
 		try {
-			PlayerPrefs.SetInt("agree", 1);
-			ZBSingletonObj<ZBServerManager>.Instance.ConnectAddress = "http://" + GameServer.Address + "/ZombieServer/";
-			bool? seen = null;
+			bool? onAtReply = null;
 			GameObject panel = null;
-			ZBMessenger.AddListener(ZBMsgID.NET_PROCESS_DONE, () => { seen = panel.activeSelf; });
-			GameObject hud = EngineHost.BuildSceneRoot("_hud", typeof(ZBUIHUDLogin));
-			panel = hud.transform.Find("_LoadingPanel").gameObject;
-			_Out.WriteLine("after build " + panel.activeSelf);
-			for (int i = 0; i < 200 && seen == null; i++) { EngineHost.RunFrame(); System.Threading.Thread.Sleep(5); if (i < 5) _Out.WriteLine(i + " " + panel.activeSelf + " " + ZBSingletonObj<ZBServerManager>.Instance.ConnectAddress); }
-			_Out.WriteLine("seen " + seen + " now " + panel.activeSelf);
+			// Added before the bar's own listener, so it sees the panel as the request notice left it.
+			ZBMessenger.AddListener(ZBMsgID.NET_PROCESS_DONE, () => onAtReply = panel.activeSelf);
+			GameObject top = EngineHost.BuildSceneRoot("_top", typeof(ZBUITopInformation));
+			panel = top.transform.Find("_LoadingPanel").gameObject;
+			panel.SetActive(false);
+			ZBServerManager srv = ZBSingletonObj<ZBServerManager>.Instance;
+			srv.ConnectAddress = "http://" + GameServer.Address + "/ZombieServer/";
+			srv.Init();
+			srv.SendLogin("device-1");
+			Assert.True(EngineHost.RunUntil(() => { Thread.Sleep(1); return onAtReply != null; }, 5000));
+			Assert.True(onAtReply.Value);
+			Assert.False(panel.activeSelf);
+
+			// A disabled bar has dropped its listeners.
+			top.SetActive(false);
+			ZBMessenger.Broadcast(ZBMsgID.NET_PROCESSING);
+			Assert.False(panel.activeSelf);
 		}
-		finally { GameServer.Stop(); }
+		finally {
+			GameServer.Stop();
+			Environment.SetEnvironmentVariable("ZB_SERVER_ADDRESS", address);
+		}
+	}
+
+	[Fact]
+	public void HumanKillSucceedsTheChallengeAndTheMissionOnce()
+	{
+		ZBStringTable.LanguageSetup();
+		ZBWorld world = EngineHost.BuildSceneRoot("_world", typeof(ZBWorld)).GetComponent<ZBWorld>();
+		GameObject gameObj = new GameObject("_game");
+		gameObj.SetActive(false);
+		world.OwnerGame = gameObj.AddComponent<ZBGameTutorial>();
+		EngineHost.BuildSceneRoot("_effects", typeof(ZBEffectManager));
+		ZBObjectPool.NewPool(new GameObject("_pools"), "Human", HumanPrefab(), 2, 1, 4, ZBObjectPool.EPoolExceededMode.Ignore, false, 1f);
+		ZBHumanInfo hi = new ZBHumanInfo { CharID = 210001, HP = 100f };
+		ZBHuman first = world.SpawnHuman(hi, 210001, Vector2.zero, ZBCharacter.ESpawnType.Tutorial);
+		ZBHuman second = world.SpawnHuman(hi, 210001, Vector2.one, ZBCharacter.ESpawnType.Tutorial);
+
+		ZBChallengeManager cm = new ZBChallengeManager();
+		cm.RegisterMessengerListener();
+		cm.AddChallenge(0, new ZBChallengeInfo { ChallengeID = 7, ChallengeType = ZBTaskType.KILL_HUMAN, Param1 = new ZBParam(1) });
+		cm.Mission.Init(1);
+		int succeeded = 0, completed = 0;
+		// ZBGame's listeners, in their form.
+		ZBMessenger<ZBChallenge>.AddListener(ZBMsgID.CHALLENGE_SUCCEEDED, ch => { Assert.Same(cm.ChallengeList[0], ch); succeeded++; });
+		ZBMessenger<ZBMission>.AddListener(ZBMsgID.MISSION_COMPLETED, m => { Assert.Same(cm.Mission, m); completed++; });
+		EngineHost.RunFrames(2);
+
+		first.TakeDamage(null, ZBType.ATK_HIT, 1000f);
+		Assert.True(cm.ChallengeList[0].IsSucceeded && cm.Mission.IsSucceeded);
+		second.TakeDamage(null, ZBType.ATK_HIT, 1000f);
+		Assert.Equal(2, world.DeadCount[(int)ZBWorld.EType.Human].val);
+		Assert.Equal((1, 1), (succeeded, completed));
+	}
+
+	[Fact]
+	public void LobbyTutorialStepCompletesOnTheScreensReports()
+	{
+		ZBStringTable.LanguageSetup();
+		ZBUITopInformation top = EngineHost.BuildSceneRoot("_top", typeof(ZBUITopInformation)).GetComponent<ZBUITopInformation>();
+		// The lobby's top bar, which ZBUIManager.Init would instantiate from the UI bundle.
+		typeof(ZBUIManager).GetField("_TopInfo", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ZBSingletonObj<ZBUIManager>.Instance, top);
+		// Only tutorial index 2 (ZBTutorial_1002) not done.
+		ZBSingletonObj<ZBTutorialManager>.Instance.SetupTutorials("110" + new string('1', 100));
+		EngineHost.RunFrame();
+		ZBUILobbyTutorial panel = top.TutorialPanel;
+
+		// The lobby's Start reports ENTER_LOBBY: step 1002001 opens the doctor, whose DOCTOR_OPENED puts up the touch panel.
+		EngineHost.BuildSceneRoot("_lobby", typeof(ZBUIHUDLobby));
+		EngineHost.RunFrames(3);
+		Assert.True(panel.DoctorPanel.gameObject.activeSelf);
+		Assert.True(panel.transform.Find("_TouchScreenPanel").gameObject.activeSelf);
+
+		// TUTORIAL_SCREEN_TOUCH closes the doctor; DOCTOR_CLOSED completes 1002001, whose TUTORIAL_COMPLETE opens 1002002's Lala.
+		panel.OnTouchScreen();
+		EngineHost.RunFrames(3);
+		Assert.False(panel.DoctorPanel.gameObject.activeSelf);
+		Assert.True(panel.LalaPanel.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void MessengerKeepsOneFormPerIdAndEachHandlerOnce()
+	{
+		int calls = 0;
+		ZBCallback<int> onReqError = status => calls++;
+		ZBMessenger<int>.AddListener(ZBMsgID.NET_REQ_ERROR, onReqError);
+		ZBMessenger<int>.AddListener(ZBMsgID.NET_REQ_ERROR, onReqError);
+		ZBMessenger<int>.Broadcast(ZBMsgID.NET_REQ_ERROR, 9999);
+		Assert.Equal(1, calls);
+		Assert.Throws<Exception>(() => ZBMessenger.AddListener(ZBMsgID.NET_REQ_ERROR, () => { }));
+		Assert.Throws<Exception>(() => ZBMessenger.Broadcast(ZBMsgID.NET_REQ_ERROR));
+
+		// Without listeners only REQUIRE_LISTENER objects, and the id takes another form again.
+		ZBMessenger<int>.RemoveListener(ZBMsgID.NET_REQ_ERROR, onReqError);
+		ZBMessenger.Broadcast(ZBMsgID.NET_REQ_ERROR);
+		Assert.Throws<Exception>(() => ZBMessenger.Broadcast(ZBMsgID.NET_REQ_ERROR, ZBMessengerMode.REQUIRE_LISTENER));
+		ZBMessenger.AddListener(ZBMsgID.NET_REQ_ERROR, () => calls++);
+		ZBMessenger.Broadcast(ZBMsgID.NET_REQ_ERROR, ZBMessengerMode.REQUIRE_LISTENER);
+		Assert.Equal(2, calls);
+	}
+
+	[Fact]
+	public void MessageAndTaskIdsDoNotClash()
+	{
+		foreach (Type t in new[] { typeof(ZBMsgID), typeof(ZBTTID), typeof(ZBTaskType) }) {
+			int[] ids = t.GetFields().Select(f => (int)f.GetValue(null)).ToArray();
+			Assert.True(ids.Length == ids.Distinct().Count(), t.Name);
+		}
 	}
 }

@@ -1,6 +1,6 @@
 // Stands in for UnityEngine.Animation, AnimationState, AnimationClip and WrapMode: which clip plays and since when,
-// in game time; a clip that does not loop stops when its length has passed (at once for a clip of no length).
-// A scene here has no art, so asking for a state by a name the component lacks gives it a blank clip of that name.
+// in game time; a clip that does not loop stops (and rewinds) once it runs past its end, at once for a clip of
+// no length. A scene here has no art, so asking for a state by a name the component lacks gives it a blank clip.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -11,22 +11,18 @@ namespace UnityEngine
 	public class AnimationClip : Object
 	{
 		public float length { get; internal set; }
-		public WrapMode wrapMode { get; set; }
 	}
 
 	public class AnimationState
 	{
-		internal Animation _Owner;
 		internal bool _Playing;
 		float _Start, _Time;
 
-		public string name { get; set; }
+		public string name { get; internal set; }
 		public AnimationClip clip { get; internal set; }
 		public float speed { get; set; } = 1f;
 		public WrapMode wrapMode { get; set; }
 		public bool enabled { get; set; }
-		public float weight { get; set; }
-		public int layer { get; set; }
 
 		public float length { get { return clip.length; } }
 
@@ -47,28 +43,26 @@ namespace UnityEngine
 			get
 			{
 				if (!_Playing) return false;
-				WrapMode mode = wrapMode == WrapMode.Default ? _Owner.wrapMode : wrapMode;
-				if (mode == WrapMode.Loop || mode == WrapMode.PingPong || mode == WrapMode.ClampForever) return true;
-				if (speed >= 0f ? time < length : time > 0f) return true;
-				_Time = 0f;
-				_Playing = enabled = false;
+				if (wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong || wrapMode == WrapMode.ClampForever) return true;
+				float t = time;
+				if (speed >= 0f ? t < length : t > 0f) return true;
+				Stop();
 				return false;
 			}
 		}
 
-		internal void Start(bool rewind)
+		// Plays on from the state's time; one already playing goes on as it is.
+		internal void Play()
 		{
-			if (rewind || !IsPlaying) _Time = 0f;
+			if (IsPlaying) return;
 			_Start = Time.time;
 			_Playing = enabled = true;
-			weight = 1f;
 		}
 
 		internal void Stop()
 		{
 			_Time = 0f;
 			_Playing = enabled = false;
-			weight = 0f;
 		}
 	}
 
@@ -77,43 +71,27 @@ namespace UnityEngine
 		readonly List<AnimationState> _States = new List<AnimationState>();
 
 		public AnimationClip clip { get; set; }
-		public bool playAutomatically { get; set; } = true;
-		public WrapMode wrapMode { get; set; }
 
 		public AnimationState this[string name]
 		{
 			get
 			{
-				foreach (AnimationState s in _States)
-					if (s.name == name) return s;
-				AnimationClip blank = new AnimationClip { name = name };
-				AddClip(blank, name);
+				AnimationState s = _States.Find(x => x.name == name);
+				if (s != null) return s;
+				AddClip(new AnimationClip { name = name }, name);
 				return _States[_States.Count - 1];
 			}
 		}
 
-		public bool isPlaying
-		{
-			get
-			{
-				foreach (AnimationState s in _States)
-					if (s.IsPlaying) return true;
-				return false;
-			}
-		}
+		public bool isPlaying { get { return _States.Exists(s => s.IsPlaying); } }
 
-		public bool IsPlaying(string name)
-		{
-			foreach (AnimationState s in _States)
-				if (s.name == name) return s.IsPlaying;
-			return false;
-		}
+		public bool IsPlaying(string name) { return _States.Exists(s => s.name == name && s.IsPlaying); }
 
 		public void AddClip(AnimationClip clip, string newName)
 		{
 			if ((object)clip == null) return;
 			RemoveClip(newName);
-			_States.Add(new AnimationState { _Owner = this, name = newName, clip = clip, wrapMode = clip.wrapMode });
+			_States.Add(new AnimationState { name = newName, clip = clip });
 		}
 
 		public void RemoveClip(string clipName) { _States.RemoveAll(s => s.name == clipName); }
@@ -129,19 +107,15 @@ namespace UnityEngine
 			return Play(clip.name);
 		}
 
-		// Plays the named clip and stops the others; a clip already playing goes on from where it is.
+		// Plays the named clip and stops the others.
 		public bool Play(string animation)
 		{
 			AnimationState state = this[animation];
 			foreach (AnimationState s in _States)
 				if (s != state) s.Stop();
-			state.Start(false);
+			state.Play();
 			return true;
 		}
-
-		public void CrossFade(string animation) { Play(animation); }
-
-		public void CrossFade(string animation, float fadeLength) { Play(animation); }
 
 		public void Stop()
 		{

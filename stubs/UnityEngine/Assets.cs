@@ -25,8 +25,6 @@ namespace UnityEngine
 		}
 
 		public byte[] bytes { get { return _Bytes; } }
-
-		public override string ToString() { return text; }
 	}
 
 	public class Texture : Object
@@ -38,8 +36,6 @@ namespace UnityEngine
 	public class Texture2D : Texture
 	{
 		Color[] _Pixels;
-
-		internal Texture2D() : this(2, 2) { }
 
 		public Texture2D(int width, int height) { this.width = width; this.height = height; _Pixels = new Color[width * height]; }
 
@@ -74,8 +70,6 @@ namespace UnityEngine
 			if ((object)o != null) _Cache[key] = o;
 			return o;
 		}
-
-		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
 
 		public static AsyncOperation UnloadUnusedAssets()
 		{

@@ -15,7 +15,6 @@ namespace UnityEngine
 		public bool loop { get; set; }
 		public bool mute { get; set; }
 		public float volume { get; set; } = 1f;
-		public float pitch { get; set; } = 1f;
 
 		// A clip that does not loop has ended once its length has passed (at once for a clip of no length).
 		public bool isPlaying
@@ -37,7 +36,5 @@ namespace UnityEngine
 		public void Stop() { _Playing = false; }
 
 		public void PlayOneShot(AudioClip clip) { }
-
-		public void PlayOneShot(AudioClip clip, float volumeScale) { }
 	}
 }

@@ -77,6 +77,7 @@ namespace UnityEngine
 			Engine._PendingOp = null;
 			Engine._LevelName = "";
 			Time.Clear();
+			Input.Clear();
 			QuitRequested = false;
 		}
 	}

@@ -12,18 +12,10 @@ namespace UnityEngine
 	{
 		public int fingerId { get; set; }
 		public Vector2 position { get; set; }
-		public Vector2 deltaPosition { get; set; }
-		public float deltaTime { get; set; }
-		public int tapCount { get; set; }
 		public TouchPhase phase { get; set; }
 	}
 
-	public enum KeyCode
-	{
-		None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, Delete = 127,
-		KeypadEnter = 271, UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276,
-		Home = 278, End = 279, PageUp = 280, PageDown = 281, Menu = 319, Mouse0 = 323, Mouse1 = 324, Mouse2 = 325
-	}
+	public enum KeyCode { None = 0, Escape = 27 }
 
 	public static class Input
 	{
@@ -35,8 +27,6 @@ namespace UnityEngine
 		static int _TouchFrame;
 
 		public static Vector3 mousePosition { get; set; }
-
-		public static bool multiTouchEnabled { get; set; } = true;
 
 		static void Change<TKey>(Dictionary<TKey, State> map, TKey key, bool down)
 		{
@@ -52,6 +42,16 @@ namespace UnityEngine
 		{
 			State s;
 			return map.TryGetValue(key, out s) ? s : new State();
+		}
+
+		// Everything released, for EngineHost.Reset (frame numbers start again there).
+		internal static void Clear()
+		{
+			_Buttons.Clear();
+			_Keys.Clear();
+			_Touches = new Touch[0];
+			_TouchFrame = 0;
+			mousePosition = Vector3.zero;
 		}
 
 		public static void SetMouseButton(int button, bool down) { Change(_Buttons, button, down); }
@@ -72,17 +72,8 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return Get(_Keys, key).downFrame == Time.frameCount; }
 		public static bool GetKeyUp(KeyCode key) { return Get(_Keys, key).upFrame == Time.frameCount; }
 
-		// The default input settings' fire buttons are the mouse buttons.
-		public static bool GetButtonDown(string buttonName)
-		{
-			switch (buttonName)
-			{
-				case "Fire1": return GetMouseButtonDown(0);
-				case "Fire2": return GetMouseButtonDown(1);
-				case "Fire3": return GetMouseButtonDown(2);
-			}
-			return false;
-		}
+		// In the default input settings the first fire button is the left mouse button.
+		public static bool GetButtonDown(string buttonName) { return buttonName == "Fire1" && GetMouseButtonDown(0); }
 
 		public static Touch[] touches
 		{
@@ -95,7 +86,6 @@ namespace UnityEngine
 					if (t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled) continue;
 					Touch s = t;
 					s.phase = TouchPhase.Stationary;
-					s.deltaPosition = Vector2.zero;
 					later.Add(s);
 				}
 				return later.ToArray();

@@ -1,5 +1,5 @@
-// Stands in for UnityEngine.Physics, Ray, RaycastHit, LayerMask and the colliders: Raycast tests the ray for real
-// against the enabled Box/Sphere colliders of active objects in the layer mask and reports the nearest hit.
+// Stands in for UnityEngine.Physics, Ray, RaycastHit, LayerMask, Collider and BoxCollider: Raycast tests the ray
+// for real against the enabled box colliders of active objects in the layer mask and reports the nearest hit.
 using System;
 
 namespace UnityEngine
@@ -10,21 +10,17 @@ namespace UnityEngine
 
 		public Ray(Vector3 origin, Vector3 direction) { _Origin = origin; _Direction = direction.normalized; }
 
-		public Vector3 origin { get { return _Origin; } set { _Origin = value; } }
-		public Vector3 direction { get { return _Direction; } set { _Direction = value.normalized; } }
-
-		public Vector3 GetPoint(float distance) { return _Origin + _Direction * distance; }
+		public Vector3 origin { get { return _Origin; } }
+		public Vector3 direction { get { return _Direction; } }
 
 		public override string ToString() { return string.Format("Origin: {0}, Dir: {1}", _Origin, _Direction); }
 	}
 
 	public struct RaycastHit
 	{
-		public Vector3 point { get; set; }
-		public Vector3 normal { get; set; }
-		public float distance { get; set; }
+		public Vector3 point { get; internal set; }
+		public float distance { get; internal set; }
 		public Collider collider { get; internal set; }
-		public Transform transform { get { return (object)collider == null ? null : collider.transform; } }
 	}
 
 	public struct LayerMask
@@ -38,29 +34,17 @@ namespace UnityEngine
 
 		// The engine's built-in layers; a project's own layer names are not known here (-1, as for an unknown name).
 		public static int NameToLayer(string layerName) { return string.IsNullOrEmpty(layerName) ? -1 : Array.IndexOf(_Names, layerName); }
-
-		public static string LayerToName(int layer) { return layer >= 0 && layer < _Names.Length ? _Names[layer] : ""; }
 	}
 
 	public class Collider : Component
 	{
 		public bool enabled { get; set; } = true;
-		public bool isTrigger { get; set; }
 
-		public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-
+		// A collider of no shape is never hit.
 		public virtual bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
 		{
 			hitInfo = new RaycastHit();
 			return false;
-		}
-
-		protected bool Hit(Ray ray, Vector3 localPoint, Vector3 localNormal, float maxDistance, out RaycastHit hitInfo)
-		{
-			Vector3 p = transform.TransformPoint(localPoint);
-			float d = Vector3.Dot(p - ray.origin, ray.direction);
-			hitInfo = new RaycastHit { point = p, normal = transform.TransformDirection(localNormal).normalized, distance = d, collider = this };
-			return d <= maxDistance;
 		}
 	}
 
@@ -69,19 +53,7 @@ namespace UnityEngine
 		public Vector3 center { get; set; }
 		public Vector3 size { get; set; } = Vector3.one;
 
-		public override Bounds bounds
-		{
-			get
-			{
-				Bounds b = new Bounds(transform.TransformPoint(center), Vector3.zero);
-				Vector3 h = size * 0.5f;
-				for (int i = 0; i < 8; i++)
-					b.Encapsulate(transform.TransformPoint(center + new Vector3((i & 1) == 0 ? -h.x : h.x, (i & 2) == 0 ? -h.y : h.y, (i & 4) == 0 ? -h.z : h.z)));
-				return b;
-			}
-		}
-
-		// Slab test in the box's own space.
+		// Slab test in the box's own space; as in Unity, a ray starting inside the box does not hit it.
 		public override bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
 		{
 			hitInfo = new RaycastHit();
@@ -89,7 +61,6 @@ namespace UnityEngine
 			Vector3 d = transform.InverseTransformPoint(ray.origin + ray.direction) - center - o;
 			Vector3 h = size * 0.5f;
 			float tMin = float.NegativeInfinity, tMax = float.PositiveInfinity;
-			int axis = 0;
 			for (int i = 0; i < 3; i++)
 			{
 				if (Math.Abs(d[i]) < 1E-12f)
@@ -98,43 +69,11 @@ namespace UnityEngine
 					continue;
 				}
 				float t1 = (-h[i] - o[i]) / d[i], t2 = (h[i] - o[i]) / d[i];
-				if (t1 > t2) { float s = t1; t1 = t2; t2 = s; }
-				if (t1 > tMin) { tMin = t1; axis = i; }
-				tMax = Math.Min(tMax, t2);
+				tMin = Math.Max(tMin, Math.Min(t1, t2));
+				tMax = Math.Min(tMax, Math.Max(t1, t2));
 			}
-			// as in Unity, a ray starting inside the box does not hit it
-			if (tMin < 0f || tMax < tMin) return false;
-			float t = tMin;
-			Vector3 n = Vector3.zero;
-			n[axis] = d[axis] > 0f ? -1f : 1f;
-			return Hit(ray, o + d * t + center, n, maxDistance, out hitInfo);
-		}
-	}
-
-	public class SphereCollider : Collider
-	{
-		public Vector3 center { get; set; }
-		public float radius { get; set; } = 0.5f;
-
-		float WorldRadius
-		{
-			get { Vector3 s = transform.lossyScale; return radius * Math.Max(Math.Abs(s.x), Math.Max(Math.Abs(s.y), Math.Abs(s.z))); }
-		}
-
-		public override Bounds bounds { get { float r = WorldRadius * 2f; return new Bounds(transform.TransformPoint(center), new Vector3(r, r, r)); } }
-
-		public override bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
-		{
-			hitInfo = new RaycastHit();
-			Vector3 c = transform.TransformPoint(center);
-			float r = WorldRadius;
-			Vector3 oc = ray.origin - c;
-			float b = Vector3.Dot(oc, ray.direction), disc = b * b - (oc.sqrMagnitude - r * r);
-			if (disc < 0f) return false;
-			float t = -b - (float)Math.Sqrt(disc);
-			if (t < 0f || t > maxDistance) return false;
-			Vector3 p = ray.GetPoint(t);
-			hitInfo = new RaycastHit { point = p, normal = (p - c).normalized, distance = t, collider = this };
+			if (tMin < 0f || tMax < tMin || tMin > maxDistance) return false;
+			hitInfo = new RaycastHit { point = ray.origin + ray.direction * tMin, distance = tMin, collider = this };
 			return true;
 		}
 	}
@@ -142,8 +81,6 @@ namespace UnityEngine
 	public static class Physics
 	{
 		public const int DefaultRaycastLayers = ~(1 << 2);
-
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, float.PositiveInfinity, DefaultRaycastLayers); }
 
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) { return Raycast(ray, out hitInfo, distance, DefaultRaycastLayers); }
 

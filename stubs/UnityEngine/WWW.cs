@@ -92,8 +92,6 @@ namespace UnityEngine
 
 		public override bool keepWaiting { get { return !_Done; } }
 
-		public string url { get { return _Url; } }
-
 		public bool isDone { get { return _Done; } }
 
 		public float progress { get { return _Done ? 1f : _Progress; } }
@@ -128,10 +126,6 @@ namespace UnityEngine
 		}
 
 		public void Dispose() { if (!_Done) _Cancel.Cancel(); }
-
-		public static string EscapeURL(string s) { return WebUtility.UrlEncode(s); }
-
-		public static string UnEscapeURL(string s) { return WebUtility.UrlDecode(s); }
 	}
 
 	public class WWWForm
@@ -144,11 +138,7 @@ namespace UnityEngine
 
 		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
 
-		public void AddBinaryData(string fieldName, byte[] contents) { AddBinaryData(fieldName, contents, null, null); }
-
-		public void AddBinaryData(string fieldName, byte[] contents, string fileName) { AddBinaryData(fieldName, contents, fileName, null); }
-
-		public void AddBinaryData(string fieldName, byte[] contents, string fileName, string mimeType)
+		public void AddBinaryData(string fieldName, byte[] contents, string fileName = null, string mimeType = null)
 		{
 			_Files.Add(Tuple.Create(fieldName, contents ?? new byte[0], fileName ?? fieldName + ".dat", mimeType ?? "application/octet-stream"));
 		}

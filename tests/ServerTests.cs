@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Web;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// ZBServerManager's request loop against the game-server stand-in (on a port of its own), and against a
+/// one-answer server where a reply must be wrong or missing.
+/// </summary>
+public class ServerTests : GameTest
+{
+	readonly ZBServerManager _Srv;
+
+	public ServerTests()
+	{
+		Environment.SetEnvironmentVariable("ZB_SERVER_ADDRESS", "127.0.0.1:18181");
+		GameServer.Start();
+		_Srv = ZBSingletonObj<ZBServerManager>.Instance;
+		_Srv.ConnectAddress = "http://" + GameServer.Address + "/ZombieServer/";
+		_Srv.Init();
+	}
+
+	public override void Dispose()
+	{
+		GameServer.Stop();
+		base.Dispose();
+	}
+
+	static ZBUserData User { get { return ZBSingletonObj<ZBApp>.Instance.UserData; } }
+
+	// Runs frames in real time until cond holds (WWW is real HTTP).
+	static bool Wait(Func<bool> cond) { return EngineHost.RunUntil(() => { Thread.Sleep(1); return cond(); }, 5000); }
+
+	static string Signed(int status, string clientKey, string resKey)
+	{
+		string hash = BitConverter.ToString(MD5.HashData(Encoding.UTF8.GetBytes(status + clientKey + resKey))).Replace("-", "").ToLower();
+		return "{\"status\":" + status + ",\"hash\":\"" + hash + "\"}";
+	}
+
+	// Logs a device in, answering each NEW_ACCOUNT with the next nickname; gives the NEW_ACCOUNT codes.
+	List<int> SignUp(string id, params string[] nicks)
+	{
+		List<int> codes = new List<int>();
+		Queue<string> next = new Queue<string>(nicks);
+		bool done = false;
+		ZBCallback<int> onNew = c => { codes.Add(c); _Srv.SendSignIn(next.Dequeue()); };
+		ZBCallback onLogin = () => done = true;
+		ZBMessenger<int>.AddListener(ZBMsgID.NEW_ACCOUNT, onNew);
+		ZBMessenger.AddListener(ZBMsgID.LOGINSUCESS, onLogin);
+		_Srv.SendLogin(id);
+		Assert.True(Wait(() => done));
+		ZBMessenger<int>.RemoveListener(ZBMsgID.NEW_ACCOUNT, onNew);
+		ZBMessenger.RemoveListener(ZBMsgID.LOGINSUCESS, onLogin);
+		return codes;
+	}
+
+	[Fact]
+	public void NewDeviceSignsUpAndLoginFillsUserData()
+	{
+		Assert.Equal(new[] { 0 }, SignUp("device-1", "Ghoul"));
+		// Taken, then empty nickname, then a free one; the second login replaces the first user's data.
+		Assert.Equal(new[] { 0, 2, 1 }, SignUp("device-2", "Ghoul", "", "Ghast"));
+
+		ZBUserInfo info = User.UserInfo;
+		Assert.Equal(2, info.UserIndex);
+		Assert.Equal("Ghast", info.UserNickName);
+		Assert.True(info.Gold > 0 && info.Pill > 0);
+		ZBZombieInfo lead = Assert.Single(User.ZombieInven.ZombieInvenList);
+		Assert.Equal(110001, lead.CharID);
+		Assert.Same(lead, User.ZombieSlot.ZombieSlotList[0]);
+		Assert.True(lead.bSlot);
+		Assert.Equal(3, ZBItemInfoTable.GetItemInfo(609001).Count);
+	}
+
+	[Fact]
+	public void GachaChargesGoldAndAddsTheZombieAndARefusedOneChangesNothing()
+	{
+		SignUp("device-1", "Ghoul");
+		ZBUserInfo info = User.UserInfo;
+		List<ZBZombieInfo> inven = User.ZombieInven.ZombieInvenList;
+		int gold = info.Gold, gem = info.Gem;
+		ZBZombieInfo drawn = null;
+		int error = 0;
+		ZBMessenger<ZBZombieInfo>.AddListener(ZBMsgID.GACHA_ZOMBIE, z => drawn = z);
+		ZBMessenger<int>.AddListener(ZBMsgID.NET_REQ_ERROR, s => error = s);
+
+		_Srv.SendGachaZombie(1);	// for gold
+		Assert.True(Wait(() => drawn != null));
+		Assert.True(info.Gold < gold);
+		Assert.Equal(gem, info.Gem);
+		Assert.Equal(2, inven.Count);
+		Assert.Contains(drawn, inven);
+
+		// For relationship points, of which a new user has none: refused with the server's status.
+		gold = info.Gold;
+		_Srv.SendGachaZombie(3);
+		Assert.True(Wait(() => error != 0));
+		Assert.Equal(9977, error);
+		Assert.Equal(gold, info.Gold);
+		Assert.Equal(2, inven.Count);
+	}
+
+	// Only 1000-1999 are not errors; a reply signed with another request's client key or another script's
+	// response key is ERR_UNKNOWN. Both reach NET_REQ_ERROR with the status.
+	[Theory]
+	[InlineData(1000, true, true, 0)]
+	[InlineData(1999, true, true, 0)]
+	[InlineData(999, true, true, 999)]
+	[InlineData(2000, true, true, 2000)]
+	[InlineData(1000, false, true, 9999)]
+	[InlineData(1000, true, false, 9999)]
+	public void ReplyStatusAndSignatureDecideTheErrorPath(int status, bool ownClientKey, bool ownResKey, int expected)
+	{
+		using (OneAnswerServer server = new OneAnswerServer(form => Signed(status, ownClientKey ? form["client_key"] : Guid.NewGuid().ToString("N"),
+			ownResKey ? "<POPUP_NOTICE_RESPONSE_SALT>" : "<NOTIFICATION_RESPONSE_SALT>")))
+		{
+			_Srv.ConnectAddress = server.Url;
+			bool shown = false;
+			int error = 0;
+			ZBMessenger.AddListener(ZBMsgID.NOTICEPOPUP_SHOW, () => shown = true);
+			ZBMessenger<int>.AddListener(ZBMsgID.NET_REQ_ERROR, s => error = s);
+			_Srv.SendGetPopupNotice();
+			Assert.True(Wait(() => shown || error != 0));
+			Assert.Equal(expected, error);
+		}
+	}
+
+	[Fact]
+	public void UnansweredRequestIsSentThreeTimesThenWaitsForResend()
+	{
+		bool up = false;
+		using (OneAnswerServer server = new OneAnswerServer(form => up ? Signed(9986, form["client_key"], "<LOGIN_RESPONSE_SALT>") : null))
+		{
+			_Srv.ConnectAddress = server.Url;
+			bool netError = false;
+			int account = -1;
+			ZBMessenger.AddListener(ZBMsgID.NET_ERROR, () => netError = true);
+			ZBMessenger<int>.AddListener(ZBMsgID.NEW_ACCOUNT, c => account = c);
+			_Srv.SendLogin("device-1");
+			Assert.True(Wait(() => netError));
+			EngineHost.RunUntil(() => { Thread.Sleep(2); return false; }, 50);
+			Assert.Equal(3, server.Forms.Count);
+
+			up = true;
+			_Srv.ResendCurRequest();
+			Assert.True(Wait(() => account == 0));
+			Assert.Equal(4, server.Forms.Count);
+			Assert.Single(server.Forms.Distinct());	// the same signed form each time
+		}
+	}
+
+	// Answers every POST with Reply(form) and closes the connection; a null answer closes it unanswered.
+	sealed class OneAnswerServer : IDisposable
+	{
+		readonly TcpListener _Listener = new TcpListener(IPAddress.Parse(GameServer.Address.Substring(0, GameServer.Address.LastIndexOf(':'))), GameServer.Port + 1);
+		readonly Func<NameValueCollection, string> _Reply;
+		public readonly List<string> Forms = new List<string>();
+		public readonly string Url;
+
+		public OneAnswerServer(Func<NameValueCollection, string> reply)
+		{
+			_Reply = reply;
+			_Listener.Start();
+			Url = "http://" + _Listener.LocalEndpoint + "/";
+			new Thread(Serve) { IsBackground = true }.Start();
+		}
+
+		void Serve()
+		{
+			while (true) {
+				TcpClient client;
+				try { client = _Listener.AcceptTcpClient(); } catch (Exception) { return; }
+				using (client) {
+					NetworkStream s = client.GetStream();
+					string head = "";
+					for (int b; !head.EndsWith("\r\n\r\n") && (b = s.ReadByte()) >= 0; ) head += (char)b;
+					byte[] buf = new byte[int.Parse(Regex.Match(head, @"Content-Length: *(\d+)", RegexOptions.IgnoreCase).Groups[1].Value)];
+					for (int n = 0; n < buf.Length; ) n += s.Read(buf, n, buf.Length - n);
+					string form = Encoding.UTF8.GetString(buf);
+					lock (Forms) Forms.Add(form);
+					string reply = _Reply(HttpUtility.ParseQueryString(form));
+					if (reply == null) continue;
+					s.Write(Encoding.UTF8.GetBytes("HTTP/1.1 200 OK\r\nConnection: close\r\nContent-Length: " + Encoding.UTF8.GetByteCount(reply) + "\r\n\r\n" + reply));
+				}
+			}
+		}
+
+		public void Dispose() { _Listener.Stop(); }
+	}
+}
