@@ -108,7 +108,7 @@ public class HspTests : GameTest
 		Assert.Equal(1, first.Calls);
 		Assert.Equal(1, second.Calls);
 		Assert.False(second.Success);
-		Assert.NotEmpty(second.Code);
+		Assert.Equal("UNPAID", second.Code);
 		Assert.NotEmpty(second.Detail);
 		Assert.DoesNotContain(first, HSPUnityPluginController.sHandlerMap.Values);
 		Assert.DoesNotContain(second, HSPUnityPluginController.sHandlerMap.Values);

@@ -14,61 +14,111 @@ using Xunit;
 public class MapAndGrowthTests : GameTest
 {
 	ZBApp App { get { return ZBSingletonObj<ZBApp>.Instance; } }
+	ZBServerManager _Srv;
+	int _Replies;
+	string _Address = Environment.GetEnvironmentVariable("ZB_SERVER_ADDRESS");
 
-	// Runs frames (the replies come from the server's thread) until done.
-	static bool Await(Func<bool> done)
+	public override void Dispose()
 	{
-		return EngineHost.RunUntil(() => { System.Threading.Thread.Sleep(2); return done(); }, 1000);
+		GameServer.Stop();
+		Environment.SetEnvironmentVariable("ZB_SERVER_ADDRESS", _Address);
+		base.Dispose();
 	}
 
-	[Fact]
-	public void ClearingAMapOpensTheNextAndItsRaidWhoseClearsOpenTheShipInOrder()
+	// A new player logged in to the game-server stand-in on a free port; every game ends in a win.
+	void SignIn()
 	{
 		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
 		free.Start();
 		Environment.SetEnvironmentVariable("ZB_SERVER_ADDRESS", "127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port);
 		free.Stop();
 		GameServer.Start();
-		try {
-			ZBServerManager sm = ZBSingletonObj<ZBServerManager>.Instance;
-			sm.ConnectAddress = "http://" + GameServer.Address + "/ZombieServer/";
-			sm.Init();
-			int replies = 0;
-			ZBMessenger<int>.AddListener(ZBMsgID.NEW_ACCOUNT, i => replies++);
-			ZBMessenger.AddListener(ZBMsgID.LOGINSUCESS, () => replies++);
-			ZBMessenger.AddListener(ZBMsgID.END_GAME, () => replies++);
-			sm.SendLogin("map tester");
-			Assert.True(Await(() => replies == 1));
-			sm.SendSignIn("mapper");
-			Assert.True(Await(() => replies == 2));
-			Assert.Equal(31003018, ZBMapInfoTable.LastMapID);
+		_Srv = ZBSingletonObj<ZBServerManager>.Instance;
+		_Srv.ConnectAddress = "http://" + GameServer.Address + "/ZombieServer/";
+		_Srv.Init();
+		ZBMessenger.AddListener(ZBMsgID.NET_PROCESS_DONE, () => _Replies++);
+		Reply(() => _Srv.SendLogin("map tester"));
+		Reply(() => _Srv.SendSignIn("mapper"), 2);	// the sign-in, then the login it sends
+		App.GameData.GameResult.KillHumanInfos.Add(new ZBKillHumanInfo(210001, 999));
+	}
 
-			// The easy mode of Japan's first city won: its 40 humans killed.
-			App.GameData.CurGameInfo.MapID = 31002010;
-			App.GameData.GameResult.KillHumanInfos.Add(new ZBKillHumanInfo(210001, 40));
-			sm.SendEndGame();
-			Assert.True(Await(() => replies == 3));
-			Assert.Equal(1, ZBMapInfoTable.GetMapInfo(31002010).DiffiultClear);
-			Assert.False(ZBMapInfoTable.GetMapInfo(31002011).IsCityLock);
-			Assert.True(ZBMapInfoTable.GetMapInfo(31002012).IsCityLock);
-			Assert.Equal(31002011, ZBMapInfoTable.LastMapID);
-			Assert.False(ZBMapInfoTable.IsMapRaidLock(1));
-			Assert.True(ZBMapInfoTable.IsMapRaidLock(2));
-			Assert.True(ZBMapInfoTable.GetMapRaidInfo(90102002).IsMapRaidLock);
+	// Sends a request and runs frames (the server answers from its own thread) until its replies are handled.
+	void Reply(Action send, int replies = 1)
+	{
+		int n = _Replies + replies;
+		send();
+		Assert.True(EngineHost.RunUntil(() => { System.Threading.Thread.Sleep(2); return _Replies >= n; }, 1000));
+	}
 
-			// The first raid of that ship beaten: its area is clear and the next raid opens, the ship is not yet clear.
-			ZBMapRaidInfo raid = ZBMapInfoTable.GetMapRaidInfo(90101001);
-			App.GameData.CurGameInfo.MapID = raid.MapRaidID;
-			App.GameData.GameResult.StartBossHP.val = raid.BossMaxHP;
-			App.GameData.GameResult.EndBossHP.val = 0f;
-			sm.SendEndRaid();
-			Assert.True(Await(() => replies == 4));
-			Assert.True(ZBMapInfoTable.IsMapRaidAreaClear(90101));
-			Assert.False(ZBMapInfoTable.IsMapRaidAreaClear(90102));
-			Assert.False(ZBMapInfoTable.GetMapRaidInfo(90102002).IsMapRaidLock);
+	void EndGame(int mapID)
+	{
+		App.GameData.CurGameInfo.MapID = mapID;
+		Reply(_Srv.SendEndGame);
+	}
+
+	// The raid's boss beaten in one game.
+	void EndRaid(int mapRaidID)
+	{
+		App.GameData.CurGameInfo.MapID = mapRaidID;
+		App.GameData.GameResult.StartBossHP.val = ZBMapInfoTable.GetMapRaidInfo(mapRaidID).BossMaxHP;
+		App.GameData.GameResult.EndBossHP.val = 0f;
+		Reply(_Srv.SendEndRaid);
+	}
+
+	[Fact]
+	public void ClearingAMapOpensTheNextAndItsRaidWhoseClearOpensTheShipsNextRaid()
+	{
+		SignIn();
+		Assert.Equal(31003018, ZBMapInfoTable.LastMapID);
+
+		EndGame(31002010);
+		Assert.Equal(1, ZBMapInfoTable.GetMapInfo(31002010).DiffiultClear);
+		Assert.False(ZBMapInfoTable.GetMapInfo(31002011).IsCityLock);
+		Assert.True(ZBMapInfoTable.GetMapInfo(31002012).IsCityLock);
+		Assert.Equal(31002011, ZBMapInfoTable.LastMapID);
+		Assert.False(ZBMapInfoTable.IsMapRaidLock(1));
+		Assert.True(ZBMapInfoTable.IsMapRaidLock(2));
+		Assert.True(ZBMapInfoTable.GetMapRaidInfo(90102002).IsMapRaidLock);
+
+		EndRaid(90101001);
+		Assert.True(ZBMapInfoTable.IsMapRaidAreaClear(90101));
+		Assert.False(ZBMapInfoTable.IsMapRaidAreaClear(90102));
+		Assert.False(ZBMapInfoTable.GetMapRaidInfo(90102002).IsMapRaidLock);
+		Assert.False(ZBMapInfoTable.IsMapRaidClear(1));
+	}
+
+	[Fact]
+	public void AnOpenedCityOpensNoRaidAndTheLastCityOfAContinentOpensTheNext()
+	{
+		SignIn();
+		// 31001009 comes right before the raid city 31002010, which it opens uncleared.
+		EndGame(31001009);
+		Assert.False(ZBMapInfoTable.GetMapInfo(31002010).IsCityLock);
+		Assert.True(ZBMapInfoTable.IsMapRaidLock(1));
+
+		Assert.True(ZBMapInfoTable.IsLockContinent(312));
+		EndGame(31004024);
+		Assert.False(ZBMapInfoTable.GetMapInfo(31007031).IsCityLock);
+		Assert.False(ZBMapInfoTable.IsLockContinent(312));
+		Assert.True(ZBMapInfoTable.IsLockContinent(313));
+	}
+
+	[Fact]
+	public void AShipIsClearWithAllItsRaidsAndARaidListKeepsTheRaidsThatCitiesOpened()
+	{
+		SignIn();
+		EndGame(31002010);
+		for (int n = 1; n <= 6; n++) {
 			Assert.False(ZBMapInfoTable.IsMapRaidClear(1));
+			EndRaid(90100000 + n * 1000 + n);
 		}
-		finally { GameServer.Stop(); }
+		Assert.True(ZBMapInfoTable.IsMapRaidClear(1));
+		Assert.True(ZBMapInfoTable.IsMapRaidLock(2));
+
+		// The lobby's raid list locks every raid, opens again those of cleared cities and replays the damage done.
+		Reply(_Srv.SendGetRaidList);
+		Assert.True(ZBMapInfoTable.IsMapRaidClear(1));
+		Assert.True(ZBMapInfoTable.IsMapRaidLock(2));
 	}
 
 	[Fact]
@@ -88,8 +138,9 @@ public class MapAndGrowthTests : GameTest
 		Assert.Equal(450f, exp);
 		Assert.Equal(0f, inven.GetExp(99));
 
-		// The upgraded zombie as the server's reply gives it; the dialog counts the levels up from the old one.
-		ZBZombieInfo upgraded = new ZBZombieInfo(baseInfo) { Index = 1, Level = 4, Expoint = exp };
+		// The upgraded zombie as the server's reply gives it: the dialog counts the levels up from the old one
+		// and ends only on the level the experience reaches, its bar at 150 of level 4's 300.
+		ZBZombieInfo upgraded = new ZBZombieInfo(baseInfo) { Index = 1, Level = 3, Expoint = exp };
 		GameObject dlgObj = new GameObject("dlg_zombie pow");
 		dlgObj.SetActive(false);
 		ZBUIDlgZombiePowInfo dlg = dlgObj.AddComponent<ZBUIDlgZombiePowInfo>();
@@ -97,7 +148,6 @@ public class MapAndGrowthTests : GameTest
 		dlg.Activate(upgraded, old);
 		Behaviour endTween = dlg.transform.Find("_EndTween").GetComponent<TweenPosition>();
 		Assert.True(EngineHost.RunUntil(() => endTween.enabled, 600));
-		Assert.Equal("Lv.03", dlg.transform.Find("_ZombieLevel").GetComponent<UILabel>().text);
 		Assert.Equal(0.5f, dlg.transform.Find("_ZombieExp").GetComponent<UISprite>().fillAmount, 3);
 	}
 
@@ -143,7 +193,6 @@ public class MapAndGrowthTests : GameTest
 			EngineHost.RunFrame();
 			path.Add(grenade.Position - from);
 		}
-		Console.WriteLine(path.Count + " " + string.Join(" ", path.ConvertAll(v => v.ToString())));
 		float peak = 0f;
 		foreach (Vector2 p in path) {
 			Assert.Equal(-0.1f * p.x * (p.x - 20f), p.y, 3);

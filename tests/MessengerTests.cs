@@ -67,7 +67,9 @@ public class MessengerTests : GameTest
 	public void HumanKillSucceedsTheChallengeAndTheMissionOnce()
 	{
 		ZBStringTable.LanguageSetup();
-		ZBWorld world = EngineHost.BuildSceneRoot("_world", typeof(ZBWorld)).GetComponent<ZBWorld>();
+		GameObject worldObj = EngineHost.BuildSceneRoot("_world", typeof(ZBWorld));
+		worldObj.tag = "World";
+		ZBWorld world = worldObj.GetComponent<ZBWorld>();
 		GameObject gameObj = new GameObject("_game");
 		gameObj.SetActive(false);
 		world.OwnerGame = gameObj.AddComponent<ZBGameTutorial>();

@@ -48,7 +48,7 @@ public class HSPUnityPluginController : MonoBehaviour {
 	/// </summary>
 	public void Awake() {
 		HSPUnityPlugin.instance.controller = this;
-
+		DontDestroyOnLoad(gameObject);
 	}
 
 	/// <summary>
@@ -62,7 +62,7 @@ public class HSPUnityPluginController : MonoBehaviour {
 		if (!sHandlerMap.TryGetValue(handlerNum, out callback)) {
 			return;
 		}
-
+		sHandlerMap.Remove(handlerNum);
 
 		if (callback is HSPUtil.HSPAlertViewWithToastTermsCB) {
 			((HSPUtil.HSPAlertViewWithToastTermsCB)callback).onCheckResult(ReadBool(ref message));
@@ -163,7 +163,7 @@ public class HSPUnityPluginController : MonoBehaviour {
 	public void OnHSPEvent(string message) {
 		switch ((HSPEvent)ReadInt(ref message)) {
 		case HSPEvent.BEFORE_LOGIN: Tell(sReceiveBeforeLoginListenerSet, l => l.OnBeforeLogin()); break;
-		case HSPEvent.AFTER_LOGIN: break;
+		case HSPEvent.AFTER_LOGIN: Tell(sReceiveAfterLoginListenerSet, l => l.OnAfterLogin()); break;
 		case HSPEvent.BEFORE_LOGOUT: Tell(sReceiveBeforeLogoutListenerSet, l => l.OnBeforeLogout()); break;
 		case HSPEvent.AFTER_LOGOUT: Tell(sReceiveAfterLogoutListenerSet, l => l.OnAfterLogout()); break;
 		case HSPEvent.BEFORE_MAPPING: Tell(sReceiveBeforeMappingToAccountListenerSet, l => l.OnBeforeMappingToAccount()); break;

@@ -15,7 +15,7 @@ public class ZBApp : ZBSingletonObj<ZBApp>
 	public readonly int GAMENUMBER = int.Parse(Setting("ZB_GAME_NUMBER", "0"));
 	public readonly string GAMENAME = Setting("ZB_GAME_NAME", "ZB");
 	public readonly string GAMEVERSION = Setting("ZB_GAME_VERSION", "1.0.0");
-	public readonly string AssetURL = Setting("ZB_ASSET_URL", "http://127.0.0.1:18080/Assets/");
+	public readonly string AssetURL = Setting("ZB_ASSET_URL", "http://" + Setting("ZB_SERVER_ADDRESS", "127.0.0.1:18080") + "/Assets/");
 
 	ZBUserData _UserData = new ZBUserData();
 	ZBGameData _GameData = new ZBGameData();

@@ -19,7 +19,7 @@ public static class GameServer
 {
 	// Statuses, as the client's handlers read them.
 	const int OK = 1000, ME = 3001, NO_RAID = 9979, NO_RP = 9977, FULL = 9982, NO_TICKET = 9985, NO_USER = 9986,
-		SHORT = 9987, BAD_NICK = 9981, DUP_NICK = 9989, FAILED = 9990, NO_PILL = 9998;
+		SHORT = 9987, NO_GOLD = 9988, BAD_NICK = 9981, DUP_NICK = 9989, FAILED = 9990, NO_PILL = 9998;
 	const int MAX_FRIENDS = 30, MAX_ZOMBIES = 100, MAX_SOULS = 100, MAX_PILLS = 99;
 	const int ZOMBIE_GOLD = 3000, ZOMBIE_GEM = 30, GACHA_GOLD = 2000, GACHA_GEM = 10, GACHA_RP = 50, DNA_GEM = 5;
 	const string MAIL_TIME = "604800000";	// a mail is kept 7 days (ms)
@@ -309,7 +309,7 @@ public static class GameServer
 		["BuyZombie.jsp"] = ("<BUY_ZOMBIE_RESPONSE_SECRET>", r => {
 			User u = r.U;
 			if (u.Zombies.Count >= MAX_ZOMBIES) return Status(FULL);
-			if (!Pay(u, r.I("payType") == 1 ? ZOMBIE_GOLD : 0, r.I("payType") == 1 ? 0 : ZOMBIE_GEM)) return Status(SHORT);
+			if (!Pay(u, r.I("payType") == 1 ? ZOMBIE_GOLD : 0, r.I("payType") == 1 ? 0 : ZOMBIE_GEM)) return Status(_Short);
 			NewZombie(u, r.I("zombie_index"));
 			return Obj("user_gold_count", u.Gold, "user_gem_count", u.Gem);
 		}),
@@ -319,7 +319,7 @@ public static class GameServer
 			bool deluxe = t == 2 || t == 4;
 			if (u.Zombies.Count >= MAX_ZOMBIES) return Status(FULL);
 			if (t == 3 && u.RP < GACHA_RP) return Status(NO_RP);
-			if (!Pay(u, t == 1 ? GACHA_GOLD : 0, deluxe ? GACHA_GEM : 0)) return Status(SHORT);
+			if (!Pay(u, t == 1 ? GACHA_GOLD : 0, deluxe ? GACHA_GEM : 0)) return Status(_Short);
 			if (t == 3) u.RP -= GACHA_RP;
 			if (deluxe) u.GachaDeluxe++;
 			JSONClass z = NewZombie(u, GachaTypes[_Rand.Next(GachaTypes.Length)]);
@@ -328,7 +328,7 @@ public static class GameServer
 		["BuyDNA.jsp"] = ("BUY_DNA_RESPONSE_SALT", r => {
 			User u = r.U;
 			if (u.Souls.Count >= MAX_SOULS) return Status(FULL);
-			if (!Pay(u, 0, DNA_GEM)) return Status(SHORT);
+			if (!Pay(u, 0, DNA_GEM)) return Status(_Short);
 			NewSoul(u, SoulTypes[_Rand.Next(SoulTypes.Length)], 0);
 			return Obj("soul_info", Arr(u.Souls), "gold", u.Gold, "gem", u.Gem);
 		}),
@@ -342,13 +342,13 @@ public static class GameServer
 		}),
 		["BuyItem.jsp"] = ("BUY_ITEM_RESPONSE_KEY", r => {
 			JSONClass it = Item(r.U, r.I("item_index"));
-			if (r.I("count") <= 0 || !Pay(r.U, 100 * r.I("count"), 0)) return Status(SHORT);
+			if (r.I("count") <= 0 || !Pay(r.U, 100 * r.I("count"), 0)) return Status(_Short);
 			it["count"] = new JSONData((int)it["count"] + r.I("count"));
 			return Obj("gold", r.U.Gold, "item_count", (int)it["count"]);
 		}),
 		["UpgradeItem.jsp"] = ("UPGRADE_ITEM_RESPONSE_SALT", r => {
 			JSONClass it = Item(r.U, r.I("item_index"));
-			if (!Pay(r.U, 500 * (int)it["level"], 0)) return Status(SHORT);
+			if (!Pay(r.U, 500 * (int)it["level"], 0)) return Status(_Short);
 			it["level"] = new JSONData((int)it["level"] + 1);
 			return Obj("item_info", it, "gold", r.U.Gold);
 		}),
@@ -365,7 +365,7 @@ public static class GameServer
 			if (z == null) return Status(FAILED);
 			List<int> mats = Enumerable.Range(1, 5).Select(i => r.I("material_" + i)).Where(i => i != r.I("object") && Zombie(u, i) != null).ToList();
 			if (mats.Count == 0) return Status(FAILED);
-			if (!Pay(u, 100 * mats.Count, 0)) return Status(SHORT);
+			if (!Pay(u, 100 * mats.Count, 0)) return Status(_Short);
 			mats.ForEach(i => RemoveZombie(u, i));
 			z["level"] = new JSONData(Math.Min((int)z["level"] + mats.Count, (int)z["max_level"]));
 			z["exp"] = new JSONData((int)z["exp"] + 50 * mats.Count);
@@ -375,7 +375,7 @@ public static class GameServer
 			User u = r.U;
 			JSONClass z = Zombie(u, r.I("user_zombie_index"));
 			if (z == null) return Status(FAILED);
-			if (!Pay(u, r.I("type") == 0 ? 1000 : 0, r.I("type") == 0 ? 0 : 5)) return Status(SHORT);
+			if (!Pay(u, r.I("type") == 0 ? 1000 : 0, r.I("type") == 0 ? 0 : 5)) return Status(_Short);
 			if (r.I("material_zombie_index") != r.I("user_zombie_index")) RemoveZombie(u, r.I("material_zombie_index"));
 			z["skill_level"] = new JSONData((int)z["skill_level"] + 1);
 			return Obj("zombie_info", Obj("index", (int)z["index"], "skill_level", (int)z["skill_level"]), "gold", u.Gold, "gem", u.Gem);
@@ -419,7 +419,7 @@ public static class GameServer
 			JSONClass soul = u.Souls.Concat(u.Zombies.SelectMany(z => z["socket_info"].AsArray).Select(s => s.AsObject)).FirstOrDefault(s => s != null && (int)s["index"] == target);
 			List<JSONClass> mats = Enumerable.Range(1, 5).Select(i => u.Souls.Find(s => (int)s["index"] == r.I("material_" + i) && s != soul)).Where(s => s != null).Distinct().ToList();
 			if (soul == null || mats.Count == 0) return Status(FAILED);
-			if (!Pay(u, 100 * mats.Count, 0)) return Status(SHORT);
+			if (!Pay(u, 100 * mats.Count, 0)) return Status(_Short);
 			mats.ForEach(s => u.Souls.Remove(s));
 			soul["exp"] = new JSONData((int)soul["exp"] + mats.Sum(s => 10 + (int)s["exp"]));
 			return Obj("object", Obj("index", target, "exp", (int)soul["exp"]), "soul_info", Arr(u.Souls), "gold", u.Gold);
@@ -539,8 +539,11 @@ public static class GameServer
 		return it;
 	}
 
+	static int _Short;	// what the last refused Pay lacked: NO_GOLD or SHORT (gems)
+
 	static bool Pay(User u, int gold, int gem)
 	{
+		_Short = u.Gold < gold ? NO_GOLD : SHORT;
 		if (u.Gold < gold || u.Gem < gem) return false;
 		u.Gold -= gold;
 		u.Gem -= gem;
