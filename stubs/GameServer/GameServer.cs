@@ -132,7 +132,14 @@ public static class GameServer
 		["Login.jsp"] = ("<LOGIN_RESPONSE_SALT>", r => { User u = _Users.Find(x => x.Id == r.S("user_id")); return u == null ? Status(NO_USER) : Login(u); }),
 		["SignIn.jsp"] = ("<SIGN_IN_RESPONSE_SALT>", r => SignIn(r.S("user_id"), r.S("nickname").Trim())),
 		["FacebookLogin.jsp"] = ("<FACEBOOK_LOGIN_RESPONSE_SECRET>", r => Status(OK)),
-		["SetDoneTutorial.jsp"] = ("DONE_TUTORIAL_RESPONSE_SALT", r => { int i = r.I("tutorial_index"); if (i >= 0 && i < r.U.Tutorial.Length) r.U.Tutorial[i] = '1'; return Status(OK); }),
+		["SetDoneTutorial.jsp"] = ("DONE_TUTORIAL_RESPONSE_SALT", r => {
+			int i = r.I("tutorial_index");
+			if (i >= 0 && i < r.U.Tutorial.Length) r.U.Tutorial[i] = '1';
+			// Two tutorials wait for a reward (status 1001): the zombie choice (3) draws a zombie for gold, the mail one (99) gives an item.
+			if (i == 3 && Pay(r.U, GACHA_GOLD, 0)) return Obj("status", 1001, "reward", Reward(r.U, GachaTypes[_Rand.Next(GachaTypes.Length)], 1, 0));
+			if (i == 99) return Obj("status", 1001, "reward", Reward(r.U, 609001, 1, 0));
+			return Status(OK);
+		}),
 		["Promotion.jsp"] = ("<PROMOTION_RESPONSE_SECRET>", r => { r.U.Pill += 5; return Obj("reward_code", "zv_5pills", "user_pill", r.U.Pill); }),
 		["GetNotification.jsp"] = ("<NOTIFICATION_RESPONSE_SALT>", r => Status(OK)),
 		["GetPopupNotification.jsp"] = ("<POPUP_NOTICE_RESPONSE_SALT>", r => Status(OK)),
@@ -366,9 +373,14 @@ public static class GameServer
 			List<int> mats = Enumerable.Range(1, 5).Select(i => r.I("material_" + i)).Where(i => i != r.I("object") && Zombie(u, i) != null).ToList();
 			if (mats.Count == 0) return Status(FAILED);
 			if (!Pay(u, 100 * mats.Count, 0)) return Status(_Short);
+			// A material gives what its level took (100 a level) plus 50; the level is then the highest whose
+			// total (50·L·(L−1)) the experience reaches: the client's experience table.
+			int exp = (int)z["exp"] + mats.Sum(i => 100 * ((int)Zombie(u, i)["level"] - 1) + 50);
+			int level = (int)z["level"];
+			while (level < (int)z["max_level"] && 50 * (level + 1) * level <= exp) level++;
 			mats.ForEach(i => RemoveZombie(u, i));
-			z["level"] = new JSONData(Math.Min((int)z["level"] + mats.Count, (int)z["max_level"]));
-			z["exp"] = new JSONData((int)z["exp"] + 50 * mats.Count);
+			z["level"] = new JSONData(level);
+			z["exp"] = new JSONData(exp);
 			return Obj("zombie_info", Arr(u.Zombies));
 		}),
 		["UpgradeZombieSkill.jsp"] = ("UPGRADE_ZOMBIE_SKILL_RESPONSE_SALT", r => {
