@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -44,6 +42,7 @@ public class BattleTests : GameTest
 		return go.GetComponent<ZBPooledObject>();
 	}
 
+	// Spawned as in a tutorial they stand still (roaming wants the map), until a test sends them to a state.
 	ZBZombie SpawnZombie(Vector2 pos)
 	{
 		return _World.SpawnZombie(new ZBZombieInfo(ZBBaseZombieInfoTable.GetBaseZombieInfo(110001)), pos, ZBCharacter.ESpawnType.Tutorial);
@@ -54,12 +53,14 @@ public class BattleTests : GameTest
 		return _World.SpawnHuman(hi, hi.CharID, pos, ZBCharacter.ESpawnType.Tutorial);
 	}
 
-	// No art ships, so the attack clips are blank: mark frame 3 of each facing's clip with the event.
+	// No art ships, so the attack clips are blank: give each facing's clip its frames and mark frame 3
+	// with the event.
 	static void MarkAttackFrame(ZBCharacter c, string eventInfo, int frames = 8)
 	{
 		foreach (string name in new[] { "attk_135", "attk_045" }) {
 			tk2dSpriteAnimationClip clip = c.Avatar.Animator.Library.GetClipByName(name);
-			while (clip.frames.Length < frames) clip.frames = new List<tk2dSpriteAnimationFrame>(clip.frames) { new tk2dSpriteAnimationFrame() }.ToArray();
+			clip.frames = new tk2dSpriteAnimationFrame[frames];
+			for (int i = 0; i < frames; i++) clip.frames[i] = new tk2dSpriteAnimationFrame();
 			clip.frames[3].triggerEvent = true;
 			clip.frames[3].eventInfo = eventInfo;
 		}
@@ -119,7 +120,9 @@ public class BattleTests : GameTest
 		BuildBattle();
 		ZBZombie zombie = SpawnZombie(Vector2.zero);
 		ZBHuman human = SpawnHuman(new Vector2(1f, 0.5f), new ZBHumanInfo { CharID = 260001, DefSkillID = 260001, Attack = 50f });
-		MarkAttackFrame(human, "attk", 30);	// a long swing: the hunter is still in it when the body is gone
+		// Human skill 260001 is a single-target attack like the zombie's; a long swing, so the hunter is
+		// still in it when the body is gone.
+		MarkAttackFrame(human, "attk", 30);
 		human.GotoState("Skill", zombie);
 
 		Assert.True(EngineHost.RunUntil(() => !zombie.IsAlive, 10));

@@ -48,6 +48,13 @@ public class ZBApp : ZBSingletonObj<ZBApp>
 		// The string table comes first: the data tables read their names from it.
 		ZBStringTable.Setup();
 		ZBDataTables.Setup();
+		ZBRealTime.Init();
+	}
+
+	// The real-time clock (ZBTimer, ZBAlarm, ZBAnimationR, paused-world movement) steps once a frame here.
+	void Update()
+	{
+		ZBRealTime.Update();
 	}
 
 	public static void LoadLevel(string name, int param = 0)

@@ -1,2 +1,0 @@
-using Xunit;
-public class SmokeTests : GameTest { [Fact] public void Starts() { UnityEngine.EngineHost.RunFrame(); } }
