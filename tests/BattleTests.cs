@@ -14,32 +14,10 @@ public class BattleTests : GameTest
 	// hear of spawns (its Awake wants the whole battle scene: camera, HUD, map).
 	void BuildBattle()
 	{
-		GameObject worldObj = EngineHost.BuildSceneRoot("_world", typeof(ZBWorld));
-		worldObj.tag = "World";
-		_World = worldObj.GetComponent<ZBWorld>();
-		GameObject gameObj = new GameObject("_game");
-		gameObj.SetActive(false);
-		_World.OwnerGame = gameObj.AddComponent<ZBGame>();
-		EngineHost.BuildSceneRoot("_effects", typeof(ZBEffectManager));
+		_World = BuildWorld<ZBGame>();
 		GameObject pools = new GameObject("_pools");
-		ZBObjectPool.NewPool(pools, "Zombie", CharPrefab<ZBZombie>(), 1, 1, 4, ZBObjectPool.EPoolExceededMode.Ignore, false, 1f);
-		ZBObjectPool.NewPool(pools, "Human", CharPrefab<ZBHuman>(), 1, 1, 4, ZBObjectPool.EPoolExceededMode.Ignore, false, 1f);
-	}
-
-	// A character prefab as the game's has it: the character on the root, its model (avatar, sprite,
-	// animator) under _Model and a shadow sprite under the avatar.
-	static ZBPooledObject CharPrefab<T>() where T : ZBCharacter
-	{
-		GameObject go = new GameObject(typeof(T).Name);
-		go.SetActive(false);
-		go.AddComponent<ZBPooledObject>();
-		EngineHost.FillSceneData(go.AddComponent<T>());
-		GameObject model = go.transform.Find("_Model").gameObject;
-		model.AddComponent<tk2dSprite>();
-		model.AddComponent<tk2dSpriteAnimator>();
-		EngineHost.FillSceneData(model.AddComponent<ZBCharacterAvatar>());
-		model.transform.Find("_Shadow").gameObject.AddComponent<tk2dSprite>();
-		return go.GetComponent<ZBPooledObject>();
+		ZBObjectPool.NewPool(pools, "Zombie", CharPrefab<ZBZombie>("ZBZombie"), 1, 1, 4, ZBObjectPool.EPoolExceededMode.Ignore, false, 1f);
+		ZBObjectPool.NewPool(pools, "Human", CharPrefab<ZBHuman>("ZBHuman"), 1, 1, 4, ZBObjectPool.EPoolExceededMode.Ignore, false, 1f);
 	}
 
 	// Spawned as in a tutorial they stand still (roaming wants the map), until a test sends them to a state.

@@ -16,26 +16,11 @@ public class MapAndGrowthTests : GameTest
 	ZBApp App { get { return ZBSingletonObj<ZBApp>.Instance; } }
 	ZBServerManager _Srv;
 	int _Replies;
-	string _Address = Environment.GetEnvironmentVariable("ZB_SERVER_ADDRESS");
-
-	public override void Dispose()
-	{
-		GameServer.Stop();
-		Environment.SetEnvironmentVariable("ZB_SERVER_ADDRESS", _Address);
-		base.Dispose();
-	}
 
 	// A new player logged in to the game-server stand-in on a free port; every game ends in a win.
 	void SignIn()
 	{
-		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-		free.Start();
-		Environment.SetEnvironmentVariable("ZB_SERVER_ADDRESS", "127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port);
-		free.Stop();
-		GameServer.Start();
-		_Srv = ZBSingletonObj<ZBServerManager>.Instance;
-		_Srv.ConnectAddress = "http://" + GameServer.Address + "/ZombieServer/";
-		_Srv.Init();
+		_Srv = StartServer();
 		ZBMessenger.AddListener(ZBMsgID.NET_PROCESS_DONE, () => _Replies++);
 		Reply(() => _Srv.SendLogin("map tester"));
 		Reply(() => _Srv.SendSignIn("mapper"), 2);	// the sign-in, then the login it sends
@@ -155,13 +140,7 @@ public class MapAndGrowthTests : GameTest
 	public void AGrenadeRisesOnAnArcOverItsThrowAndLandsOnTheTarget()
 	{
 		ZBSingletonObj<ZBApp>.ExplicitInit();
-		GameObject worldObj = EngineHost.BuildSceneRoot("_world", typeof(ZBWorld), typeof(ZBPathManager));
-		worldObj.tag = "World";
-		ZBWorld world = worldObj.GetComponent<ZBWorld>();
-		GameObject gameObj = new GameObject("_game");
-		gameObj.SetActive(false);
-		world.OwnerGame = gameObj.AddComponent<ZBGame>();
-		EngineHost.BuildSceneRoot("_effects", typeof(ZBEffectManager));
+		ZBWorld world = BuildWorld<ZBGame>(typeof(ZBPathManager));
 		// A 128 x 128 tile map of unit tiles, given to the world as LoadMap would.
 		GameObject mapObj = new GameObject("_map");
 		mapObj.SetActive(false);

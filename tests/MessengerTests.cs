@@ -13,68 +13,34 @@ using Xunit;
 /// </summary>
 public class MessengerTests : GameTest
 {
-	static ZBPooledObject HumanPrefab()
-	{
-		GameObject go = new GameObject("human");
-		go.SetActive(false);
-		go.AddComponent<ZBPooledObject>();
-		EngineHost.FillSceneData(go.AddComponent<ZBHuman>());
-		GameObject model = go.transform.Find("_Model").gameObject;
-		model.AddComponent<tk2dSprite>();
-		model.AddComponent<tk2dSpriteAnimator>();
-		EngineHost.FillSceneData(model.AddComponent<ZBCharacterAvatar>());
-		model.transform.Find("_Shadow").gameObject.AddComponent<tk2dSprite>();
-		return go.GetComponent<ZBPooledObject>();
-	}
-
 	[Fact]
 	public void ServerRequestShowsTheTopBarsLoadingPanelUntilItsReply()
 	{
-		string address = Environment.GetEnvironmentVariable("ZB_SERVER_ADDRESS");
-		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		Environment.SetEnvironmentVariable("ZB_SERVER_ADDRESS", "127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port);
-		probe.Stop();
-		GameServer.Start();
-		try {
-			bool? onAtReply = null;
-			GameObject panel = null;
-			// Added before the bar's own listener, so it sees the panel as the request notice left it.
-			ZBMessenger.AddListener(ZBMsgID.NET_PROCESS_DONE, () => onAtReply = panel.activeSelf);
-			GameObject top = EngineHost.BuildSceneRoot("_top", typeof(ZBUITopInformation));
-			panel = top.transform.Find("_LoadingPanel").gameObject;
-			panel.SetActive(false);
-			ZBServerManager srv = ZBSingletonObj<ZBServerManager>.Instance;
-			srv.ConnectAddress = "http://" + GameServer.Address + "/ZombieServer/";
-			srv.Init();
-			srv.SendLogin("device-1");
-			Assert.True(EngineHost.RunUntil(() => { Thread.Sleep(1); return onAtReply != null; }, 5000));
-			Assert.True(onAtReply.Value);
-			Assert.False(panel.activeSelf);
+		ZBServerManager srv = StartServer();
+		bool? onAtReply = null;
+		GameObject panel = null;
+		// Added before the bar's own listener, so it sees the panel as the request notice left it.
+		ZBMessenger.AddListener(ZBMsgID.NET_PROCESS_DONE, () => onAtReply = panel.activeSelf);
+		GameObject top = EngineHost.BuildSceneRoot("_top", typeof(ZBUITopInformation));
+		panel = top.transform.Find("_LoadingPanel").gameObject;
+		panel.SetActive(false);
+		srv.SendLogin("device-1");
+		Assert.True(Wait(() => onAtReply != null));
+		Assert.True(onAtReply.Value);
+		Assert.False(panel.activeSelf);
 
-			// A disabled bar has dropped its listeners.
-			top.SetActive(false);
-			ZBMessenger.Broadcast(ZBMsgID.NET_PROCESSING);
-			Assert.False(panel.activeSelf);
-		}
-		finally {
-			GameServer.Stop();
-			Environment.SetEnvironmentVariable("ZB_SERVER_ADDRESS", address);
-		}
+		// A disabled bar has dropped its listeners.
+		top.SetActive(false);
+		ZBMessenger.Broadcast(ZBMsgID.NET_PROCESSING);
+		Assert.False(panel.activeSelf);
 	}
 
 	[Fact]
 	public void HumanKillSucceedsTheChallengeAndTheMissionOnce()
 	{
 		ZBStringTable.LanguageSetup();
-		GameObject worldObj = EngineHost.BuildSceneRoot("_world", typeof(ZBWorld));
-		worldObj.tag = "World";
-		ZBWorld world = worldObj.GetComponent<ZBWorld>();
-		GameObject gameObj = new GameObject("_game");
-		gameObj.SetActive(false);
-		world.OwnerGame = gameObj.AddComponent<ZBGameTutorial>();
-		EngineHost.BuildSceneRoot("_effects", typeof(ZBEffectManager));
-		ZBObjectPool.NewPool(new GameObject("_pools"), "Human", HumanPrefab(), 2, 1, 4, ZBObjectPool.EPoolExceededMode.Ignore, false, 1f);
+		ZBWorld world = BuildWorld<ZBGameTutorial>();
+		ZBObjectPool.NewPool(new GameObject("_pools"), "Human", CharPrefab<ZBHuman>("human"), 2, 1, 4, ZBObjectPool.EPoolExceededMode.Ignore, false, 1f);
 		ZBHumanInfo hi = new ZBHumanInfo { CharID = 210001, HP = 100f };
 		ZBHuman first = world.SpawnHuman(hi, 210001, Vector2.zero, ZBCharacter.ESpawnType.Tutorial);
 		ZBHuman second = world.SpawnHuman(hi, 210001, Vector2.one, ZBCharacter.ESpawnType.Tutorial);

@@ -22,23 +22,10 @@ public class ServerTests : GameTest
 
 	public ServerTests()
 	{
-		Environment.SetEnvironmentVariable("ZB_SERVER_ADDRESS", "127.0.0.1:18181");
-		GameServer.Start();
-		_Srv = ZBSingletonObj<ZBServerManager>.Instance;
-		_Srv.ConnectAddress = "http://" + GameServer.Address + "/ZombieServer/";
-		_Srv.Init();
-	}
-
-	public override void Dispose()
-	{
-		GameServer.Stop();
-		base.Dispose();
+		_Srv = StartServer();
 	}
 
 	static ZBUserData User { get { return ZBSingletonObj<ZBApp>.Instance.UserData; } }
-
-	// Runs frames in real time until cond holds (WWW is real HTTP).
-	static bool Wait(Func<bool> cond) { return EngineHost.RunUntil(() => { Thread.Sleep(1); return cond(); }, 5000); }
 
 	static string Signed(int status, string clientKey, string resKey)
 	{
@@ -161,7 +148,7 @@ public class ServerTests : GameTest
 	// Answers every POST with Reply(form) and closes the connection; a null answer closes it unanswered.
 	sealed class OneAnswerServer : IDisposable
 	{
-		readonly TcpListener _Listener = new TcpListener(IPAddress.Parse(GameServer.Address.Substring(0, GameServer.Address.LastIndexOf(':'))), GameServer.Port + 1);
+		readonly TcpListener _Listener = new TcpListener(IPAddress.Loopback, 0);
 		readonly Func<NameValueCollection, string> _Reply;
 		public readonly List<string> Forms = new List<string>();
 		public readonly string Url;

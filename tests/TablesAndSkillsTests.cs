@@ -106,33 +106,11 @@ public class TablesAndSkillsTests : GameTest
 	{
 		ZBStringTable.Setup();
 		ZBDataTables.Setup();
-		GameObject worldObj = EngineHost.BuildSceneRoot("_world", typeof(ZBWorld));
-		worldObj.tag = "World";
-		ZBWorld world = worldObj.GetComponent<ZBWorld>();
-		GameObject game = new GameObject("_game");
-		game.SetActive(false);
-		world.OwnerGame = game.AddComponent<ZBGame>();
-		EngineHost.BuildSceneRoot("_effects", typeof(ZBEffectManager));
+		ZBWorld world = BuildWorld<ZBGame>();
 		GameObject pools = new GameObject("_pools");
 		ZBObjectPool.NewPool(pools, "Zombie", CharPrefab<ZBZombie>("zombie"), 1, 1, 8, ZBObjectPool.EPoolExceededMode.Ignore, false, 1f);
 		ZBObjectPool.NewPool(pools, "Human", CharPrefab<ZBHuman>("human"), 1, 1, 8, ZBObjectPool.EPoolExceededMode.Ignore, false, 1f);
 		return world;
-	}
-
-	// A character prefab as the game's scene holds it: the character, its model with avatar, sprite,
-	// animator and shadow.
-	static ZBPooledObject CharPrefab<T>(string name) where T : ZBCharacter
-	{
-		GameObject go = new GameObject(name);
-		go.SetActive(false);
-		go.AddComponent<ZBPooledObject>();
-		EngineHost.FillSceneData(go.AddComponent<T>());
-		GameObject model = go.transform.Find("_Model").gameObject;
-		model.AddComponent<tk2dSprite>();
-		model.AddComponent<tk2dSpriteAnimator>();
-		EngineHost.FillSceneData(model.AddComponent<ZBCharacterAvatar>());
-		model.transform.Find("_Shadow").gameObject.AddComponent<tk2dSprite>();
-		return go.GetComponent<ZBPooledObject>();
 	}
 
 	// Spawned as the tutorial does, so each stands still until told otherwise.
