@@ -91,7 +91,7 @@ public static class GameServer
 		while (true) {
 			HttpListenerContext ctx;
 			try { ctx = listener.GetContext(); } catch (Exception) { return; }	// closed by Stop
-			try { Answer(ctx); } catch (Exception e) { Console.WriteLine("[GameServer] " + e); ctx.Response.StatusCode = 500; }
+			try { Answer(ctx); } catch (Exception e) { Console.WriteLine("[GameServer] " + e); try { ctx.Response.StatusCode = 500; } catch (Exception) { } }	// a reply cut off by Stop
 			try { ctx.Response.Close(); } catch (Exception) { }
 		}
 	}

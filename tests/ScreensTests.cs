@@ -1,0 +1,255 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Issue 10's screens against the game-server stand-in. No UI bundle ships, so each screen is built as its
+/// prefab would hold it (scene placeholders, the parts they can't give set here); cards are dragged as
+/// NGUI's event system delivers a drag.
+/// </summary>
+public class ScreensTests : GameTest
+{
+	const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+	ZBServerManager _Srv;
+	int _Replies;
+
+	static ZBUserData User { get { return ZBSingletonObj<ZBApp>.Instance.UserData; } }
+	static ZBUIManager UI { get { return ZBSingletonObj<ZBUIManager>.Instance; } }
+
+	// A new player logged in, under the lobby's top bar (which ZBUIManager.Init would instantiate) holding dlgs.
+	void SignIn(params ZBUIDlg[] topDlgs)
+	{
+		Set(UI, "_TopInfo", Show(Prefab<ZBUITopInformation>("_top", topDlgs)));
+		_Srv = StartServer();
+		ZBMessenger.AddListener(ZBMsgID.NET_PROCESS_DONE, () => _Replies++);
+		Reply(() => _Srv.SendLogin("screens"));
+		Reply(() => _Srv.SendSignIn("screener"), 2);	// the sign-in, then the login it sends
+	}
+
+	// Sends a request and runs frames until its replies are handled.
+	void Reply(Action send, int replies = 1)
+	{
+		int n = _Replies + replies;
+		send();
+		Assert.True(Wait(() => _Replies >= n));
+	}
+
+	static FieldInfo Field(object o, string name)
+	{
+		for (Type t = o.GetType(); ; t = t.BaseType) if (t.GetField(name, Fields) != null) return t.GetField(name, Fields);
+	}
+
+	static T Get<T>(object o, string name) { return (T)Field(o, name).GetValue(o); }
+	static void Set(object o, string name, object value) { Field(o, name).SetValue(o, value); }
+	static T Show<T>(T c) where T : Component { c.gameObject.SetActive(true); EngineHost.RunFrames(2); return c; }
+
+	// A screen, dialog or card, inactive, its scene data filled with placeholders; a screen holds its dialogs.
+	static T Prefab<T>(string name, params ZBUIDlg[] dlgs) where T : Component
+	{
+		GameObject go = new GameObject(name);
+		go.SetActive(false);
+		foreach (ZBUIDlg dlg in dlgs) dlg.transform.SetParent(go.transform, false);
+		T c = go.AddComponent<T>();
+		EngineHost.FillSceneData(c);
+		if (c is ZBUIHUD) Set(c, "_DlgList", dlgs);
+		return c;
+	}
+
+	static T Dlg<T>(ZBRes.EDlgID id) where T : ZBUIDlg
+	{
+		T dlg = Prefab<T>(id.ToString());
+		Set(dlg, "_DlgID", id);
+		return dlg;
+	}
+
+	// n placeholders with T under parent, each in a frame of its own (cards show or hide a part's frame;
+	// a container makes a drop area).
+	static T[] Kids<T>(Component parent, int n) where T : Component
+	{
+		T[] kids = new T[n];
+		for (int i = 0; i < n; i++) {
+			Transform frame = new GameObject("frame" + i).transform;
+			frame.SetParent(parent.transform, false);
+			EngineHost.FillSceneData(kids[i] = new GameObject(typeof(T).Name + i).AddComponent<T>());
+			kids[i].transform.SetParent(frame, false);
+		}
+		return kids;
+	}
+
+	// The card that a screen instantiates for each item of its inventory grid, with its three DNA sprites.
+	static GameObject Card<T>(bool dna = false) where T : Component
+	{
+		T card = Show(Prefab<T>(typeof(T).Name));
+		if (dna) Set(card, "_ZombieDna", Kids<UISprite>(card, 3));
+		return card.gameObject;
+	}
+
+	// The character info dialog (for the top bar) with the parts that its Activate and its DNA panel reach.
+	static ZBUIDlgCharacterInfo InfoDialog()
+	{
+		ZBUIDlgCharacterInfo info = Dlg<ZBUIDlgCharacterInfo>(ZBRes.EDlgID.ZombieInfo);
+		info.gameObject.AddComponent<Animation>();
+		Set(info, "_ZombieDna", Kids<UISprite>(info, 3));
+		GameObject[] buttons = Kids<UIButton>(info, 3).Select(b => b.gameObject).ToArray();
+		new GameObject("img_light").transform.SetParent(buttons[0].transform, false);
+		new GameObject("Label").AddComponent<UILabel>().transform.SetParent(buttons[0].transform, false);
+		Set(info, "_DetailBtnObjs", buttons);
+		ZBUIDNAEquip panel = info.DNAEpuip;
+		ZBUIDDSoulEquipItem[] sockets = Kids<ZBUIDDSoulEquipItem>(Kids<ZBUIDDSoulEquipContainer>(panel, 1)[0], 3);
+		for (int i = 0; i < 3; i++) Set(sockets[i], "_SoltNum", i + 1);
+		Set(panel, "_EquipSlots", sockets);
+		Set(panel, "_EquipClearBtns", Kids<UIButton>(panel, 3).Select(b => b.gameObject).ToArray());
+		Set(panel, "_InvenItemPrefab", Card<ZBUIDDSoulInvenItem>());
+		Get<UIGrid>(panel, "_InvenGrid").gameObject.AddComponent<ZBUIDDSoulInvenContainer>();
+		return info;
+	}
+
+	static List<T> Cards<T>(UIGrid grid) where T : Component
+	{
+		return Enumerable.Range(0, grid.transform.childCount).Select(i => grid.transform.GetChild(i).GetComponent<T>()).ToList();
+	}
+
+	// Picked up, then let go over the target, as UICamera sends it; the cards rebuilt on the drop start.
+	static void Drag(Component item, Component target)
+	{
+		item.gameObject.SendMessage("OnDragStart");
+		UICamera.hoveredObject = target.gameObject;
+		item.gameObject.SendMessage("OnDragEnd");
+		EngineHost.RunFrames(2);
+	}
+
+	[Fact]
+	public void UpgradeFeedsTheMaterialsToTheFirstSlotsZombieAndEmptiesTheSlots()
+	{
+		SignIn();
+		Reply(() => _Srv.SendGachaZombie(1));
+		Reply(() => _Srv.SendGachaZombie(1));
+		ZBZombieInfo lead = User.ZombieSlot.ZombieSlotList[0];
+		ZBZombieInfo[] mats = User.ZombieInven.ZombieInvenList.Where(z => z != lead).ToArray();
+
+		UI.CurrentState = UISTATE.E_CHARACTER;
+		ZBUIDlgZombiePowInfo result = Dlg<ZBUIDlgZombiePowInfo>(ZBRes.EDlgID.ZombiePowResult);
+		ZBUIHUDCharacter hud = Prefab<ZBUIHUDCharacter>("Scene Character", result);
+		GameObject powTab = Get<GameObject>(hud, "_PowObj");
+		ZBUIDragDropPowItem[] slots = Kids<ZBUIDragDropPowItem>(powTab.AddComponent<ZBUIDragDropPowContainer>(), 3);
+		foreach (ZBUIDragDropPowItem slot in slots) {
+			Set(slot, "_ZombieDna", Kids<UISprite>(slot, 3));
+			Set(slot, "_ZombieType", Kids<UISprite>(slot, 1)[0]);
+		}
+		Set(hud, "_PowSlots", slots);
+		Set(hud, "_InvenItemPrefab", Card<ZBUIDragDropInvenItem>(true));
+		UIGrid grid = Get<UIGrid>(Show(hud), "_InvenGrid");
+		Func<ZBZombieInfo, ZBUIDragDropInvenItem> card = z => Cards<ZBUIDragDropInvenItem>(grid).Single(c => c.ZombieInfo == z);
+
+		// The upgrade tab (tutorial 1004004's click); the lead and the two drawn zombies dragged to its slots.
+		hud.OnIntension();
+		Assert.True(UI.CurrentState == UISTATE.E_CHARACTER_UPGRADE && powTab.activeSelf);
+		Drag(card(lead), slots[0]);
+		Drag(card(mats[0]), slots[1]);
+		Drag(card(mats[1]), slots[2]);
+		Assert.Equal(new[] { lead, mats[0], mats[1] }, slots.Select(s => s.ZombieInfo));
+
+		Reply(hud.OnZombiePow);
+		// Two level 1 materials give 50 each: 100, level 2's total and short of level 3's.
+		ZBZombieInfo upgraded = Assert.Single(User.ZombieInven.ZombieInvenList);
+		Assert.Equal((lead.Index, 100f, 2), (upgraded.Index, upgraded.Expoint, upgraded.Level));
+		Assert.Equal((100, 300), (ZBExpTable.GetTotalExp(upgraded.Grade, 2), ZBExpTable.GetTotalExp(upgraded.Grade, 3)));
+		Assert.True(result.gameObject.activeSelf);
+		Assert.All(slots, s => Assert.Null(s.ZombieInfo));
+		Assert.False(Get<UIButton>(hud, "_PowBtn").isEnabled);
+		Assert.Same(upgraded, Assert.Single(Cards<ZBUIDragDropInvenItem>(grid)).ZombieInfo);
+	}
+
+	[Fact]
+	public void PowerButtonOpensTheSoulScreenWhosePowerUpFeedsTheDraggedSoulsToTheSocketsSoul()
+	{
+		ZBUIDlgCharacterInfo info = InfoDialog();
+		SignIn(info);
+		for (int i = 0; i < 4; i++) Reply(() => _Srv.SendBuyDNA(1));
+		ZBZombieInfo lead = User.ZombieSlot.ZombieSlotList[0];
+		Reply(() => _Srv.SendInstallDNA(lead.Index, User.SoulInven.SoulInvenList[0], null, null));
+		// The prefab that ZBUIManager loads from the UI bundle.
+		ZBUIHUDSoul prefab = Prefab<ZBUIHUDSoul>("Scene Soul", Dlg<ZBUIDlgSoulPowInfo>(ZBRes.EDlgID.SoulPowResult));
+		Set(prefab, "_SoulPowItems", Kids<ZBUIDragDropSoulPowItem>(Kids<ZBUIDragDropSoulPowContainer>(prefab, 1)[0], 3));
+		Set(prefab, "_InvenItemPrefab", Card<ZBUIDragDropSoulItem>());
+		Set(UI, "_SoulObj", prefab.gameObject);
+
+		// The power button of the lead's first socket on its DNA panel.
+		UI.OnZombieInfo(lead, 0);
+		info.DNAEpuip.OnPowerSoul(lead.Index, 0);
+		EngineHost.RunFrames(2);
+		Assert.False(info.gameObject.activeSelf);
+		ZBUIHUDSoul hud = UI.SoulScene.GetComponent<ZBUIHUDSoul>();
+		Assert.Same(lead.GetSoulInfo(0), Get<ZBUIDragDropSoulPowItem>(hud, "_SoulBasePowItem").SoulInfo);
+		ZBUIDragDropSoulPowItem[] slots = Get<ZBUIDragDropSoulPowItem[]>(hud, "_SoulPowItems");
+		ZBUIDlg result = hud.FindDlg(ZBRes.EDlgID.SoulPowResult);
+		UIGrid grid = Get<UIGrid>(hud, "_InvenGrid");
+
+		List<ZBSoulInfo> souls = Cards<ZBUIDragDropSoulItem>(grid).Select(c => c.SoulInfo).ToList();
+		Drag(Cards<ZBUIDragDropSoulItem>(grid)[0], slots[0]);
+		Drag(Cards<ZBUIDragDropSoulItem>(grid)[0], slots[1]);
+		Assert.Equal(souls.Take(2), hud.SoulPowList);
+		Assert.Same(souls[2], Assert.Single(Cards<ZBUIDragDropSoulItem>(grid)).SoulInfo);
+
+		Reply(() => Assert.True(hud.PowSoul()));
+		// Each material gives 10 and its own experience.
+		Assert.Equal(20, lead.GetSoulInfo(0).Exp);
+		Assert.Equal(souls[2].SoulIndex, Assert.Single(User.SoulInven.SoulInvenList).SoulIndex);
+		Assert.True(result.gameObject.activeSelf);
+
+		((ZBUIDlgSoulPowInfo)result).OnOK();	// tutorial 1006007's press
+		Assert.False(result.gameObject.activeSelf);
+		Assert.All(slots, s => Assert.Null(s.SoulInfo));
+		Assert.Same(User.SoulInven.SoulInvenList[0], Assert.Single(Cards<ZBUIDragDropSoulItem>(grid)).SoulInfo);
+	}
+
+	[Fact]
+	public void DnaOnASocketWaitsForTheEquipButtonAndAnInstalledOneDraggedBackIsUninstalled()
+	{
+		ZBUIDlgCharacterInfo info = InfoDialog();
+		ZBUIDNAEquip panel = info.DNAEpuip;
+		ZBUIDDSoulEquipItem[] sockets = Get<ZBUIDDSoulEquipItem[]>(panel, "_EquipSlots");
+		UIGrid grid = Get<UIGrid>(panel, "_InvenGrid");
+		SignIn(info);
+		Reply(() => _Srv.SendBuyDNA(1));
+		Reply(() => _Srv.SendBuyDNA(1));
+		ZBZombieInfo lead = User.ZombieSlot.ZombieSlotList[0];
+		int requests = 0;
+		ZBMessenger.AddListener(ZBMsgID.NET_WWW_START, () => requests++);
+		UI.OnZombieInfo(lead, 0);	// its card's press
+		Action equipButton = () => { panel.OnSoulEquip(); EngineHost.RunFrames(2); };
+		equipButton();
+		// A grade 1 zombie has one socket.
+		Assert.Equal(new[] { true, false, false }, sockets.Select(s => s.gameObject.activeSelf));
+
+		// Put on the socket and taken back, then the panel's equip with nothing changed: no request.
+		Drag(Cards<ZBUIDDSoulInvenItem>(grid)[0], sockets[0]);
+		Drag(sockets[0], grid);
+		Assert.Null(sockets[0].SoulInfo);
+		Assert.Equal(2, Cards<ZBUIDDSoulInvenItem>(grid).Count);
+		panel.OnDNAEquipSucess();
+		EngineHost.RunFrames(5);
+		Assert.True(requests == 0 && !panel.gameObject.activeSelf);
+
+		equipButton();
+		ZBUIDDSoulInvenItem card = Cards<ZBUIDDSoulInvenItem>(grid)[0];
+		ZBSoulInfo soul = Get<ZBSoulInfo>(card, "_SoulInfo");
+		Drag(card, sockets[0]);
+		Assert.True(sockets[0].SoulInfo == soul && lead.GetSoulInfo(0) == null);
+		Reply(panel.OnDNAEquipSucess);
+		Assert.Equal(soul.SoulIndex, lead.GetSoulInfo(0).SoulIndex);
+		Assert.NotEqual(soul.SoulIndex, Assert.Single(User.SoulInven.SoulInvenList).SoulIndex);
+		Assert.False(panel.gameObject.activeSelf);	// back on the info view
+
+		equipButton();
+		Assert.True(panel.EquipClearBtns[0].activeSelf);
+		Reply(() => Drag(sockets[0], grid));
+		Assert.Null(lead.GetSoulInfo(0));
+		Assert.Equal(2, User.SoulInven.SoulInvenList.Count);
+		Assert.True(panel.gameObject.activeSelf && sockets[0].SoulInfo == null && !panel.EquipClearBtns[0].activeSelf);
+		Assert.Equal(2, Cards<ZBUIDDSoulInvenItem>(grid).Count);
+	}
+}
