@@ -1,8 +1,12 @@
 // Plays the Unity player's part for the game: starts the HSP and game-server stand-ins, builds each scene that the
 // game loads from the root objects that the game's code names for it (the rest of a scene's data as blank
-// placeholders), and runs frames in real time, since WWW is real HTTP. It also types the one thing that a new
-// player must type, a nickname, when the login scene asks for it.
+// placeholders), and runs frames in real time, since WWW is real HTTP. It serves the asset bundles (blank files
+// named in Assets/bundles.txt, whose assets the engine gives as blank placeholders) and names the root class of each
+// screen prefab that the game loads from the ui bundle. It also types the one thing that a new player must type, a
+// nickname, when the login scene asks for it; a returning player has finished the tutorials and signs in again.
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using UnityEngine;
@@ -19,6 +23,13 @@ namespace ZBExample
 		/// </summary>
 		public static string Nickname = "Player";
 
+		/// <summary>
+		/// Whether the player is a returning one: at the first tutorial the tutorials are marked done on the server
+		/// (through the game's tutorial manager) and the game starts again from its first scene.
+		/// </summary>
+		public static bool Returning;
+
+		static bool _Tutorial;
 		static UIInput _NickInput;
 		static GameObject _NickOK;
 
@@ -29,9 +40,12 @@ namespace ZBExample
 		public static int Run(int maxFrames, Func<bool> done = null)
 		{
 			Action<string> builder = EngineHost.SceneBuilder;
+			if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("ZB_ASSET_DIR")))
+				Environment.SetEnvironmentVariable("ZB_ASSET_DIR", Path.Combine(AppContext.BaseDirectory, "Assets"));
 			GameServer.Start();
 			try {
 				EngineHost.SceneBuilder = Build;
+				EngineHost.BlankAssetRoots = PrefabRoots;
 				EngineHost.BuildSceneRoot("HSPUnityPlugin", typeof(HSPUnityPluginController));
 				Application.LoadLevel(FIRST);
 
@@ -45,6 +59,7 @@ namespace ZBExample
 			}
 			finally {
 				EngineHost.SceneBuilder = builder;
+				EngineHost.BlankAssetRoots = null;
 				GameServer.Stop();
 			}
 		}
@@ -69,9 +84,8 @@ namespace ZBExample
 					Show(login);
 					break;
 				case "ZBTutorial":
-					GameObject tutorial = Hud(typeof(ZBUIHUDTutorial));
-					tutorial.GetComponentInChildren(typeof(ZBUITextBoard), true).gameObject.AddComponent<UILabel>();
-					Show(tutorial);
+					Show(Hud(typeof(ZBUIHUDTutorial)));
+					_Tutorial = true;
 					break;
 				case "ZBGameLoad":
 					Show(Hud(typeof(ZBUIHUDGameLoad)));
@@ -95,6 +109,23 @@ namespace ZBExample
 					Debug.LogError("[Example] no scene " + name);
 					break;
 			}
+		}
+
+		/// <summary>
+		/// The prefab table: the root class of each screen prefab in the ui bundle, as the game's code uses it.
+		/// </summary>
+		static readonly Dictionary<string, Type> Prefabs = new Dictionary<string, Type> {
+			["Scene Top"] = typeof(ZBUITopInformation), ["Scene Lobby"] = typeof(ZBUIHUDLobby), ["Scene MapSelect"] = typeof(ZBUIMapSelect),
+			["Scene Character"] = typeof(ZBUIHUDCharacter), ["Scene Ready"] = typeof(ZBUIReady), ["Scene Soul"] = typeof(ZBUIHUDSoul),
+			["Scene Result"] = typeof(ZBUIHUDGameResult), ["Scene Draw"] = typeof(ZBUIChoose), ["Scene Achievement"] = typeof(ZBUIHUDAchievement),
+			["Scene friend"] = typeof(ZBUIHUDFriend), ["Scene ZombieBook"] = typeof(ZBUIHUDZombieBook), ["Scene Shop"] = typeof(ZBUIHUDShop),
+			["Scene Rank"] = typeof(ZBUIHUDRank), ["Scene ZombieShop"] = typeof(ZBUIHUDZombieShop), ["Scene Game"] = typeof(ZBUIHUDGame)
+		};
+
+		static Type[] PrefabRoots(string bundle, string asset)
+		{
+			Type root;
+			return bundle == "ui" && Prefabs.TryGetValue(asset, out root) ? new[] { root } : null;
 		}
 
 		// A root object, built inactive so that its scene data is in place before its Awake.
@@ -172,9 +203,17 @@ namespace ZBExample
 			_NickInput = (UIInput)panel.gameObject.GetComponentInChildren(typeof(UIInput), true);
 		}
 
-		// The player: types the nickname and presses OK once the panel shows.
+		// The player: types the nickname and presses OK once the panel shows; a returning one, at the first tutorial,
+		// has the tutorials marked done and starts again.
 		static void PlayerInput()
 		{
+			if (_Tutorial && Returning) {
+				_Tutorial = false;
+				Console.WriteLine("[Example] the tutorials are done; the player signs in again");
+				foreach (int index in new[] { 1, 2, 99, 3, 4, 5, 6, 7 })
+					ZBSingletonObj<ZBTutorialManager>.Instance.MarkTutorialDone(index);
+				Application.LoadLevel(FIRST);
+			}
 			if (_NickOK == null || !_NickOK.activeInHierarchy) return;
 			Console.WriteLine("[Example] player types the nickname " + Nickname);
 			_NickInput.value = Nickname;

@@ -46,8 +46,8 @@ public static class NGUITools
 	public static T FindInParents<T>(Transform t) where T : Component
 	{
 		for (; t != null; t = t.parent) {
-			T c = t.GetComponent<T>();
-			if (c != null) return c;
+			Component c = t.gameObject.Lookup(typeof(T));
+			if (c != null) return (T)c;
 		}
 		return null;
 	}

@@ -2,8 +2,9 @@
 // Assets are files in a folder (ZB_RESOURCES_DIR, default <app folder>/Resources; a bundle is the sub-folder
 // named after the bundle's file) found by path with any extension: text files load as TextAsset, sounds as
 // AudioClip, images as blank Texture2D. A typed Resources.Load with no file gives a blank placeholder of the
-// type (a GameObject/component prefab kept outside the scene, to Instantiate); an untyped one, and a bundle
-// asset that is missing, give null as in Unity (the callers test for it).
+// type (a GameObject/component prefab kept outside the scene, to Instantiate), and so does a bundle asset with no
+// file (a GameObject when untyped, holding the root components that EngineHost.BlankAssetRoots names); an untyped
+// Resources.Load with no file gives null as in Unity (the callers test for it).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -101,6 +102,10 @@ namespace UnityEngine
 			Object o;
 			if (_Loaded.TryGetValue(key, out o) && o) return o;
 			o = Assets.Load(_Dir, name, type);
+			if ((object)o == null) {
+				Func<string, string, Type[]> roots = EngineHost.BlankAssetRoots;
+				o = Assets.Placeholder(type == typeof(Object) ? typeof(GameObject) : type, name, roots == null ? null : roots(this.name, name));
+			}
 			if ((object)o != null) _Loaded[key] = o;
 			return o;
 		}
@@ -163,9 +168,9 @@ namespace UnityEngine
 			return null;
 		}
 
-		// A blank asset of the type: GameObjects and components sit on an object kept outside the scene (not found,
-		// not updated, not destroyed by a level load) that Instantiate copies into it.
-		internal static Object Placeholder(Type type, string name)
+		// A blank asset of the type: GameObjects and components sit on a blank object kept outside the scene (not found,
+		// not updated, not destroyed by a level load) that Instantiate copies into it, with the given root components.
+		internal static Object Placeholder(Type type, string name, Type[] roots = null)
 		{
 			if (type.IsAbstract) return null;
 			if (type != typeof(GameObject) && !typeof(Component).IsAssignableFrom(type))
@@ -174,18 +179,9 @@ namespace UnityEngine
 				o.name = name;
 				return o;
 			}
-			GameObject go;
-			Component c = null;
-			Engine._Suspend++;
-			try
-			{
-				go = new GameObject(name);
-				if (type != typeof(GameObject)) c = go.AddComponent(type);
-			}
-			finally { Engine._Suspend--; }
-			Engine._All.Remove(go);
-			Engine._Behaviours.RemoveAll(b => (object)b.gameObject == go);
-			return (object)c != null ? c : go;
+			GameObject go = Engine.Blank(name, null);
+			foreach (Type t in roots ?? new Type[0]) EngineHost.FillSceneData(go.AddComponent(t));
+			return type == typeof(GameObject) ? go : go.GetComponent(type);
 		}
 	}
 }

@@ -12,6 +12,8 @@ namespace UnityEngine
 	{
 		public static float FrameStep = 1f / 30f;
 		public static Action<string> SceneBuilder;
+		// The root components of a bundle asset that has no file (bundle, asset name), for the host's prefab table.
+		public static Func<string, string, Type[]> BlankAssetRoots;
 		public static bool QuitRequested;
 
 		public static void RunFrame() { Engine.Frame(); }
@@ -142,7 +144,7 @@ namespace UnityEngine
 		internal static void SyncComponent(Component c)
 		{
 			MonoBehaviour b = c as MonoBehaviour;
-			if (_Suspend > 0 || (object)b == null || b._Destroyed) return;
+			if (_Suspend > 0 || (object)b == null || b._Destroyed || b.gameObject._Asset) return;
 			if (b.gameObject.activeInHierarchy) {
 				if (!b._Awoken) {
 					b._Awoken = true;
@@ -165,7 +167,7 @@ namespace UnityEngine
 
 		internal static void SyncTree(GameObject go)
 		{
-			if (_Suspend > 0 || go._Destroyed) return;
+			if (_Suspend > 0 || go._Destroyed || go._Asset) return;
 			foreach (Component c in go._Comps.ToArray()) SyncComponent(c);
 			foreach (Transform child in go.transform._Children.ToArray()) SyncTree(child.gameObject);
 		}
@@ -239,8 +241,7 @@ namespace UnityEngine
 					if (ft.IsArray && f.GetValue(c) == null) { f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0)); continue; }
 					if (ft != typeof(GameObject) && (!typeof(Component).IsAssignableFrom(ft) || ft.IsAbstract || ft.ContainsGenericParameters)) continue;
 					if ((Object)f.GetValue(c) || path.Contains(ft)) continue;
-					GameObject child = new GameObject(f.Name);
-					child.transform.SetParent(c.transform, false);
+					GameObject child = Blank(f.Name, c.transform);
 					if (ft == typeof(GameObject)) { f.SetValue(c, child); continue; }
 					Component added = child.AddComponent(ft);
 					f.SetValue(c, added);
@@ -249,6 +250,43 @@ namespace UnityEngine
 					path.RemoveAt(path.Count - 1);
 				}
 			}
+		}
+
+		// A blank placeholder object: a child of parent, or with no parent an asset kept outside the scene.
+		internal static GameObject Blank(string name, Transform parent)
+		{
+			GameObject go = new GameObject(name) { _Blank = true };
+			if ((object)parent == null || parent.gameObject._Asset) {
+				go._Asset = true;
+				_All.Remove(go);
+			}
+			if ((object)parent != null) go.transform.SetParent(parent, false);
+			return go;
+		}
+
+		// The component that a blank object adds for a lookup of one of the type, or null where it answers none: the type
+		// itself, or for an abstract type the first concrete one that its assembly declares under it.
+		internal static Type Answer(GameObject go, Type type)
+		{
+			if (!go._Blank || go._Destroyed || !typeof(Component).IsAssignableFrom(type) || type.ContainsGenericParameters
+				|| type == typeof(Component) || type == typeof(Behaviour) || type == typeof(MonoBehaviour)) return null;
+			return type.IsAbstract ? Array.Find(type.Assembly.GetTypes(), t => !t.IsAbstract && type.IsAssignableFrom(t)) : type;
+		}
+
+		// One of the type added to the object with its scene data filled before its Awake; null where the object answers none.
+		internal static Component AddFilled(GameObject go, Type type)
+		{
+			type = Answer(go, type);
+			if (type == null) return null;
+			Component c;
+			_Suspend++;
+			try {
+				c = go.AddComponent(type);
+				Fill(c, new List<Type> { type });
+			}
+			finally { _Suspend--; }
+			SyncTree(go);
+			return c;
 		}
 
 		internal static void Frame()

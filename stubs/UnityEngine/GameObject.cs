@@ -1,5 +1,8 @@
 // Stands in for UnityEngine.GameObject: a named node holding a Transform and components, active or not,
 // with component lookup, SendMessage/BroadcastMessage and the static Find calls; plus SendMessageOptions.
+// A blank placeholder (_Blank: a blank asset, its clones, the objects that FillSceneData makes) answers a lookup of
+// one component that it lacks by adding one, its scene data filled (see Engine.Answer); an asset (_Asset) is kept outside the
+// scene: not found, not updated, never awake.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -12,7 +15,7 @@ namespace UnityEngine
 	{
 		internal List<Component> _Comps = new List<Component>();
 		internal bool _ActiveSelf = true;
-		internal bool _Keep, _Dying;
+		internal bool _Keep, _Dying, _Blank, _Asset;
 		Transform _Transform;
 
 		public string tag { get; set; } = "Untagged";
@@ -61,17 +64,23 @@ namespace UnityEngine
 			if (withRequired) {
 				foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
 					foreach (Type need in new[] { r.m_Type0, r.m_Type1, r.m_Type2 })
-						if (need != null && !need.IsAbstract && (object)GetComponent(need) == null) AddComponent(need);
+						if (need != null && !need.IsAbstract && (object)Lookup(need) == null) AddComponent(need);
 			}
 			Component c = (Component)Activator.CreateInstance(type, true);
 			c.gameObject = this;
 			_Comps.Add(c);
-			if (c is MonoBehaviour) Engine._Behaviours.Add((MonoBehaviour)c);
+			if (c is MonoBehaviour && !_Asset) Engine._Behaviours.Add((MonoBehaviour)c);
 			Engine.SyncComponent(c);
 			return c;
 		}
 
 		public Component GetComponent(Type type)
+		{
+			Component c = Lookup(type);
+			return (object)c == null ? Engine.AddFilled(this, type) : c;
+		}
+
+		internal Component Lookup(Type type)
 		{
 			foreach (Component c in _Comps)
 				if (!c._Destroyed && type.IsInstanceOfType(c)) return c;
@@ -99,11 +108,17 @@ namespace UnityEngine
 
 		public Component GetComponentInChildren(Type type, bool includeInactive)
 		{
+			Component c = InChildren(type, includeInactive);
+			return (object)c == null && (includeInactive || activeInHierarchy) ? Engine.AddFilled(this, type) : c;
+		}
+
+		Component InChildren(Type type, bool includeInactive)
+		{
 			if (!includeInactive && !activeInHierarchy) return null;
-			Component c = GetComponent(type);
+			Component c = Lookup(type);
 			if ((object)c != null) return c;
 			foreach (Transform child in _Transform._Children) {
-				c = child.gameObject.GetComponentInChildren(type, includeInactive);
+				c = child.gameObject.InChildren(type, includeInactive);
 				if ((object)c != null) return c;
 			}
 			return null;
@@ -132,7 +147,7 @@ namespace UnityEngine
 		public T GetComponentInParent<T>()
 		{
 			for (Transform t = _Transform; (object)t != null; t = t._Parent) {
-				Component c = t.gameObject.activeInHierarchy ? t.gameObject.GetComponent(typeof(T)) : null;
+				Component c = t.gameObject.activeInHierarchy ? t.gameObject.Lookup(typeof(T)) : null;
 				if ((object)c != null) return (T)(object)c;
 			}
 			return default(T);
@@ -177,7 +192,7 @@ namespace UnityEngine
 					if (go._Destroyed || (object)go._Transform._Parent != null || !go.activeInHierarchy) continue;
 					if (i < 0) { if (go.name == path) return go; continue; }
 					if (go.name != path.Substring(0, i)) continue;
-					Transform t = go._Transform.Find(path.Substring(i + 1));
+					Transform t = go._Transform.Seek(path.Substring(i + 1), false);
 					if ((object)t != null && t.gameObject.activeInHierarchy) return t.gameObject;
 				}
 				return null;

@@ -87,6 +87,7 @@ namespace UnityEngine
 			GameObject go;
 			try {
 				go = new GameObject(src.name);
+				go._Blank = src._Blank;
 				go.tag = src.tag;
 				go.layer = src.layer;
 				go._ActiveSelf = src._ActiveSelf;

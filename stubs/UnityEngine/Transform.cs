@@ -92,14 +92,20 @@ namespace UnityEngine
 
 		public Transform GetChild(int index) { return _Children[index]; }
 
-		public Transform Find(string name)
+		public Transform Find(string name) { return Seek(name, true); }
+
+		// The child at the path; on a blank placeholder, a part it lacks is made as a blank child.
+		internal Transform Seek(string name, bool blank)
 		{
 			Transform t = this;
 			foreach (string part in name.Split('/')) {
 				Transform next = null;
 				foreach (Transform c in t._Children)
 					if (c.name == part) { next = c; break; }
-				if ((object)next == null) return null;
+				if ((object)next == null) {
+					if (!blank || !t.gameObject._Blank) return null;
+					next = Engine.Blank(part, t).transform;
+				}
 				t = next;
 			}
 			return t;
