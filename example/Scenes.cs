@@ -85,6 +85,8 @@ namespace ZBExample
 					GameObject world = Root("World", typeof(ZBWorld));
 					world.tag = "World";
 					Show(world);
+					Show(Root("ZBPathManager", typeof(ZBPathManager)));
+					Show(Root("ZBEffectManager", typeof(ZBEffectManager)));	// finds the World in its Awake
 					UICameraRoot();
 					Show(Root("ZBGameController", typeof(ZBGameController)));
 					break;

@@ -107,6 +107,20 @@ public class ScreensTests : GameTest
 		return info;
 	}
 
+	// The character screen's prefab with its three upgrade slots and its inventory card.
+	static ZBUIHUDCharacter CharacterScreen(params ZBUIDlg[] dlgs)
+	{
+		ZBUIHUDCharacter hud = Prefab<ZBUIHUDCharacter>("Scene Character", dlgs);
+		ZBUIDragDropPowItem[] slots = Kids<ZBUIDragDropPowItem>(Get<GameObject>(hud, "_PowObj").AddComponent<ZBUIDragDropPowContainer>(), 3);
+		foreach (ZBUIDragDropPowItem slot in slots) {
+			Set(slot, "_ZombieDna", Kids<UISprite>(slot, 3));
+			Set(slot, "_ZombieType", Kids<UISprite>(slot, 1)[0]);
+		}
+		Set(hud, "_PowSlots", slots);
+		Set(hud, "_InvenItemPrefab", Card<ZBUIDragDropInvenItem>(true));
+		return hud;
+	}
+
 	static List<T> Cards<T>(UIGrid grid) where T : Component
 	{
 		return Enumerable.Range(0, grid.transform.childCount).Select(i => grid.transform.GetChild(i).GetComponent<T>()).ToList();
@@ -132,15 +146,9 @@ public class ScreensTests : GameTest
 
 		UI.CurrentState = UISTATE.E_CHARACTER;
 		ZBUIDlgZombiePowInfo result = Dlg<ZBUIDlgZombiePowInfo>(ZBRes.EDlgID.ZombiePowResult);
-		ZBUIHUDCharacter hud = Prefab<ZBUIHUDCharacter>("Scene Character", result);
+		ZBUIHUDCharacter hud = CharacterScreen(result);
 		GameObject powTab = Get<GameObject>(hud, "_PowObj");
-		ZBUIDragDropPowItem[] slots = Kids<ZBUIDragDropPowItem>(powTab.AddComponent<ZBUIDragDropPowContainer>(), 3);
-		foreach (ZBUIDragDropPowItem slot in slots) {
-			Set(slot, "_ZombieDna", Kids<UISprite>(slot, 3));
-			Set(slot, "_ZombieType", Kids<UISprite>(slot, 1)[0]);
-		}
-		Set(hud, "_PowSlots", slots);
-		Set(hud, "_InvenItemPrefab", Card<ZBUIDragDropInvenItem>(true));
+		ZBUIDragDropPowItem[] slots = Get<ZBUIDragDropPowItem[]>(hud, "_PowSlots");
 		UIGrid grid = Get<UIGrid>(Show(hud), "_InvenGrid");
 		Func<ZBZombieInfo, ZBUIDragDropInvenItem> card = z => Cards<ZBUIDragDropInvenItem>(grid).Single(c => c.ZombieInfo == z);
 
@@ -161,6 +169,34 @@ public class ScreensTests : GameTest
 		Assert.All(slots, s => Assert.Null(s.ZombieInfo));
 		Assert.False(Get<UIButton>(hud, "_PowBtn").isEnabled);
 		Assert.Same(upgraded, Assert.Single(Cards<ZBUIDragDropInvenItem>(grid)).ZombieInfo);
+	}
+
+	[Fact]
+	public void SkillUpgradeOnADuplicateDropsTheConsumedZombieFromTheCharacterScreen()
+	{
+		ZBUIDlgCharacterInfo info = InfoDialog();
+		SignIn(info);
+		Reply(() => _Srv.SendBuyZombie(User.ZombieSlot.ZombieSlotList[0].CharID, 1));	// a second of the lead's kind
+		Set(UI, "_CharacterObj", CharacterScreen().gameObject);
+		Reply(_Srv.SendGetZombieDNAList);	// the lobby's character button: the inventory, then the screen
+		EngineHost.RunFrames(2);
+		ZBZombieInfo lead = User.ZombieSlot.ZombieSlotList[0];
+		UIGrid grid = Get<UIGrid>(UI.CharacterScene.GetComponent<ZBUIHUDCharacter>(), "_InvenGrid");
+		Assert.Equal(2, Cards<ZBUIDragDropInvenItem>(grid).Count);
+		ZBUIMsgBoxYesNo yesNo = Prefab<ZBUIMsgBoxYesNo>("yes/no");
+		Set(yesNo, "_MsgBoxType", ZBRes.EMsgBoxType.MB_YesNo);
+		yesNo.OwnerHUD = UI.TopInfo;
+		Get<ZBUIMsgBoxManager>(UI.TopInfo, "_MsgBoxManager").AddMsgBox(yesNo);
+
+		// The lead's card, its skill's upgrade button, the duplicate's button and yes; then the result's OK.
+		UI.OnZombieInfo(lead, 0);
+		info.OnSkillUpGrade();
+		ZBUISkillUpgrade skill = Get<ZBUISkillUpgrade>(info, "_SkillUpgrade");
+		skill.OnSkillUpGrade_Char();
+		Reply(yesNo.OnYesButtonClick);
+		skill.OnSkillUpgradeEndOk();
+		Assert.Equal(2, lead.SkillLevel);
+		Assert.Same(lead, Assert.Single(Cards<ZBUIDragDropInvenItem>(grid)).ZombieInfo);
 	}
 
 	[Fact]
@@ -251,5 +287,60 @@ public class ScreensTests : GameTest
 		Assert.Equal(2, User.SoulInven.SoulInvenList.Count);
 		Assert.True(panel.gameObject.activeSelf && sockets[0].SoulInfo == null && !panel.EquipClearBtns[0].activeSelf);
 		Assert.Equal(2, Cards<ZBUIDDSoulInvenItem>(grid).Count);
+	}
+
+	[Fact]
+	public void DnaTutorialsDragStepCompletesOnTheDropSoItsEquipStepEquips()
+	{
+		ZBUIDlgCharacterInfo info = InfoDialog();
+		ZBUIDNAEquip panel = info.DNAEpuip;
+		SignIn(info);
+		Reply(() => _Srv.SendBuyDNA(1));
+		ZBZombieInfo lead = User.ZombieSlot.ZombieSlotList[0];
+		ZBTutorialManager tutorials = ZBSingletonObj<ZBTutorialManager>.Instance;
+		tutorials.SetupTutorials("111110" + new string('1', 100));	// only tutorial 1005 (DNA equip) not done
+		ZBUILobbyTutorial tpanel = UI.TopInfo.TutorialPanel;
+		UI.OnZombieInfo(lead, 0);
+		// 1005005 points at the info dialog's equip button; its touch opens the DNA panel (and marks 1005 done on the server).
+		Reply(() => tutorials.TutorialTaskDone(ZBTTID.TUTORIAL_COMPLETE, null, 1005004, null));
+		tpanel.OnTouchRect();
+		EngineHost.RunFrames(2);
+		ZBUIDDSoulInvenItem card = Cards<ZBUIDDSoulInvenItem>(Get<UIGrid>(panel, "_InvenGrid"))[0];
+		ZBSoulInfo soul = Get<ZBSoulInfo>(card, "_SoulInfo");
+
+		// 1005006: the DNA dropped on the socket; then 1005007's touch on the panel's equip button sends it.
+		Drag(card, Get<ZBUIDDSoulEquipItem[]>(panel, "_EquipSlots")[0]);
+		Reply(tpanel.OnTouchRect);
+		Assert.Equal(soul.SoulIndex, lead.GetSoulInfo(0).SoulIndex);
+	}
+
+	[Fact]
+	public void TutorialsFriendStepStartsWhenTheFriendListClosesNotWhenItOpens()
+	{
+		ZBUIFriendSelect list = Dlg<ZBUIFriendSelect>(ZBRes.EDlgID.FriendSelect);
+		ZBUIFriendSelectList row = Show(Prefab<ZBUIFriendSelectList>("row"));
+		Set(row, "_FriendStars", Kids<UISprite>(row, 6).Select(s => s.gameObject).ToArray());
+		Set(list, "_FriendSelectList", row);
+		// The parts that the list's Activate finds by name.
+		foreach (string path in new[] { "list_friend", "list_friend/grid", "txt_title", "txt_state", "lab_tip", "grp_btn", "grp_btn/btn_friend", "grp_btn/btn_friend_disable" }) {
+			int cut = path.LastIndexOf('/');
+			new GameObject(path.Substring(cut + 1)).transform.SetParent(cut < 0 ? list.transform : list.transform.Find(path.Substring(0, cut)), false);
+		}
+		list.transform.Find("list_friend").gameObject.AddComponent<UIScrollView>().gameObject.AddComponent<UIPanel>();
+		list.transform.Find("list_friend/grid").gameObject.AddComponent<UIGrid>();
+		list.transform.Find("txt_title").gameObject.AddComponent<UILabel>();
+		list.transform.Find("txt_state").gameObject.AddComponent<UILabel>();
+		ZBUITopInformation top = Show(Prefab<ZBUITopInformation>("_top", list));
+		Set(UI, "_TopInfo", top);
+		ZBTutorialManager tutorials = ZBSingletonObj<ZBTutorialManager>.Instance;
+		tutorials.SetupTutorials(new string('1', 99) + "0");	// only tutorial index 99 (1099) not done
+
+		// 1099011 (the ready screen's quick start) done: its request for the friends opens the list.
+		tutorials.TutorialTaskDone(ZBTTID.TUTORIAL_COMPLETE, null, 1099011, null);
+		ZBMessenger.Broadcast(ZBMsgID.GAME_START_FRIEND);
+		Assert.True(list.gameObject.activeSelf);
+		Assert.False(tutorials.IsTutorialActive(1099));
+		top.OnFriendSelectHide();
+		Assert.True(tutorials.IsTutorialActive(1099));
 	}
 }

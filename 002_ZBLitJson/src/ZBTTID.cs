@@ -42,6 +42,7 @@ public static class ZBTTID {
 		RAID_OPEN							= 209,
 		SOUL_EQUIP_SUCCESS					= 210,
 		SOUL_EQUIP_CANCEL					= 211,
+		FRIENDS_LIST_CLOSED					= 212,
 		
 		INVEN_ITEM_BEGIN_DRAG				= 250,
 		INVEN_ITEM_END_DRAG					= 251,

@@ -19,7 +19,7 @@ public class ZBTutorial_1099012 : ZBSubTutorial {
 		   (int)param1 == 1099011 ) {
 			// 빠른시작 클릭시 후 튜토리얼시작 준비.
 			if(IsNotActive()) { _Flags.Set(COMPLETE_PREV_TT); }
-		} else if( taskID == ZBTTID.FRIEND_ZOMBIE_DLG_OPEN ) {
+		} else if( taskID == ZBTTID.FRIENDS_LIST_CLOSED ) {
 			// 친구목록이 닫히면 튜토리얼 시작
 			if( IsNotActive() && _Flags.IsSet(COMPLETE_PREV_TT) ) {
 				OnActive();

@@ -93,6 +93,7 @@ public class ZBUIDNAEquip : MonoBehaviour
 		_InvenSouls.Remove(newSoul);
 		if (oldSoul != null)
 			_InvenSouls.Add(oldSoul);
+		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.SOUL_EQUIP_DONE);
 	}
 
 	/// <summary>

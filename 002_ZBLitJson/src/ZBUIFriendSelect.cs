@@ -127,6 +127,7 @@ public class ZBUIFriendSelect : ZBUIDlg
 	public override void Deactivate()
 	{
 		base.Deactivate();
+		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.FRIENDS_LIST_CLOSED);
 	}
 
 	private void SetupFriendList()

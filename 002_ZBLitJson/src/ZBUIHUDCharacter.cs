@@ -63,6 +63,9 @@ public class ZBUIHUDCharacter : ZBUIHUD
 	void OnEnable()
 	{
 		ZBMessenger.AddListener(ZBMsgID.ZOMBIE_LIST_UPDATE, OnZombieListUpdate);
+		ZBMessenger.AddListener(ZBMsgID.INVENTORY_UPDATE, OnZombieListUpdate);
+		ZBMessenger.AddListener(ZBMsgID.CHAR_SELECT_RESOURCE, OnZombieListUpdate);
+		ZBMessenger.AddListener(ZBMsgID.UPDATE_ZOMBIE_DECK, OnZombieListUpdate);
 		ZBMessenger.AddListener(ZBMsgID.UPGRADE_ZOMBIE, OnUpgradeZombie);
 		ZBMessenger<ZBZombieInfo>.AddListener(ZBMsgID.ZOMBIEINFO_SET, SetInvenZombieInfo);
 	}
@@ -70,6 +73,9 @@ public class ZBUIHUDCharacter : ZBUIHUD
 	void OnDisable()
 	{
 		ZBMessenger.RemoveListener(ZBMsgID.ZOMBIE_LIST_UPDATE, OnZombieListUpdate);
+		ZBMessenger.RemoveListener(ZBMsgID.INVENTORY_UPDATE, OnZombieListUpdate);
+		ZBMessenger.RemoveListener(ZBMsgID.CHAR_SELECT_RESOURCE, OnZombieListUpdate);
+		ZBMessenger.RemoveListener(ZBMsgID.UPDATE_ZOMBIE_DECK, OnZombieListUpdate);
 		ZBMessenger.RemoveListener(ZBMsgID.UPGRADE_ZOMBIE, OnUpgradeZombie);
 		ZBMessenger<ZBZombieInfo>.RemoveListener(ZBMsgID.ZOMBIEINFO_SET, SetInvenZombieInfo);
 	}

@@ -35,12 +35,14 @@ public class ZBUIHUDSoul : ZBUIHUD
 	{
 		ZBMessenger<bool>.AddListener(ZBMsgID.UPGRADE_DNA, OnUpgradeDNA);
 		ZBMessenger.AddListener(ZBMsgID.DNA_POW_DONE, OnPowDone);
+		ZBMessenger.AddListener(ZBMsgID.SOUL_CHANGE_MONEY, Refresh);
 	}
 
 	void OnDisable()
 	{
 		ZBMessenger<bool>.RemoveListener(ZBMsgID.UPGRADE_DNA, OnUpgradeDNA);
 		ZBMessenger.RemoveListener(ZBMsgID.DNA_POW_DONE, OnPowDone);
+		ZBMessenger.RemoveListener(ZBMsgID.SOUL_CHANGE_MONEY, Refresh);
 	}
 
 	/// <summary>

@@ -205,7 +205,7 @@ public class ZBUIMailDlg : ZBUIDlg
 			}
 			else if (ZBSingletonObj<ZBUIManager>.Instance.CurrentState == UISTATE.E_READY)
 			{			
-				ZBMessenger.Broadcast(ZBMsgID.READY_UPGRADE_RESOURCE);
+				ZBMessenger.Broadcast(ZBMsgID.GET_ITEM);
 			}
 		}
 
