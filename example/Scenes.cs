@@ -124,7 +124,7 @@ namespace ZBExample
 			["Scene Rank"] = typeof(ZBUIHUDRank), ["Scene ZombieShop"] = typeof(ZBUIHUDZombieShop), ["Scene Game"] = typeof(ZBUIHUDGame)
 		};
 
-		static Type[] PrefabRoots(string bundle, string asset)
+		public static Type[] PrefabRoots(string bundle, string asset)
 		{
 			Type root;
 			return bundle == "ui" && Prefabs.TryGetValue(asset, out root) ? new[] { root } : null;

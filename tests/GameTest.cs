@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Threading;
 using UnityEngine;
 using Xunit;
+using ZBExample;
 
 // The engine stand-in and the game's singletons are static: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -34,6 +35,7 @@ public abstract class GameTest : IDisposable
 			GameServer.Stop();
 			Environment.SetEnvironmentVariable("ZB_SERVER_ADDRESS", _ServerSetting);
 		}
+		EngineHost.BlankAssetRoots = null;
 		EngineHost.Reset();
 	}
 
@@ -54,6 +56,25 @@ public abstract class GameTest : IDisposable
 		srv.ConnectAddress = "http://" + GameServer.Address + "/ZombieServer/";
 		srv.Init();
 		return srv;
+	}
+
+	/// <summary>
+	/// The lobby as the game opens it: the bundles fetched from the game-server stand-in as the asset-load scene
+	/// fetches them (the example's list), then ZBUIManager.Init building the top bar and the lobby screen from the
+	/// ui bundle's prefabs, whose root classes the example's prefab table names.
+	/// </summary>
+	protected static ZBUIManager OpenLobby()
+	{
+		Environment.SetEnvironmentVariable("ZB_ASSET_DIR", Path.Combine(AppContext.BaseDirectory, "Assets"));
+		EngineHost.BlankAssetRoots = Scenes.PrefabRoots;
+		bool loaded = false;
+		ZBAssetBundleLoader loader = new GameObject("_bundles").AddComponent<ZBAssetBundleLoader>();
+		loader.OnLoadCompleted = () => loaded = true;
+		loader.StartBundleDownload();
+		Assert.True(Wait(() => loaded));
+		ZBSingletonObj<ZBUIManager>.Instance.Init(new GameObject("_BaseObj"));
+		EngineHost.RunFrames(2);
+		return ZBSingletonObj<ZBUIManager>.Instance;
 	}
 
 	/// <summary>Runs frames in real time until cond holds (WWW is real HTTP).</summary>

@@ -65,18 +65,16 @@ public class MessengerTests : GameTest
 	[Fact]
 	public void LobbyTutorialStepCompletesOnTheScreensReports()
 	{
-		ZBStringTable.LanguageSetup();
-		ZBUITopInformation top = EngineHost.BuildSceneRoot("_top", typeof(ZBUITopInformation)).GetComponent<ZBUITopInformation>();
-		// The lobby's top bar, which ZBUIManager.Init would instantiate from the UI bundle.
-		typeof(ZBUIManager).GetField("_TopInfo", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ZBSingletonObj<ZBUIManager>.Instance, top);
+		ZBServerManager srv = StartServer();
+		srv.SendLogin("tutee");
+		srv.SendSignIn("tutee");
+		Assert.True(Wait(() => ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.UserIndex > 0));
 		// Only tutorial index 2 (ZBTutorial_1002) not done.
 		ZBSingletonObj<ZBTutorialManager>.Instance.SetupTutorials("110" + new string('1', 100));
-		EngineHost.RunFrame();
-		ZBUILobbyTutorial panel = top.TutorialPanel;
 
 		// The lobby's Start reports ENTER_LOBBY: step 1002001 opens the doctor, whose DOCTOR_OPENED puts up the touch panel.
-		EngineHost.BuildSceneRoot("_lobby", typeof(ZBUIHUDLobby));
-		EngineHost.RunFrames(3);
+		ZBUILobbyTutorial panel = OpenLobby().TopInfo.TutorialPanel;
+		EngineHost.RunFrames(2);
 		Assert.True(panel.DoctorPanel.gameObject.activeSelf);
 		Assert.True(panel.transform.Find("_TouchScreenPanel").gameObject.activeSelf);
 
