@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -19,13 +20,46 @@ using Xunit;
 public class ServerTests : GameTest
 {
 	readonly ZBServerManager _Srv;
+	int _Replies;
 
 	public ServerTests()
 	{
 		_Srv = StartServer();
+		ZBMessenger.AddListener(ZBMsgID.NET_PROCESS_DONE, () => _Replies++);
 	}
 
 	static ZBUserData User { get { return ZBSingletonObj<ZBApp>.Instance.UserData; } }
+	static ZBGameData Game { get { return ZBSingletonObj<ZBApp>.Instance.GameData; } }
+	static ZBUIManager UI { get { return ZBSingletonObj<ZBUIManager>.Instance; } }
+
+	// Sends a request and runs frames until its reply is handled, which must not fail.
+	void Reply(Action send)
+	{
+		int n = _Replies + 1;
+		bool failed = false;
+		ZBCallback onFail = () => failed = true;
+		ZBMessenger.AddListener(ZBMsgID.NET_CRITICAL_ERROR, onFail);
+		send();
+		Assert.True(Wait(() => _Replies >= n));
+		ZBMessenger.RemoveListener(ZBMsgID.NET_CRITICAL_ERROR, onFail);
+		Assert.False(failed);
+	}
+
+	// The lobby's top bar (which ZBUIManager.Init would instantiate), for the message boxes and screen changes.
+	static void TopBar()
+	{
+		ZBUITopInformation top = EngineHost.BuildSceneRoot("_top", typeof(ZBUITopInformation)).GetComponent<ZBUITopInformation>();
+		typeof(ZBUIManager).GetField("_TopInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(UI, top);
+	}
+
+	// A game of the first map ended with kills humans killed and gold earned.
+	void EndGame(int kills, int gold)
+	{
+		Game.CurGameInfo.MapID = 31001001;
+		Game.GameResult.KillHumanInfos.Add(new ZBKillHumanInfo(210001, kills));
+		Game.GameResult.TotEarnedGold.val = gold;
+		Reply(_Srv.SendEndGame);
+	}
 
 	static string Signed(int status, string clientKey, string resKey)
 	{
@@ -94,6 +128,89 @@ public class ServerTests : GameTest
 		Assert.Equal(9977, error);
 		Assert.Equal(gold, info.Gold);
 		Assert.Equal(2, inven.Count);
+	}
+
+	[Fact]
+	public void SearchFindsAnotherUserByNickname()
+	{
+		SignUp("device-1", "Ghoul");
+		SignUp("device-2", "Ghast");
+		Reply(() => _Srv.SendSearchUser("Ghoul"));
+		ZBFriendInfo found = Assert.Single(User.FindFriendList);
+		Assert.Equal(1, found.UserIndex);
+		Assert.Equal(110001, found.ZombieInfo.CharID);
+	}
+
+	[Fact]
+	public void RaidStartLeavesTheTicketsLeft()
+	{
+		SignUp("device-1", "Ghoul");
+		Assert.Equal(3, User.UserInfo.RaidTicket);
+		Game.CurGameInfo.MapID = 90101001;
+		Reply(() => _Srv.SendStartRaid(0));
+		Assert.Equal(2, User.UserInfo.RaidTicket);
+	}
+
+	// Packs as their screens number them: gold pack 3 (ZBShopInfoTable) gives 25000 and a 2500 bonus for 50 gems,
+	// pill pack 3 ten pills for 9 gems (a new user has 5 pills and 50 gems).
+	[Fact]
+	public void ShopPacksAreTheScreensOnes()
+	{
+		TopBar();
+		SignUp("device-1", "Ghoul");
+		Reply(() => _Srv.SendBuyGold(3));
+		Assert.Equal(5000 + 27500, User.UserInfo.Gold);
+		Assert.Equal(0, User.UserInfo.Gem);
+		SignUp("device-2", "Ghast");
+		Reply(() => _Srv.SendBuyPill(3));
+		Assert.Equal(15, User.UserInfo.Pill);
+		Assert.Equal(41, User.UserInfo.Gem);
+	}
+
+	// Ten humans killed complete the first slaying achievement, whose 500 gold are given once.
+	[Fact]
+	public void ACompletedAchievementsRewardIsGivenOnce()
+	{
+		TopBar();
+		SignUp("device-1", "Ghoul");
+		EndGame(10, 0);
+		Reply(_Srv.SendGetAchieve);
+		Assert.Equal(UISTATE.E_ACHIEVE, UI.CurrentState);
+		Assert.Equal(1, ZBAchievementInfoTable.GetAchieveRewardCount());
+		int gold = User.UserInfo.Gold, error = 0;
+		ZBMessenger<int>.AddListener(ZBMsgID.NET_REQ_ERROR, s => error = s);
+		Reply(() => _Srv.SendGetAchieveReward(1));
+		Assert.Equal(gold + 500, User.UserInfo.Gold);
+		Reply(() => _Srv.SendGetAchieveReward(1));
+		Assert.Equal(9990, error);
+		Assert.Equal(gold + 500, User.UserInfo.Gold);
+	}
+
+	[Fact]
+	public void ZombieBookOpensWithTheOwnedKindsMarked()
+	{
+		TopBar();
+		SignUp("device-1", "Ghoul");
+		Reply(_Srv.SendGetZombieBook);
+		Assert.Equal(UISTATE.E_BOOK, UI.CurrentState);
+		Assert.Equal(1, User.ZombieBookDic[110001]);
+		Assert.Equal(0, User.ZombieBookDic[120001]);
+	}
+
+	// A grade 4 zombie's skill from level 1 for the 40000 gold that ZBUISkillUpgrade shows.
+	[Fact]
+	public void SkillUpgradeChargesTheScreensPrice()
+	{
+		TopBar();
+		SignUp("device-1", "Ghoul");
+		EndGame(0, 40000);
+		Reply(() => _Srv.SendBuyZombie(140010, 2));	// for gems
+		SignUp("device-1");	// the login brings it to the inventory
+		ZBZombieInfo zombie = User.ZombieInven.ZombieInvenList.Find(z => z.CharID == 140010);
+		int gold = User.UserInfo.Gold;
+		Reply(() => _Srv.SendUpgradeZombieSkill(0, zombie.Index, 0));
+		Assert.Equal(gold - 40000, User.UserInfo.Gold);
+		Assert.Equal(2, zombie.SkillLevel);
 	}
 
 	// Only 1000-1999 are not errors; a reply signed with another request's client key or another script's

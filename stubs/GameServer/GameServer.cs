@@ -1,8 +1,11 @@
 // Stands in for the game's own server (the scripts under /ZombieServer/ that ZBServerManager posts to): a loopback
 // HTTP server that answers each script from the posted fields and the little state later replies need (users and
-// their nicknames, currencies, zombies, souls, items, deck, mail, friends, map and raid progress). It also serves
-// GET /Assets/<path> from the folder named by ZB_ASSET_DIR (404 when missing). Its address is the setting
-// ZB_SERVER_ADDRESS ("host:port", default 127.0.0.1:18080), the one the HSP stand-in hands to the game.
+// their nicknames, currencies, zombies and the kinds ever owned, souls, items, deck, mail, friends, map and raid
+// progress, achievements claimed) and the notices and events that the host puts up. What the real server keeps a copy
+// of (zombie grades, the zombie book's order, achievements, gold packs) it reads from the game's own tables, loaded in
+// the same process. It also serves GET /Assets/<path> from the folder named by ZB_ASSET_DIR (404 when missing). Its
+// address is the setting ZB_SERVER_ADDRESS ("host:port", default 127.0.0.1:18080), the one the HSP stand-in hands to
+// the game.
 // A reply is {"status", "hash", fields...}; hash = MD5 of status, the request's client_key and the script's
 // response key, as the client's CheckResData checks it.
 using System;
@@ -10,6 +13,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -21,15 +25,23 @@ public static class GameServer
 	const int OK = 1000, ME = 3001, NO_RAID = 9979, NO_RP = 9977, FULL = 9982, NO_TICKET = 9985, NO_USER = 9986,
 		SHORT = 9987, NO_GOLD = 9988, BAD_NICK = 9981, DUP_NICK = 9989, FAILED = 9990, NO_PILL = 9998;
 	const int MAX_FRIENDS = 30, MAX_ZOMBIES = 100, MAX_SOULS = 100, MAX_PILLS = 99;
-	const int ZOMBIE_GOLD = 3000, ZOMBIE_GEM = 30, GACHA_GOLD = 2000, GACHA_GEM = 10, GACHA_RP = 50, DNA_GEM = 5;
+	const int ZOMBIE_GOLD = 3000, ZOMBIE_GEM = 30, GACHA_GOLD = 2000, GACHA_RP = 50;
+	const int GOLD_PER_GEM = 500;	// the zombie shop's rate (ZBBaseZombieInfoTable's ShopGold/ShopGem, e.g. 20000/40)
 	const string MAIL_TIME = "604800000";	// a mail is kept 7 days (ms)
 
 	static readonly int[] GachaTypes = { 110001, 120001, 100041, 100042, 100043, 100044, 100045 };
 	static readonly int[] SoulTypes = { 606011, 606012, 606013 };
-	// The shop: gem products (code, price, gems, bonus), gold for gems, pills for gems or relationship points.
+	// The shop's gem products (code, price, gems, bonus).
 	static readonly (string Code, int Price, int Count, int Bonus)[] Products = { ("gem_10", 1, 10, 0), ("gem_55", 5, 50, 5), ("gem_120", 10, 100, 20) };
-	static readonly (int Gem, int Gold)[] GoldPacks = { (10, 1000), (50, 5500), (100, 12000) };
-	static readonly (int Gem, int RP, int Pill)[] PillPacks = { (5, 0, 5), (0, 100, 1) };
+	// Pill and DNA packs by the shop screens' types (ZBUIShopPill 1-5, 5 the booster that only speeds the client's
+	// refill; ZBUIShopDNA 1-4). The screens' prices and counts are on their prefabs, not in the client's code.
+	static readonly (int Gem, int RP, int Pill)[] PillPacks = { (0, 100, 1), (5, 0, 5), (9, 0, 10), (20, 0, 25), (30, 0, 0) };
+	static readonly (int Gem, int Count)[] DnaPacks = { (5, 1), (20, 5), (35, 10), (60, 20) };
+
+	// What the host or a test puts up (none unless added; Start takes them down): the lobby ticker's lines, the popup
+	// notices ({"title","detail","image_url","link_url"}) and the events ({"type","remain","title",...}) as the client reads them.
+	public static readonly List<string> Notices = new List<string>();
+	public static readonly List<JSONClass> PopupNotices = new List<JSONClass>(), Events = new List<JSONClass>();
 
 	class User
 	{
@@ -40,7 +52,7 @@ public static class GameServer
 		public int[] Challenges = new int[101], RaidDamage = new int[61], Deck = new int[5];
 		public List<JSONClass> Zombies = new List<JSONClass>(), Souls = new List<JSONClass>(), Mail = new List<JSONClass>();
 		public Dictionary<int, JSONClass> Items = new Dictionary<int, JSONClass>();
-		public HashSet<int> Friends = new HashSet<int>(), Requests = new HashSet<int>();
+		public HashSet<int> Friends = new HashSet<int>(), Requests = new HashSet<int>(), Owned = new HashSet<int>(), Claimed = new HashSet<int>();
 	}
 
 	class Req
@@ -64,11 +76,14 @@ public static class GameServer
 
 	public static int Port { get { return int.Parse(Address.Substring(Address.LastIndexOf(':') + 1)); } }
 
-	/// <summary>Starts listening on Address with no users; does nothing when already running.</summary>
+	/// <summary>Starts listening on Address with no users, notices or events; does nothing when already running.</summary>
 	public static void Start()
 	{
 		if (_Listener != null) return;
 		_Users = new List<User>();
+		Notices.Clear();
+		PopupNotices.Clear();
+		Events.Clear();
 		_Seq = 0;
 		_Listener = new HttpListener();
 		_Listener.Prefixes.Add("http://" + Address + "/");
@@ -141,13 +156,31 @@ public static class GameServer
 			return Status(OK);
 		}),
 		["Promotion.jsp"] = ("<PROMOTION_RESPONSE_SECRET>", r => { r.U.Pill += 5; return Obj("reward_code", "zv_5pills", "user_pill", r.U.Pill); }),
-		["GetNotification.jsp"] = ("<NOTIFICATION_RESPONSE_SALT>", r => Status(OK)),
-		["GetPopupNotification.jsp"] = ("<POPUP_NOTICE_RESPONSE_SALT>", r => Status(OK)),
-		["GetEventList.jsp"] = ("EVENT_LIST_RESPONSE_SALT", r => Status(OK)),
-		["GetNewCount.jsp"] = ("NEW_COUNT_RESPONSE_SALT", r => Obj("message_count", r.U.Mail.Count, "achievement_count", 0, "game_friend_count_with_request", r.U.Requests.Count)),
-		["GetAchieve.jsp"] = ("<GET_ACHIEVE_RES_KEY>", r => Status(OK)),
-		["GetAchieveReward.jsp"] = ("<GET_ACHIEVE_REWARD_RES_KEY>", r => Status(FAILED)),	// no achievement is tracked, so none is done
-		["GetZombieBook.jsp"] = ("<GET_ZOMBIE_BOOK_RES_KEY>", r => Obj("zombie_acquirement_info", new string('0', 200))),
+		["GetNotification.jsp"] = ("<NOTIFICATION_RESPONSE_SALT>", r => Obj("notification_list", Arr(Notices.Select(n => (JSONNode)new JSONData(n))))),
+		["GetPopupNotification.jsp"] = ("<POPUP_NOTICE_RESPONSE_SALT>", r => Obj("popup_notification_list", Arr(PopupNotices))),
+		["GetEventList.jsp"] = ("EVENT_LIST_RESPONSE_SALT", r => Obj("events_list", Arr(Events))),
+		["GetNewCount.jsp"] = ("NEW_COUNT_RESPONSE_SALT", r => Obj("message_count", r.U.Mail.Count, "achievement_count", Achievements().Count(a => AchieveState(r.U, a) == 1),
+			"game_friend_count_with_request", r.U.Requests.Count)),
+		// Each achievement's progress and state (0 open, 1 done, 2 reward taken) at its number, the last three digits of its ID.
+		["GetAchieve.jsp"] = ("<GET_ACHIEVE_RES_KEY>", r => {
+			List<dynamic> all = Achievements().ToList();
+			JSONArray counts = new JSONArray(), states = new JSONArray();
+			for (int i = 0; i <= all.Max(a => (int)a.ID % 1000); ++i) {
+				dynamic a = all.Find(x => x.ID % 1000 == i);
+				counts.Add(new JSONData(a == null ? 0 : (int)AchieveCount(r.U, a)));
+				states.Add(new JSONData(a == null ? 0 : (int)AchieveState(r.U, a)));
+			}
+			return Obj("achievements_count", counts, "achievements", states);
+		}),
+		["GetAchieveReward.jsp"] = ("<GET_ACHIEVE_REWARD_RES_KEY>", r => {
+			dynamic a = Achievements().FirstOrDefault(x => x.ID % 1000 == r.I("achievement_index"));
+			if (a == null || AchieveState(r.U, a) != 1) return Status(FAILED);
+			r.U.Claimed.Add((int)a.ID);
+			return Obj("reward", Reward(r.U, (int)a.RewardID, (int)a.RewardCount, 0), "gold", r.U.Gold, "gem", r.U.Gem);
+		}),
+		// A digit a kind of zombie, in the book's order (ZBBaseZombieInfoTable.ZombieOder): 1 when the user has ever owned one.
+		["GetZombieBook.jsp"] = ("<GET_ZOMBIE_BOOK_RES_KEY>", r => Obj("zombie_acquirement_info",
+			new string(((int[])Table("ZBBaseZombieInfoTable", "ZombieOder")).Select(t => r.U.Owned.Contains(t) ? '1' : '0').ToArray()))),
 
 		// games
 		["StartGame.jsp"] = ("<START_GAME_RESPONSE_SALT>", r => StartGame(r, true)),
@@ -179,6 +212,7 @@ public static class GameServer
 			r.U.RaidTicket--;
 			JSONClass res = StartGame(r, false);
 			res["boss_hp"] = new JSONData(damage);
+			res["raid_count"] = new JSONData(r.U.RaidTicket);
 			return res;
 		}),
 		["EndRaid.jsp"] = ("END_RAID_RES_SALT", r => {
@@ -245,7 +279,10 @@ public static class GameServer
 			"game_friend_recommandations", Arr(_Users.Where(x => x != r.U && !r.U.Friends.Contains(x.Index) && !x.Requests.Contains(r.U.Index)).Take(5).Select(x => FriendInfo(x, 0))))),
 		["SearchUser.jsp"] = ("<SEARCH_USER_RES_KEY>", r => {
 			User f = _Users.Find(x => x.Nick == r.S("user_nickname_to_search"));
-			return f == null ? Status(NO_USER) : FriendInfo(f, 0);
+			if (f == null) return Status(NO_USER);
+			JSONClass res = FriendInfo(f, 0);
+			res["status"] = new JSONData(OK);	// the reply's, over the friend record's
+			return res;
 		}),
 		["SendFriendReq.jsp"] = ("<FRIEND_REQUEST_RES_KEY>", r => {
 			User f = ByIndex(r.I("friend_index"));
@@ -292,16 +329,18 @@ public static class GameServer
 			JSONClass part = Obj("reward", Obj("type", 602000, "index", 602001, "count", Products[t].Count, "bonus", Products[t].Bonus, "event", 0));
 			return Obj("product_list", Arr(new JSONNode[] { Obj("parts", Arr(new JSONNode[] { part })) }));
 		}),
+		// The gold packs that ZBUIShopGold shows (ZBShopInfoTable.GoldInfos, type 1-6): their gold and bonus, for gems.
 		["BuyGold.jsp"] = ("<BUY_GOLD_RES_KEY>", r => {
 			int t = r.I("type");
-			if (t < 0 || t >= GoldPacks.Length) return Status(FAILED);
-			if (r.U.Gem < GoldPacks[t].Gem) return Status(SHORT);
-			r.U.Gem -= GoldPacks[t].Gem;
-			r.U.Gold += GoldPacks[t].Gold;
+			object[] packs = Table("ZBShopInfoTable", "GoldInfos");
+			if (t < 1 || t > packs.Length) return Status(FAILED);
+			dynamic p = packs[t - 1];
+			if (!Pay(r.U, 0, (int)p.DefaultNum / GOLD_PER_GEM)) return Status(SHORT);
+			r.U.Gold += (int)(p.DefaultNum + p.BonusNum);
 			return Obj("user_gold_count", r.U.Gold, "user_gem_count", r.U.Gem);
 		}),
 		["BuyPill.jsp"] = ("<BUY_PILL_RES_KEY>", r => {
-			int t = r.I("type");
+			int t = r.I("type") - 1;
 			if (t < 0 || t >= PillPacks.Length) return Status(FAILED);
 			if (r.U.Pill + PillPacks[t].Pill > MAX_PILLS) return Status(FULL);
 			if (r.U.Gem < PillPacks[t].Gem) return Status(SHORT);
@@ -326,7 +365,8 @@ public static class GameServer
 			bool deluxe = t == 2 || t == 4;
 			if (u.Zombies.Count >= MAX_ZOMBIES) return Status(FULL);
 			if (t == 3 && u.RP < GACHA_RP) return Status(NO_RP);
-			if (!Pay(u, t == 1 ? GACHA_GOLD : 0, deluxe ? GACHA_GEM : 0)) return Status(_Short);
+			// ZBUIChooseGem's gem price: 10 for the first gem draw, then 30, 27 for a second draw.
+			if (!Pay(u, t == 1 ? GACHA_GOLD : 0, !deluxe ? 0 : u.GachaDeluxe == 0 ? 10 : t == 4 ? 27 : 30)) return Status(_Short);
 			if (t == 3) u.RP -= GACHA_RP;
 			if (deluxe) u.GachaDeluxe++;
 			JSONClass z = NewZombie(u, GachaTypes[_Rand.Next(GachaTypes.Length)]);
@@ -334,9 +374,11 @@ public static class GameServer
 		}),
 		["BuyDNA.jsp"] = ("BUY_DNA_RESPONSE_SALT", r => {
 			User u = r.U;
-			if (u.Souls.Count >= MAX_SOULS) return Status(FULL);
-			if (!Pay(u, 0, DNA_GEM)) return Status(_Short);
-			NewSoul(u, SoulTypes[_Rand.Next(SoulTypes.Length)], 0);
+			int t = r.I("type") - 1;
+			if (t < 0 || t >= DnaPacks.Length) return Status(FAILED);
+			if (u.Souls.Count + DnaPacks[t].Count > MAX_SOULS) return Status(FULL);
+			if (!Pay(u, 0, DnaPacks[t].Gem)) return Status(_Short);
+			for (int i = 0; i < DnaPacks[t].Count; ++i) NewSoul(u, SoulTypes[_Rand.Next(SoulTypes.Length)], 0);
 			return Obj("soul_info", Arr(u.Souls), "gold", u.Gold, "gem", u.Gem);
 		}),
 
@@ -387,7 +429,11 @@ public static class GameServer
 			User u = r.U;
 			JSONClass z = Zombie(u, r.I("user_zombie_index"));
 			if (z == null) return Status(FAILED);
-			if (!Pay(u, r.I("type") == 0 ? 1000 : 0, r.I("type") == 0 ? 0 : 5)) return Status(_Short);
+			// As ZBUISkillUpgrade offers it: grades 4-6 up to skill level 3, for a zombie of the same kind (type 1) or for
+			// gold (type 0): 40000 at grade 4 and skill level 1, twice as much a grade or a level higher.
+			int grade = Table("ZBBaseZombieInfoTable", "GetBaseZombieInfo", (int)z["type"]).Grade, level = (int)z["skill_level"];
+			if (grade < 4 || level > 2) return Status(FAILED);
+			if (!Pay(u, r.I("type") == 0 ? 40000 << (grade - 4 + level - 1) : 0, 0)) return Status(_Short);
 			if (r.I("material_zombie_index") != r.I("user_zombie_index")) RemoveZombie(u, r.I("material_zombie_index"));
 			z["skill_level"] = new JSONData((int)z["skill_level"] + 1);
 			return Obj("zombie_info", Obj("index", (int)z["index"], "skill_level", (int)z["skill_level"]), "gold", u.Gold, "gem", u.Gem);
@@ -528,6 +574,7 @@ public static class GameServer
 		for (int i = 0; i < 3; ++i) sockets.Add(new JSONData(0));
 		JSONClass z = Obj("index", ++_Seq, "type", type, "level", 1, "exp", 0, "max_level", 30, "skill_level", 1, "socket_info", sockets);
 		u.Zombies.Add(z);
+		u.Owned.Add(type);
 		return z;
 	}
 
@@ -550,6 +597,22 @@ public static class GameServer
 		if (!u.Items.TryGetValue(index, out it)) u.Items[index] = it = Obj("index", index, "count", 0, "level", 1);
 		return it;
 	}
+
+	// The game's own tables (its ZB* classes, beside the stand-in in this process): a static field, or a static method's result.
+	static dynamic Table(string type, string member, params object[] args)
+	{
+		Type t = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(type)).First(x => x != null);
+		BindingFlags all = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+		return args.Length > 0 ? t.GetMethod(member, all).Invoke(null, args) : t.GetField(member, all).GetValue(null);
+	}
+
+	// The game's achievements (ZBAchievementInfoTable). Of their progress the stand-in records humans killed, which the
+	// slaying ones (701xxx) count; the others stay at 0.
+	static IEnumerable<dynamic> Achievements() { return (IEnumerable<object>)Table("ZBAchievementInfoTable", "_TotalAchievList"); }
+
+	static int AchieveCount(User u, dynamic a) { return a.ID / 1000 == 701 ? u.Killed : 0; }
+
+	static int AchieveState(User u, dynamic a) { return u.Claimed.Contains((int)a.ID) ? 2 : AchieveCount(u, a) >= a.MaxCount ? 1 : 0; }
 
 	static int _Short;	// what the last refused Pay lacked: NO_GOLD or SHORT (gems)
 
