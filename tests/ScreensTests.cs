@@ -176,13 +176,14 @@ public class ScreensTests : GameTest
 	{
 		ZBUIDlgCharacterInfo info = InfoDialog();
 		SignIn(info);
-		Reply(() => _Srv.SendBuyZombie(User.ZombieSlot.ZombieSlotList[0].CharID, 1));	// a second of the lead's kind
+		Reply(() => _Srv.SendBuyZombie(140010, 1));	// a grade 4 zombie, whose skill the dialog offers to upgrade
+		Reply(() => _Srv.SendBuyZombie(140010, 2));	// and a second of its kind
 		Set(UI, "_CharacterObj", CharacterScreen().gameObject);
 		Reply(_Srv.SendGetZombieDNAList);	// the lobby's character button: the inventory, then the screen
 		EngineHost.RunFrames(2);
-		ZBZombieInfo lead = User.ZombieSlot.ZombieSlotList[0];
+		ZBZombieInfo lead = User.ZombieInven.ZombieInvenList.First(z => z.CharID == 140010);
 		UIGrid grid = Get<UIGrid>(UI.CharacterScene.GetComponent<ZBUIHUDCharacter>(), "_InvenGrid");
-		Assert.Equal(2, Cards<ZBUIDragDropInvenItem>(grid).Count);
+		Assert.Equal(3, Cards<ZBUIDragDropInvenItem>(grid).Count);
 		ZBUIMsgBoxYesNo yesNo = Prefab<ZBUIMsgBoxYesNo>("yes/no");
 		Set(yesNo, "_MsgBoxType", ZBRes.EMsgBoxType.MB_YesNo);
 		yesNo.OwnerHUD = UI.TopInfo;
@@ -196,7 +197,9 @@ public class ScreensTests : GameTest
 		Reply(yesNo.OnYesButtonClick);
 		skill.OnSkillUpgradeEndOk();
 		Assert.Equal(2, lead.SkillLevel);
-		Assert.Same(lead, Assert.Single(Cards<ZBUIDragDropInvenItem>(grid)).ZombieInfo);
+		List<ZBUIDragDropInvenItem> cards = Cards<ZBUIDragDropInvenItem>(grid);
+		Assert.Equal(2, cards.Count);
+		Assert.Same(lead, Assert.Single(cards, c => c.ZombieInfo.CharID == 140010).ZombieInfo);
 	}
 
 	[Fact]
