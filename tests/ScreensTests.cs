@@ -22,8 +22,8 @@ public class ScreensTests : GameTest
 	// A new player logged in, under the lobby's top bar (which ZBUIManager.Init would instantiate) holding dlgs.
 	void SignIn(params ZBUIDlg[] topDlgs)
 	{
+		_Srv = StartServer();	// first: ZBApp reads the asset address, the server's, when it is made
 		Set(UI, "_TopInfo", Show(Prefab<ZBUITopInformation>("_top", topDlgs)));
-		_Srv = StartServer();
 		ZBMessenger.AddListener(ZBMsgID.NET_PROCESS_DONE, () => _Replies++);
 		Reply(() => _Srv.SendLogin("screens"));
 		Reply(() => _Srv.SendSignIn("screener"), 2);	// the sign-in, then the login it sends
@@ -121,6 +121,16 @@ public class ScreensTests : GameTest
 		return hud;
 	}
 
+	// The yes/no box of the top bar's message boxes, which only its prefab holds.
+	static ZBUIMsgBoxYesNo YesNo()
+	{
+		ZBUIMsgBoxYesNo yesNo = Prefab<ZBUIMsgBoxYesNo>("yes/no");
+		Set(yesNo, "_MsgBoxType", ZBRes.EMsgBoxType.MB_YesNo);
+		yesNo.OwnerHUD = UI.TopInfo;
+		Get<ZBUIMsgBoxManager>(UI.TopInfo, "_MsgBoxManager").AddMsgBox(yesNo);
+		return yesNo;
+	}
+
 	static List<T> Cards<T>(UIGrid grid) where T : Component
 	{
 		return Enumerable.Range(0, grid.transform.childCount).Select(i => grid.transform.GetChild(i).GetComponent<T>()).ToList();
@@ -176,18 +186,19 @@ public class ScreensTests : GameTest
 	{
 		ZBUIDlgCharacterInfo info = InfoDialog();
 		SignIn(info);
+		ZBGameData game = ZBSingletonObj<ZBApp>.Instance.GameData;
+		game.CurGameInfo.MapID = 31001001;
+		game.GameResult.TotEarnedGold.val = 300000;
+		Reply(_Srv.SendEndGame);	// a game's gold for two at the table's 150000
 		Reply(() => _Srv.SendBuyZombie(140010, 1));	// a grade 4 zombie, whose skill the dialog offers to upgrade
-		Reply(() => _Srv.SendBuyZombie(140010, 2));	// and a second of its kind
+		Reply(() => _Srv.SendBuyZombie(140010, 1));	// and a second of its kind
 		Set(UI, "_CharacterObj", CharacterScreen().gameObject);
 		Reply(_Srv.SendGetZombieDNAList);	// the lobby's character button: the inventory, then the screen
 		EngineHost.RunFrames(2);
 		ZBZombieInfo lead = User.ZombieInven.ZombieInvenList.First(z => z.CharID == 140010);
 		UIGrid grid = Get<UIGrid>(UI.CharacterScene.GetComponent<ZBUIHUDCharacter>(), "_InvenGrid");
 		Assert.Equal(3, Cards<ZBUIDragDropInvenItem>(grid).Count);
-		ZBUIMsgBoxYesNo yesNo = Prefab<ZBUIMsgBoxYesNo>("yes/no");
-		Set(yesNo, "_MsgBoxType", ZBRes.EMsgBoxType.MB_YesNo);
-		yesNo.OwnerHUD = UI.TopInfo;
-		Get<ZBUIMsgBoxManager>(UI.TopInfo, "_MsgBoxManager").AddMsgBox(yesNo);
+		ZBUIMsgBoxYesNo yesNo = YesNo();
 
 		// The lead's card, its skill's upgrade button, the duplicate's button and yes; then the result's OK.
 		UI.OnZombieInfo(lead, 0);
@@ -345,5 +356,57 @@ public class ScreensTests : GameTest
 		Assert.False(tutorials.IsTutorialActive(1099));
 		top.OnFriendSelectHide();
 		Assert.True(tutorials.IsTutorialActive(1099));
+	}
+
+	// The draw screen from the lobby: the gold panel's draw and the gem panel's each give a zombie of the pool that the panel shows.
+	[Fact]
+	public void GoldAndGemDrawsGiveAZombieOfTheirPanelsPool()
+	{
+		SignIn();
+		OpenLobby().GotoChoose();
+		EngineHost.RunFrames(2);
+		ZBUIChoose choose = UI.ChooseScene.GetComponent<ZBUIChoose>();
+		ZBZombieInfo drawn = null;
+		ZBMessenger<ZBZombieInfo>.AddListener(ZBMsgID.GACHA_ZOMBIE, z => drawn = z);
+
+		// The lobby's own requests are answered too: each draw waits for its zombie.
+		choose.OnChooseGold();
+		choose.ChooseGold.OnChoose();
+		Assert.True(Wait(() => drawn != null));
+		Assert.Contains(drawn.CharID, ZBBaseZombieInfoTable.ZombieGoldChooses);
+		choose.Init();
+		choose.OnChooseGem();
+		drawn = null;
+		Get<ZBUIChooseGem>(choose, "_ChooseGem").OnChoose();
+		Assert.True(Wait(() => drawn != null));
+		Assert.Contains(drawn.CharID, ZBBaseZombieInfoTable.ZombieGemChooses);
+		Assert.Equal((5000 - 2000, 50 - 10), (User.UserInfo.Gold, User.UserInfo.Gem));
+	}
+
+	// The zombie shop from the lobby: its laboratory grid holds the zombies that the table sells there; a book's
+	// price request opens the info dialog, whose gold button and yes buy the zombie at the table's price.
+	[Fact]
+	public void ZombieShopsLaboratoryListsTheLaboratoryZombiesSoldAtTheirTablePrice()
+	{
+		SignIn();
+		OpenLobby();
+		ZBUIDlgCharacterInfo info = InfoDialog();
+		info.transform.SetParent(UI.TopInfo.transform, false);
+		info.OwnerHUD = UI.TopInfo;
+		Get<ZBUIDlgManager>(UI.TopInfo, "_DlgManager").AddDlg(info);
+		ZBUIMsgBoxYesNo yesNo = YesNo();
+		UI.GotoZombieShop();
+		EngineHost.RunFrames(3);
+		List<ZBUIZombieShopInfo> books = Cards<ZBUIZombieShopInfo>(Get<UIGrid>(UI.ZombieShopScene.GetComponent<ZBUIHUDZombieShop>(), "_LaboratoryGrid"));
+		Assert.Equal(new[] { 100050, 100053, 100081, 100091, 100126, 100136, 110001, 120001, 120002, 140001, 140010 },
+			books.Select(b => Get<ZBBaseZombieInfo>(b, "_ZombieInfo").CharID).OrderBy(id => id));
+
+		// The lobby's own requests are answered too: each step waits for its screen or its gold.
+		books.Single(b => Get<ZBBaseZombieInfo>(b, "_ZombieInfo").CharID == 120001).OnZombieInfo();
+		Assert.True(Wait(() => info.gameObject.activeSelf));
+		info.OnZombieBuyGold();
+		yesNo.OnYesButtonClick();
+		Assert.True(Wait(() => User.UserInfo.Gold != 5000));
+		Assert.Equal(5000 - 1500, User.UserInfo.Gold);
 	}
 }

@@ -141,14 +141,23 @@ public class ServerTests : GameTest
 		Assert.Equal(110001, found.ZombieInfo.CharID);
 	}
 
+	// raid_count is the raids played: three free, then the ready screen asks 3 gems for the 4th, which the start charges.
 	[Fact]
-	public void RaidStartLeavesTheTicketsLeft()
+	public void RaidsPastTheFreeOnesAreChargedTheReadyScreensGems()
 	{
 		SignUp("device-1", "Ghoul");
-		Assert.Equal(3, User.UserInfo.RaidTicket);
+		Assert.Equal(0, User.UserInfo.RaidTicket);
 		Game.CurGameInfo.MapID = 90101001;
+		Game.CurGameInfo.GameMode = EZBGAMEMODE.E_RAID;
+		for (int i = 0; i < 3; i++) Reply(() => _Srv.SendStartRaid(0));
+		Assert.Equal((3, 50), (User.UserInfo.RaidTicket, User.UserInfo.Gem));
+		GameObject go = new GameObject("Scene Ready");
+		go.SetActive(false);
+		EngineHost.FillSceneData(go.AddComponent<ZBUIReady>());
+		go.SetActive(true);
+		Assert.StartsWith("3", ((UILabel)typeof(ZBUIReady).GetField("_RaidGemLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(go.GetComponent<ZBUIReady>())).text);
 		Reply(() => _Srv.SendStartRaid(0));
-		Assert.Equal(2, User.UserInfo.RaidTicket);
+		Assert.Equal((4, 47), (User.UserInfo.RaidTicket, User.UserInfo.Gem));
 	}
 
 	// Packs as their screens number them: gold pack 3 (ZBShopInfoTable) gives 25000 and a 2500 bonus for 50 gems,
@@ -203,8 +212,8 @@ public class ServerTests : GameTest
 	{
 		TopBar();
 		SignUp("device-1", "Ghoul");
-		EndGame(0, 40000);
-		Reply(() => _Srv.SendBuyZombie(140010, 2));	// for gems
+		EndGame(0, 190000);
+		Reply(() => _Srv.SendBuyZombie(140010, 1));	// for the table's 150000 gold
 		SignUp("device-1");	// the login brings it to the inventory
 		ZBZombieInfo zombie = User.ZombieInven.ZombieInvenList.Find(z => z.CharID == 140010);
 		int gold = User.UserInfo.Gold;

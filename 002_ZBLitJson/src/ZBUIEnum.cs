@@ -28,14 +28,15 @@ public enum UISHOPSTATE
 }
 
 /// <summary>
-/// Where a zombie is sold. The zombie table leaves most entries unset, so E_DEFAULT must be 0.
+/// Where a zombie is sold. The zombie table leaves most entries unset, so E_DEFAULT must be 0. The table names the
+/// laboratory E_LABORATORY, the shop's screens E_DEFAULT: one value.
 /// </summary>
 public enum SHOPINFO
 {
 	E_DEFAULT = 0,
 	E_MAP,
 	E_HIDDEN,
-	E_LABORATORY,
+	E_LABORATORY = E_DEFAULT,
 }
 
 /// <summary>

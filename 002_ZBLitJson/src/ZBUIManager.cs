@@ -1040,6 +1040,8 @@ public class ZBUIManager : ZBSingletonObj<ZBUIManager>
 	/// </summary>
 	public void GotoStartGame()
 	{
+		// The ready screen's item shop keeps the currencies that the start left.
+		ZBMessenger.Broadcast(ZBMsgID.GAME_START);
 		_uiStack.Clear();
 		_CurrentState = UISTATE.E_GAME;
 		ZBApp.LoadLevel("ZBGameLoad");

@@ -2,8 +2,9 @@
 // HTTP server that answers each script from the posted fields and the little state later replies need (users and
 // their nicknames, currencies, zombies and the kinds ever owned, souls, items, deck, mail, friends, map and raid
 // progress, achievements claimed) and the notices and events that the host puts up. What the real server keeps a copy
-// of (zombie grades, the zombie book's order, achievements, gold packs) it reads from the game's own tables, loaded in
-// the same process. It also serves GET /Assets/<path> from the folder named by ZB_ASSET_DIR (404 when missing). Its
+// of (zombie grades and shop prices, the draw pools, the zombie book's order, achievements, gold packs, item prices,
+// dismantle and DNA uninstall prices, the pill cap) it reads from the game's own tables, loaded in the same process; a
+// gem product is credited when the HSP stand-in has delivered it to the user's member number. It also serves GET /Assets/<path> from the folder named by ZB_ASSET_DIR (404 when missing). Its
 // address is the setting ZB_SERVER_ADDRESS ("host:port", default 127.0.0.1:18080), the one the HSP stand-in hands to
 // the game.
 // A reply is {"status", "hash", fields...}; hash = MD5 of status, the request's client_key and the script's
@@ -22,14 +23,13 @@ using SimpleJSON;
 public static class GameServer
 {
 	// Statuses, as the client's handlers read them.
-	const int OK = 1000, ME = 3001, NO_RAID = 9979, NO_RP = 9977, FULL = 9982, NO_TICKET = 9985, NO_USER = 9986,
-		SHORT = 9987, NO_GOLD = 9988, BAD_NICK = 9981, DUP_NICK = 9989, FAILED = 9990, NO_PILL = 9998;
+	const int OK = 1000, ME = 3001, NO_RAID = 9979, NO_RP = 9977, FULL = 9982, NO_USER = 9986, SHORT = 9987, NO_GOLD = 9988, BAD_NICK = 9981, DUP_NICK = 9989, FAILED = 9990, NO_PILL = 9998;
 	const int MAX_FRIENDS = 30, MAX_ZOMBIES = 100, MAX_SOULS = 100, MAX_PILLS = 99;
-	const int ZOMBIE_GOLD = 3000, ZOMBIE_GEM = 30, GACHA_GOLD = 2000, GACHA_RP = 50;
+	const int GACHA_GOLD = 2000, GACHA_RP = 50, FREE_RAIDS = 3;
+	const int PILL_SECONDS = 600;	// ZBUITopInformation's refill: a pill each 600 s below ZBGameDef.PILL_MAX
 	const int GOLD_PER_GEM = 500;	// the zombie shop's rate (ZBBaseZombieInfoTable's ShopGold/ShopGem, e.g. 20000/40)
 	const string MAIL_TIME = "604800000";	// a mail is kept 7 days (ms)
 
-	static readonly int[] GachaTypes = { 110001, 120001, 100041, 100042, 100043, 100044, 100045 };
 	static readonly int[] SoulTypes = { 606011, 606012, 606013 };
 	// The shop's gem products (code, price, gems, bonus).
 	static readonly (string Code, int Price, int Count, int Bonus)[] Products = { ("gem_10", 1, 10, 0), ("gem_55", 5, 50, 5), ("gem_120", 10, 100, 20) };
@@ -45,7 +45,8 @@ public static class GameServer
 
 	class User
 	{
-		public int Index, Gold = 5000, Gem = 50, Pill = 5, RP, Killed, KilledLimitless, RaidTicket = 3, GachaDeluxe;
+		public int Index, Gold = 5000, Gem = 50, Pill = 5, RP, Killed, KilledLimitless, Raids, GachaDeluxe;
+		public DateTime RaidDay = DateTime.UtcNow.Date, PillDue = DateTime.UtcNow.AddSeconds(PILL_SECONDS);
 		public string Id, Nick;
 		public bool Recommended;
 		public char[] Tutorial = new string('0', 103).ToCharArray(), Mission = new string('0', 100).ToCharArray();
@@ -131,6 +132,7 @@ public static class GameServer
 				r.F[WebUtility.UrlDecode(eq < 0 ? pair : pair.Substring(0, eq))] = eq < 0 ? "" : WebUtility.UrlDecode(pair.Substring(eq + 1));
 			}
 			r.U = _Users.Find(u => u.Index == r.I("user_index"));
+			if (r.U != null) Regen(r.U);
 			JSONClass res = r.U != null || !r.F.ContainsKey("user_index") ? script.Fn(r) : Status(NO_USER);
 			if (res["status"].Value == "") res["status"] = new JSONData(OK);
 			res["hash"] = Md5(res["status"].Value + r.S("client_key") + script.Key);
@@ -151,7 +153,7 @@ public static class GameServer
 			int i = r.I("tutorial_index");
 			if (i >= 0 && i < r.U.Tutorial.Length) r.U.Tutorial[i] = '1';
 			// Two tutorials wait for a reward (status 1001): the zombie choice (3) draws a zombie for gold, the mail one (99) gives an item.
-			if (i == 3 && Pay(r.U, GACHA_GOLD, 0)) return Obj("status", 1001, "reward", Reward(r.U, GachaTypes[_Rand.Next(GachaTypes.Length)], 1, 0));
+			if (i == 3 && Pay(r.U, GACHA_GOLD, 0)) return Obj("status", 1001, "reward", Reward(r.U, Draw("ZombieGoldChooses"), 1, 0));
 			if (i == 99) return Obj("status", 1001, "reward", Reward(r.U, 609001, 1, 0));
 			return Status(OK);
 		}),
@@ -202,17 +204,19 @@ public static class GameServer
 
 		// raids: raid_list is the damage done to each raid's boss, by raid number
 		["GetRaidList.jsp"] = ("RAID_LIST_RESPONSE_SALT", r => Obj("raid_list", Arr(r.U.RaidDamage.Select(d => (JSONNode)new JSONData(d))))),
-		["GetRaidResetTime.jsp"] = ("<RAID_RESET_RESPONSE_SECRET>", r => Obj("remain", ((long)(DateTime.UtcNow.Date.AddDays(1) - DateTime.UtcNow).TotalMilliseconds).ToString())),
+		// raid_count is the raids started since the reset, the next midnight (UTC).
+		["GetRaidResetTime.jsp"] = ("<RAID_RESET_RESPONSE_SECRET>", r => Obj("remain", ToRaidReset())),
 		["ReadyRaid.jsp"] = ("READY_RAID_RES_SALT", r => RaidDamage(r.U, r.I("raid_map_index")) >= r.I("boss_hp") ? RaidCleared(r.U)
-			: Obj("next_free_raid_ticket_update_time", "0", "raid_count", r.U.RaidTicket)),
+			: Obj("next_free_raid_ticket_update_time", ToRaidReset(), "raid_count", Raids(r.U))),
 		["StartRaid.jsp"] = ("START_RAID_RES_SALT", r => {
-			int damage = RaidDamage(r.U, r.I("raid_map_index"));
+			int damage = RaidDamage(r.U, r.I("raid_map_index")), n = Raids(r.U);
 			if (damage >= r.I("boss_hp")) return RaidCleared(r.U);
-			if (r.U.RaidTicket <= 0) return Status(NO_TICKET);
-			r.U.RaidTicket--;
+			// ZBUIReady's price: three raids free, then 3 gems for the 4th, 5 for the 5th, 7 for each later one.
+			if (!Pay(r.U, 0, n < FREE_RAIDS ? 0 : n == FREE_RAIDS ? 3 : n == FREE_RAIDS + 1 ? 5 : 7)) return Status(SHORT);
+			r.U.Raids++;
 			JSONClass res = StartGame(r, false);
 			res["boss_hp"] = new JSONData(damage);
-			res["raid_count"] = new JSONData(r.U.RaidTicket);
+			res["raid_count"] = new JSONData(r.U.Raids);
 			return res;
 		}),
 		["EndRaid.jsp"] = ("END_RAID_RES_SALT", r => {
@@ -322,12 +326,17 @@ public static class GameServer
 			r.U.Gem += Products[t].Count + Products[t].Bonus;
 			return Obj("user_gem_count", r.U.Gem);
 		}),
+		// The products that the HSP stand-in's item delivery handed to the user's member number since the last
+		// BuyProduct (their store ids: a shop code, or with the "_gg" that the game adds), as the real server checks
+		// the purchase; the type the game sends (its event shop number) picks nothing.
 		["BuyProduct.jsp"] = ("<BUY_PRODUCT_RES_KEY>", r => {
-			int t = r.I("type");
-			if (t < 0 || t >= Products.Length) return Status(FAILED);
-			r.U.Gem += Products[t].Count + Products[t].Bonus;
-			JSONClass part = Obj("reward", Obj("type", 602000, "index", 602001, "count", Products[t].Count, "bonus", Products[t].Bonus, "event", 0));
-			return Obj("product_list", Arr(new JSONNode[] { Obj("parts", Arr(new JSONNode[] { part })) }));
+			long member;
+			List<string> delivered = long.TryParse(r.U.Id, out member) ? HSPNative.TakeDelivered(member) : new List<string>();
+			var bought = delivered.Select(id => Products.FirstOrDefault(p => id == p.Code || id == p.Code + "_gg")).Where(p => p.Code != null).ToList();
+			if (bought.Count == 0) return Status(FAILED);
+			bought.ForEach(p => r.U.Gem += p.Count + p.Bonus);
+			JSONArray parts = Arr(bought.Select(p => (JSONNode)Obj("reward", Obj("type", 602000, "index", 602001, "count", p.Count, "bonus", p.Bonus, "event", 0))));
+			return Obj("product_list", Arr(new JSONNode[] { Obj("parts", parts) }));
 		}),
 		// The gold packs that ZBUIShopGold shows (ZBShopInfoTable.GoldInfos, type 1-6): their gold and bonus, for gems.
 		["BuyGold.jsp"] = ("<BUY_GOLD_RES_KEY>", r => {
@@ -350,12 +359,19 @@ public static class GameServer
 			r.U.Pill += PillPacks[t].Pill;
 			return Obj("user_relationship_point", r.U.RP, "user_gem_count", r.U.Gem, "user_pill_count", r.U.Pill);
 		}),
-		["GetZombiePrice.jsp"] = ("<SHOP_PRICE_RESPONSE_SECRET>", r => Obj("shop_zombie_list", Arr(r.I("zombie_index") > 0
-			? new JSONNode[] { Obj("index", r.I("zombie_index"), "gold", ZOMBIE_GOLD, "gem", ZOMBIE_GEM) } : new JSONNode[0]))),
+		// A zombie's shop prices, ZBBaseZombieInfoTable's ShopGold and ShopGem (0: not sold for that currency).
+		["GetZombiePrice.jsp"] = ("<SHOP_PRICE_RESPONSE_SECRET>", r => {
+			dynamic z = Table("ZBBaseZombieInfoTable", "GetBaseZombieInfo", r.I("zombie_index"));
+			return Obj("shop_zombie_list", Arr(z == null ? new JSONNode[0] : new JSONNode[] { Obj("index", (int)z.CharID, "gold", (int)z.ShopGold, "gem", (int)z.ShopGem) }));
+		}),
 		["BuyZombie.jsp"] = ("<BUY_ZOMBIE_RESPONSE_SECRET>", r => {
 			User u = r.U;
+			dynamic z = Table("ZBBaseZombieInfoTable", "GetBaseZombieInfo", r.I("zombie_index"));
+			bool gold = r.I("payType") == 1;
+			int price = z == null ? 0 : gold ? z.ShopGold : z.ShopGem;
+			if (price <= 0) return Status(FAILED);
 			if (u.Zombies.Count >= MAX_ZOMBIES) return Status(FULL);
-			if (!Pay(u, r.I("payType") == 1 ? ZOMBIE_GOLD : 0, r.I("payType") == 1 ? 0 : ZOMBIE_GEM)) return Status(_Short);
+			if (!Pay(u, gold ? price : 0, gold ? 0 : price)) return Status(_Short);
 			NewZombie(u, r.I("zombie_index"));
 			return Obj("user_gold_count", u.Gold, "user_gem_count", u.Gem);
 		}),
@@ -369,7 +385,8 @@ public static class GameServer
 			if (!Pay(u, t == 1 ? GACHA_GOLD : 0, !deluxe ? 0 : u.GachaDeluxe == 0 ? 10 : t == 4 ? 27 : 30)) return Status(_Short);
 			if (t == 3) u.RP -= GACHA_RP;
 			if (deluxe) u.GachaDeluxe++;
-			JSONClass z = NewZombie(u, GachaTypes[_Rand.Next(GachaTypes.Length)]);
+			// The pool of the panel that drew it: ZBUIChooseGold's for gold, its friend-point one, ZBUIChooseGem's for gems.
+			JSONClass z = NewZombie(u, Draw(t == 1 ? "ZombieGoldChooses" : t == 3 ? "ZombieFPointChooses" : "ZombieGemChooses"));
 			return Obj("zombie_info", z, "user_gold_count", u.Gold, "user_gem_count", u.Gem, "user_relationship_point", u.RP, "gacha_count_deluxe", u.GachaDeluxe);
 		}),
 		["BuyDNA.jsp"] = ("BUY_DNA_RESPONSE_SALT", r => {
@@ -389,15 +406,22 @@ public static class GameServer
 			it["count"] = new JSONData((int)it["count"] - 1);
 			return Obj("item_index", (int)it["index"], "item_count", (int)it["count"]);
 		}),
+		// A ready item at the ready screen's price a piece (ZBItemInfo.GetPrice at the item's level), in its MoneyType
+		// (1 gold, 2 gems); an upgrade for ZBItemInfo.GetUpgradeCost in gold.
 		["BuyItem.jsp"] = ("BUY_ITEM_RESPONSE_KEY", r => {
 			JSONClass it = Item(r.U, r.I("item_index"));
-			if (r.I("count") <= 0 || !Pay(r.U, 100 * r.I("count"), 0)) return Status(_Short);
+			dynamic info = Table("ZBItemInfoTable", "GetItemInfo", (int)it["index"]);
+			if (info == null || r.I("count") <= 0) return Status(FAILED);
+			int cost = info.GetPrice((int)it["level"]) * r.I("count");
+			if (!Pay(r.U, info.MoneyType == 1 ? cost : 0, info.MoneyType == 2 ? cost : 0)) return Status(_Short);
 			it["count"] = new JSONData((int)it["count"] + r.I("count"));
 			return Obj("gold", r.U.Gold, "item_count", (int)it["count"]);
 		}),
 		["UpgradeItem.jsp"] = ("UPGRADE_ITEM_RESPONSE_SALT", r => {
 			JSONClass it = Item(r.U, r.I("item_index"));
-			if (!Pay(r.U, 500 * (int)it["level"], 0)) return Status(_Short);
+			dynamic info = Table("ZBItemInfoTable", "GetItemInfo", (int)it["index"]);
+			if (info == null) return Status(FAILED);
+			if (!Pay(r.U, info.GetUpgradeCost((int)it["level"]), 0)) return Status(_Short);
 			it["level"] = new JSONData((int)it["level"] + 1);
 			return Obj("item_info", it, "gold", r.U.Gold);
 		}),
@@ -414,7 +438,6 @@ public static class GameServer
 			if (z == null) return Status(FAILED);
 			List<int> mats = Enumerable.Range(1, 5).Select(i => r.I("material_" + i)).Where(i => i != r.I("object") && Zombie(u, i) != null).ToList();
 			if (mats.Count == 0) return Status(FAILED);
-			if (!Pay(u, 100 * mats.Count, 0)) return Status(_Short);
 			// A material gives what its level took (100 a level) plus 50; the level is then the highest whose
 			// total (50·L·(L−1)) the experience reaches: the client's experience table.
 			int exp = (int)z["exp"] + mats.Sum(i => 100 * ((int)Zombie(u, i)["level"] - 1) + 50);
@@ -442,8 +465,9 @@ public static class GameServer
 			User u = r.U;
 			JSONClass z = Zombie(u, r.I("user_zombie_index"));
 			if (z == null) return Status(FAILED);
+			// The price that ZBUIDlgCharacterInfo asks for: ZBZombieInfo.DismantlePrice, by grade.
+			if (!Pay(u, New("ZBZombieInfo", Table("ZBBaseZombieInfoTable", "GetBaseZombieInfo", (int)z["type"])).DismantlePrice(), 0)) return Status(_Short);
 			RemoveZombie(u, (int)z["index"]);
-			u.Gold += 100 * (int)z["level"];
 			int soulType = SoulTypes[_Rand.Next(SoulTypes.Length)];
 			u.Mail.Add(Mail(2, u, Obj("index", soulType, "count", 1, "exp", 0)));
 			return Obj("soul_info", Obj("type", soulType, "exp", 0), "user_gold_count", u.Gold);
@@ -467,6 +491,11 @@ public static class GameServer
 			JSONClass z = Zombie(u, r.I("user_zombie_index"));
 			int socket = r.I("socket_index");
 			if (z == null || socket < 0 || socket >= 3 || z["socket_info"][socket].AsObject == null) return Status(FAILED);
+			// The gold that ZBUIDNAEquip checks: the soul's ZBSoulInfo.UnInstallPrice(true), by its grade.
+			dynamic soul = New("ZBSoulInfo");
+			soul.SoulType = (int)z["socket_info"][socket]["type"];
+			soul.Exp = (int)z["socket_info"][socket]["exp"];
+			if (!Pay(u, soul.UnInstallPrice(true), 0)) return Status(_Short);
 			u.Souls.Add(z["socket_info"][socket].AsObject);
 			z["socket_info"][socket] = new JSONData(0);
 			return Obj("zombie_info", Obj("index", (int)z["index"], "socket_info", z["socket_info"]), "soul_info", Arr(u.Souls), "gold", u.Gold, "gem", u.Gem);
@@ -498,9 +527,10 @@ public static class GameServer
 
 	static JSONClass Login(User u)
 	{
+		Regen(u);
 		return Obj("user_index", u.Index, "nickname", u.Nick, "gold", u.Gold, "gem", u.Gem, "pill", u.Pill, "relationship_point", u.RP,
-			"killed_total", u.Killed, "killed_total_in_limitless", u.KilledLimitless, "raid_count", u.RaidTicket, "gacha_count_deluxe", u.GachaDeluxe,
-			"pill_update_time_remain", "0", "tutorial", new string(u.Tutorial), "mission", new string(u.Mission),
+			"killed_total", u.Killed, "killed_total_in_limitless", u.KilledLimitless, "raid_count", Raids(u), "gacha_count_deluxe", u.GachaDeluxe,
+			"pill_update_time_remain", ToPill(u), "tutorial", new string(u.Tutorial), "mission", new string(u.Mission),
 			"challengs", Arr(u.Challenges.Select(c => (JSONNode)new JSONData(c))), "zombie_info", Arr(u.Zombies), "soul_info", Arr(u.Souls),
 			"deck_info", Arr(u.Deck.Select(d => (JSONNode)new JSONData(d))), "item_info", Arr(u.Items.Values));
 	}
@@ -532,7 +562,7 @@ public static class GameServer
 		u.Gold += r.I("gold");
 		u.Killed += kills;
 		return Obj("is_clear", clear, "mission", new string(u.Mission), "challengs", Arr(u.Challenges.Select(c => (JSONNode)new JSONData(c))),
-			"gold", u.Gold, "gem", u.Gem, "killed_total", u.Killed, "pill", u.Pill, "pill_update_time_remain", "0", "gold_extra", 0, "gold_extra_ratio", 0);
+			"gold", u.Gold, "gem", u.Gem, "killed_total", u.Killed, "pill", u.Pill, "pill_update_time_remain", ToPill(u), "gold_extra", 0, "gold_extra_ratio", 0);
 	}
 
 	// Humans killed in a game: the "killed" list ([{"index","count"}]) and those killed by items.
@@ -541,6 +571,30 @@ public static class GameServer
 		JSONArray killed = r.S("killed") == "" ? null : JSON.Parse(r.S("killed")).AsArray;
 		return (killed == null ? 0 : killed.Sum(k => (int)k["count"])) + r.I("killed_by_item");
 	}
+
+	// The raids started since the last reset, the midnight that GetRaidResetTime counts down to.
+	static int Raids(User u)
+	{
+		if (u.RaidDay != DateTime.UtcNow.Date) { u.RaidDay = DateTime.UtcNow.Date; u.Raids = 0; }
+		return u.Raids;
+	}
+
+	static string ToRaidReset() { return ((long)(DateTime.UtcNow.Date.AddDays(1) - DateTime.UtcNow).TotalMilliseconds).ToString(); }
+
+	// Pills come back as the top bar counts them: one each PILL_SECONDS below ZBGameDef.PILL_MAX; at the cap the next
+	// one's time starts again.
+	static void Regen(User u)
+	{
+		DateTime now = DateTime.UtcNow;
+		int max = Table("ZBGameDef", "PILL_MAX");
+		while (u.Pill < max && u.PillDue <= now) { u.Pill++; u.PillDue = u.PillDue.AddSeconds(PILL_SECONDS); }
+		if (u.Pill >= max) u.PillDue = now.AddSeconds(PILL_SECONDS);
+	}
+
+	static string ToPill(User u) { return ((long)(u.PillDue - DateTime.UtcNow).TotalMilliseconds).ToString(); }
+
+	// A zombie type from one of the game's draw pools (ZBBaseZombieInfoTable's lists, the cards that the draw panels show).
+	static int Draw(string pool) { List<int> types = Table("ZBBaseZombieInfoTable", pool); return types[_Rand.Next(types.Count)]; }
 
 	static int RaidDamage(User u, int raid) { return u != null && raid > 0 && raid < u.RaidDamage.Length ? u.RaidDamage[raid] : 0; }
 
@@ -601,10 +655,15 @@ public static class GameServer
 	// The game's own tables (its ZB* classes, beside the stand-in in this process): a static field, or a static method's result.
 	static dynamic Table(string type, string member, params object[] args)
 	{
-		Type t = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(type)).First(x => x != null);
+		Type t = GameType(type);
 		BindingFlags all = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 		return args.Length > 0 ? t.GetMethod(member, all).Invoke(null, args) : t.GetField(member, all).GetValue(null);
 	}
+
+	// One of the game's objects, for the prices that its own methods work out.
+	static dynamic New(string type, params object[] args) { return Activator.CreateInstance(GameType(type), args); }
+
+	static Type GameType(string type) { return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(type)).First(x => x != null); }
 
 	// The game's achievements (ZBAchievementInfoTable). Of their progress the stand-in records humans killed, which the
 	// slaying ones (701xxx) count; the others stay at 0.
@@ -631,7 +690,8 @@ public static class GameServer
 		return Obj("index", ++_Seq, "type", type, "sender_index", sender.Index, "sender_nickname", sender.Nick, "remain_time", MAIL_TIME, "context", context);
 	}
 
-	// A gift's reward, given to the user: gold 601001, gem 602001, an item 609xxx, a soul 606xxx, else a zombie type.
+	// A gift's reward, given to the user: gold 601001, gem 602001, an item 609xxx, a soul 606xxx, a draw 607xxx (from the
+	// pool of the panel that ZBUIChoose opens for it: 607001 the gold one, else the gem one), else a zombie type.
 	static JSONClass Reward(User u, int index, int count, int exp)
 	{
 		int type = index < 600000 ? 100000 : index / 1000 * 1000;
@@ -641,6 +701,7 @@ public static class GameServer
 		else if (type == 609000) Item(u, index)["count"] = new JSONData((int)Item(u, index)["count"] + count);
 		else if (type == 606000) res["soul_info"] = NewSoul(u, index, exp);
 		else if (type == 100000) res["zombie_info"] = NewZombie(u, index);
+		else if (type == 607000) res["zombie_info"] = NewZombie(u, Draw(index == 607001 ? "ZombieGoldChooses" : "ZombieGemChooses"));
 		return res;
 	}
 

@@ -52,6 +52,7 @@ public static class HSPNative
 	private static long sMemberNo = 0;
 	private static readonly Dictionary<long, Dictionary<string, object>> sMembers = new Dictionary<long, Dictionary<string, object>>();
 	private static readonly Dictionary<long, List<string>> sUndelivered = new Dictionary<long, List<string>>();
+	private static readonly Dictionary<long, List<string>> sDelivered = new Dictionary<long, List<string>>();
 	private static readonly Dictionary<string, long> sCustomData = new Dictionary<string, long>();
 	private static readonly Dictionary<string, long[]> sCoinBalances = new Dictionary<string, long[]>();
 	private static readonly List<Dictionary<string, object>> sCoinHistory = new List<Dictionary<string, object>>();
@@ -469,12 +470,33 @@ public static class HSPNative
 			items = new List<string>();
 		}
 		sUndelivered.Remove(sMemberNo);
+		lock (sDelivered) {
+			if (!sDelivered.ContainsKey(sMemberNo)) {
+				sDelivered[sMemberNo] = new List<string>();
+			}
+			sDelivered[sMemberNo].AddRange(items);
+		}
 		long transactionId = ++sLastSequence;
 		string data = Ok() + Pack(transactionId) + Pack(items.Count);
 		foreach (string item in items) {
 			data += Pack(item);
 		}
 		Answer(handlerNum, data + Pack("transaction " + transactionId + ": " + string.Join(",", items)));
+	}
+
+	/// <summary>
+	/// The products that item deliveries handed to the member since the last call, as the game's server checks a
+	/// purchase (the game-server stand-in asks, from its own thread).
+	/// </summary>
+	public static List<string> TakeDelivered(long memberNo) {
+		lock (sDelivered) {
+			List<string> items;
+			if (!sDelivered.TryGetValue(memberNo, out items)) {
+				items = new List<string>();
+			}
+			sDelivered.Remove(memberNo);
+			return items;
+		}
 	}
 
 	/// <summary>
