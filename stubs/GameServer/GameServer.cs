@@ -4,9 +4,9 @@
 // progress, achievements claimed) and the notices and events that the host puts up. What the real server keeps a copy
 // of (zombie grades and shop prices, the draw pools, the zombie book's order, achievements, gold packs, item prices,
 // dismantle and DNA uninstall prices, the pill cap) it reads from the game's own tables, loaded in the same process; a
-// gem product is credited when the HSP stand-in has delivered it to the user's member number. It also serves GET /Assets/<path> from the folder named by ZB_ASSET_DIR (404 when missing). Its
-// address is the setting ZB_SERVER_ADDRESS ("host:port", default 127.0.0.1:18080), the one the HSP stand-in hands to
-// the game.
+// gem product is credited when the HSP stand-in has delivered it to the user's member number. It also serves
+// GET /Assets/<path> from the folder named by ZB_ASSET_DIR (404 when missing). Its address is the setting
+// ZB_SERVER_ADDRESS ("host:port", default 127.0.0.1:18080), the one the HSP stand-in hands to the game.
 // A reply is {"status", "hash", fields...}; hash = MD5 of status, the request's client_key and the script's
 // response key, as the client's CheckResData checks it.
 using System;
@@ -23,7 +23,8 @@ using SimpleJSON;
 public static class GameServer
 {
 	// Statuses, as the client's handlers read them.
-	const int OK = 1000, ME = 3001, NO_RAID = 9979, NO_RP = 9977, FULL = 9982, NO_USER = 9986, SHORT = 9987, NO_GOLD = 9988, BAD_NICK = 9981, DUP_NICK = 9989, FAILED = 9990, NO_PILL = 9998;
+	const int OK = 1000, ME = 3001, NO_RAID = 9979, NO_RP = 9977, FULL = 9982, NO_USER = 9986, SHORT = 9987,
+		NO_GOLD = 9988, BAD_NICK = 9981, DUP_NICK = 9989, FAILED = 9990, NO_PILL = 9998;
 	const int MAX_FRIENDS = 30, MAX_ZOMBIES = 100, MAX_SOULS = 100, MAX_PILLS = 99;
 	const int GACHA_GOLD = 2000, GACHA_RP = 50, FREE_RAIDS = 3;
 	const int PILL_SECONDS = 600;	// ZBUITopInformation's refill: a pill each 600 s below ZBGameDef.PILL_MAX
