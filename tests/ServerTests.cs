@@ -182,6 +182,7 @@ public class ServerTests : GameTest
 	{
 		TopBar();
 		SignUp("device-1", "Ghoul");
+		Assert.Equal(0, ZBAchievementInfoTable.GetAchieveRewardCount());	// nothing earned yet
 		EndGame(10, 0);
 		Reply(_Srv.SendGetAchieve);
 		Assert.Equal(UISTATE.E_ACHIEVE, UI.CurrentState);

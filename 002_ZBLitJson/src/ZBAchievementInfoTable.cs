@@ -142,8 +142,8 @@ public static class ZBAchievementInfoTable {
 				if(int.Parse(_info.ID.ToString().Substring(3, 3)).Equals(index)) {
 					_info.CurrentCount = count;
 					// Both flags are reset before ClearReward is read, so a saved record can also
-					// take an entry back to uncleared; flags set in Setup, such as IsClear on
-					// 701003, never survive this call.
+					// take an entry back to uncleared; flags set in Setup never survive this
+					// call.
 					_info.IsGetReward = false;
 					_info.IsClear = false;
 
@@ -233,9 +233,9 @@ public static class ZBAchievementInfoTable {
 		_info.RewardID = 602001;
 		_info.RewardCount = 10;
 		_info.IsGetReward = false;
-		// This entry alone starts with IsClear set, so GetAchieveRewardCount counts it as
-		// claimable until a saved record for index 3 overrides the flag.
-		_info.IsClear = true;
+		// Like every other entry, this one starts uncleared until a saved record for index 3
+		// sets the flag.
+		_info.IsClear = false;
 		_info.GoogleID = "GOOGLE_ACHIEVEMENT_ID_003";
 
 		_list.AchieveList.Add(_info);
