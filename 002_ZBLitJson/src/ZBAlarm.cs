@@ -146,7 +146,10 @@ public class ZBAlarm {
 					// 기준시간 Elem인 경우
 					
 					// 이전 Elem 비활성화 검사, 이전 Elem중 비활성화가 아닌 Elem를 찾아야되므로, continue;
-					if(elem.PrevElem != null && elem.PrevElem.bEnable && !elem.PrevElem.bActivated)
+					Elem prevElem = elem.PrevElem;
+					while(prevElem != null && !prevElem.bEnable)
+						prevElem = prevElem.PrevElem;
+					if(prevElem != null && !prevElem.bActivated)
 						continue;
 					
 					if(_RelAccTime >= elem.AlarmTime)
