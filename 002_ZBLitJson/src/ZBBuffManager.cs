@@ -164,6 +164,7 @@ public class ZBBuffManager<T> where T : ZBBuff
 		if(buff != null)
 		{
 			buff.Active = true;
+			buff.Deprecated = false;
 			buff.StartTime = Time.time;
 			buff.BuffVal = buffVal;
 			buff.Duration = duration;
