@@ -113,16 +113,18 @@ public class ZBCameraFade : MonoBehaviour
     {
         _bFading = false;
 
-        if (null != _OnFadeFinish)
-        {
-            _OnFadeFinish(_IsFadeIn);
-        }
+        bool isFadeIn = _IsFadeIn;
 
         // Only a fade-in (overlay to transparent) disables the component; after a fade-out the
         // overlay keeps covering the screen.
-        if (_IsFadeIn)
+        if (isFadeIn)
         {
             SetEnable(false);
+        }
+
+        if (null != _OnFadeFinish)
+        {
+            _OnFadeFinish(isFadeIn);
         }
     }
 }
