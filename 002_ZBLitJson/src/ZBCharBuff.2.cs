@@ -20,7 +20,7 @@ public class ZBCharBuffCheerleader : ZBCharBuff
         base.Activated(param1, param2);
 
         // Reset before applying so the amount undone on removal covers only this activation.
-        _AddVal = 0.0f;
+        RestoreOwnerMoveSpeed();
         // _BuffVal is a rate, not an absolute amount: with MoveSpeed 2.0 and rate 0.25 the owner
         // gains 0.5.
         IncOwnerMoveSpeed(_BuffVal);
@@ -201,9 +201,9 @@ public class ZBCharBuffH1N1 : ZBCharBuff
     {
         base.Activated(param1, param2);
 
-        // Zero the record before taking amounts, so removal gives back only this activation's
-        // share.
-        _AddAbility.Init();
+        // Give back any earlier activation's share and zero the record before taking amounts, so
+        // removal gives back only this activation's share.
+        RestoreDefCharAbility();
 
         DecDefCharAbility(_BuffVal);
 
@@ -387,7 +387,7 @@ public class ZBCharBuffNun : ZBCharBuff
     {
         base.Activated(param1, param2);
 
-        _AddVal = 0.0f;
+        RestoreOwnerAttackSpeed();
         IncOwnerAttackSpeed(_BuffVal);
 
         PlayBuffEffect();
@@ -478,7 +478,7 @@ public class ZBCharBuffPriest : ZBCharBuff
     {
         base.Activated(param1, param2);
 
-        _AddVal = 0.0f;
+        RestoreOwnerLifespan();
         IncOwnerLifespan(_BuffVal);
 
         PlayBuffEffect();
