@@ -36,8 +36,8 @@ public class ZBCharBuffAdrenalin : ZBCharBuff
     public override void Activated(float param1, float param2)
     {
         base.Activated(param1, param2);
-        // Starts the tally at zero so Removed subtracts only what this activation added.
-        _AddAbility.Init();
+        // Gives back any earlier activation's gains and zeroes the tally, so Removed subtracts only what this activation added.
+        RestoreDefCharAbility();
         IncDefCharAbility(_BuffVal); // buffval -> 비율, 만약 부스트개수가 5 개인 경우 _BuffVal는 0.5가 된다.
         PlayBuffEffect();
     }
