@@ -29,7 +29,7 @@ public class ZBCharSkillThrowGrenade : ZBCharSkill
 		_GrenadePos.y += _SkillInfo.CastOffset.y;
 		
 		// The landing point is fixed at cast time, so a target moving afterwards is not followed.
-		_GrenadeDestPos = _Target.Position;
+		_GrenadeDestPos = ZBWorld.IsValidGameObj (_Target) ? _Target.Position : _GrenadePos;
 	}
 	
 	protected override void OnAnimEventTrigger (tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip, int frame)
