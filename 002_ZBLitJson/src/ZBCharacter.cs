@@ -411,8 +411,8 @@ public class ZBCharacter : ZBGameObject
 				ReachedCurTargetPos();
 				return;
 			}
-			// Not normalized here: movement speed scales with this vector's length, so callers are
-			// expected to reach MoveDir only through this path.
+			// The MoveDir setter normalizes, so movement speed depends only on the current speed
+			// setting.
 			_MoveInfo.MoveDir = targetDir;
 				
 			CharRot = ZBConvert.GetRotFromDir4(_MoveInfo.MoveDir);
