@@ -178,8 +178,21 @@ public class MapAndGrowthTests : GameTest
 			peak = Mathf.Max(peak, p.y);
 		}
 		Assert.Equal(10f, peak, 1);
-		Assert.InRange(path[path.Count - 1].x, 20f, 20.5f);
+		// It lands within the reach of 0.5 that its ground track is tested against.
+		Assert.InRange(path[path.Count - 1].x, 19.5f, 20.5f);
 		Assert.False(grenade.IsAlive);
 		Assert.Equal(1, world.DeadCount[ZBWorld.GRENADE].val);
+
+		// Thrown 20 units up the screen, the arc stands above the target from halfway on (up to 22.5 at 15);
+		// the grenade flies on over it and lands on it.
+		grenade = world.SpawnGrenade(1, thrower, 10f, from, from + new Vector2(0f, 20f), 10f);
+		float top = 0f, landed = 0f;
+		for (int frames = 0; grenade.IsAlive && frames < 200; frames++) {
+			EngineHost.RunFrame();
+			top = Mathf.Max(top, grenade.Position.y - from.y);
+			landed = grenade.Position.y - from.y;
+		}
+		Assert.InRange(top, 22f, 22.6f);
+		Assert.InRange(landed, 19.5f, 21f);
 	}
 }

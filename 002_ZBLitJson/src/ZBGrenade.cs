@@ -206,7 +206,7 @@ public class ZBGrenade : ZBGameObject
         }
 
         // destpos 근처에 왔으면
-        if (ReachThresholdTest(Position, _DestPos, _MoveDir, 0.25f))
+        if (ReachThresholdTest(_GrenadeInfo.MoveType == EGrenadeMoveType.Parabola ? _GndPos : Position, _DestPos, _MoveDir, 0.25f))
         {
             ReachedDestPos();
             return;
