@@ -104,6 +104,14 @@ public class MessengerTests : GameTest
 		ZBMessenger.AddListener(ZBMsgID.NET_REQ_ERROR, () => calls++);
 		ZBMessenger.Broadcast(ZBMsgID.NET_REQ_ERROR, ZBMessengerMode.REQUIRE_LISTENER);
 		Assert.Equal(2, calls);
+
+		// A listener that drops itself in its call, as a screen closed by the message does, costs the next one nothing.
+		ZBCallback once = null;
+		once = () => ZBMessenger.RemoveListener(ZBMsgID.NET_CRITICAL_ERROR, once);
+		ZBMessenger.AddListener(ZBMsgID.NET_CRITICAL_ERROR, once);
+		ZBMessenger.AddListener(ZBMsgID.NET_CRITICAL_ERROR, () => calls++);
+		ZBMessenger.Broadcast(ZBMsgID.NET_CRITICAL_ERROR);
+		Assert.Equal(3, calls);
 	}
 
 	[Fact]

@@ -93,15 +93,16 @@ public static class ZBMessenger
         List<Delegate> listenerList;
         if (EventDic.TryGetValue(eventType, out listenerList))
         {
-            // The list is live, and Count is re-read each pass. A listener removed during the
-            // broadcast shifts later ones down and one may be skipped. An added listener is also
-            // called in this pass.
+            // The list is live, and Count is re-read each pass. If the current listener is removed
+            // during its call, the index steps back so the next one is not skipped. An added listener
+            // is also called in this pass.
             for (int i = 0; i < listenerList.Count; ++i)
             {
                 var listener = listenerList[i] as ZBCallback;
                 if (listener != null)
                 {
                     listener();
+                    if (i >= listenerList.Count || !ReferenceEquals(listenerList[i], listener)) --i;
                 }
                 else
                 {
@@ -153,6 +154,7 @@ public static class ZBMessenger<T>
                 if (listener != null)
                 {
                     listener(arg1);
+                    if (i >= listenerList.Count || !ReferenceEquals(listenerList[i], listener)) --i;
                 }
                 else
                 {
@@ -199,6 +201,7 @@ public static class ZBMessenger<T, U>
                 if (listener != null)
                 {
                     listener(arg1, arg2);
+                    if (i >= listenerList.Count || !ReferenceEquals(listenerList[i], listener)) --i;
                 }
                 else
                 {
@@ -244,6 +247,7 @@ public static class ZBMessenger<T, U, V>
                 if (listener != null)
                 {
                     listener(arg1, arg2, arg3);
+                    if (i >= listenerList.Count || !ReferenceEquals(listenerList[i], listener)) --i;
                 }
                 else
                 {
@@ -289,6 +293,7 @@ public static class ZBMessenger<T, U, V, W>
                 if (listener != null)
                 {
                     listener(arg1, arg2, arg3, arg4);
+                    if (i >= listenerList.Count || !ReferenceEquals(listenerList[i], listener)) --i;
                 }
                 else
                 {
@@ -334,6 +339,7 @@ public static class ZBMessenger<T, U, V, W, X>
                 if (listener != null)
                 {
                     listener(arg1, arg2, arg3, arg4, arg5);
+                    if (i >= listenerList.Count || !ReferenceEquals(listenerList[i], listener)) --i;
                 }
                 else
                 {
