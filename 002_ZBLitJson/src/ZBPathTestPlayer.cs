@@ -97,8 +97,8 @@ public class ZBPathTestPlayer : MonoBehaviour {
 				ReachedCurTargetPos();
 				return;
 			}
-			// The direction is left unnormalized, so speed scales with segment length.
-			_MoveDir = diff;
+			// The direction is normalized, so speed does not depend on segment length.
+			_MoveDir = diff.normalized;
 		}
 		else
 			ReachedDestPos();
