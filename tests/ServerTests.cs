@@ -130,6 +130,24 @@ public class ServerTests : GameTest
 		Assert.Equal(2, inven.Count);
 	}
 
+	// The character screen's deck: a drawn zombie put in the second slot, then the lead dragged out of the
+	// first (allowed, as two are in the deck) saves the deck with its first slot empty.
+	[Fact]
+	public void DeckIsSavedWithItsFirstSlotEmptied()
+	{
+		SignUp("device-1", "Ghoul");
+		Reply(() => _Srv.SendGachaZombie(1));
+		ZBZombieInfo drawn = User.ZombieInven.ZombieInvenList[1];
+		User.ZombieSlot.SetZombie(1, drawn);
+		Assert.True(User.ZombieSlot.IsFirstSlotCheck());
+		User.ZombieSlot.RemoveZombie(0);
+
+		Reply(_Srv.SendUpdateZombieDeck);
+		Assert.Null(User.ZombieSlot.ZombieSlotList[0]);
+		Assert.Same(drawn, User.ZombieSlot.ZombieSlotList[1]);
+		Assert.True(drawn.bSlot);
+	}
+
 	[Fact]
 	public void SearchFindsAnotherUserByNickname()
 	{

@@ -387,9 +387,9 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 		}
 		wwwForm.AddField("client_key", data.ClientKey);
 		data.wwwForm				= wwwForm;
-		// The hash reads slot 0 without a null check, unlike the loop above, so slot 0 must hold a
-		// zombie when this is called.
-		data.HashStr				= ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.UserIndex.ToString() + ZBSingletonObj<ZBApp>.Instance.UserData.ZombieSlot.ZombieSlotList[0].Index.ToString() + data.ClientKey + "UPDATE_DECK_REQUEST_SALT";
+		// The hash reads slot 0 the same way as the loop above, using 0 when slot 0 is empty.
+		int iFirstIdx				= ( ZBSingletonObj<ZBApp>.Instance.UserData.ZombieSlot.ZombieSlotList[0] != null )? ZBSingletonObj<ZBApp>.Instance.UserData.ZombieSlot.ZombieSlotList[0].Index: 0;
+		data.HashStr				= ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.UserIndex.ToString() + iFirstIdx.ToString() + data.ClientKey + "UPDATE_DECK_REQUEST_SALT";
 		_ReqDataQ.Enqueue(data);
 	}
 	
