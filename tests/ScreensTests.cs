@@ -358,6 +358,25 @@ public class ScreensTests : GameTest
 		Assert.True(tutorials.IsTutorialActive(1099));
 	}
 
+	// The back key over two open dialogs of the top bar closes the one opened last.
+	[Fact]
+	public void BackKeyClosesTheDialogOpenedLast()
+	{
+		ZBUIDlgSoulMessage message = Dlg<ZBUIDlgSoulMessage>(ZBRes.EDlgID.SoulMessage);
+		ZBUIGameQuitDlg quit = Dlg<ZBUIGameQuitDlg>(ZBRes.EDlgID.QUIT);
+		ZBUITopInformation top = Show(Prefab<ZBUITopInformation>("_top", message, quit));
+		Set(UI, "_TopInfo", top);
+		top.ShowDlg(ZBRes.EDlgID.SoulMessage, "bought");
+		top.ShowDlg(ZBRes.EDlgID.QUIT);
+
+		Input.SetKey(KeyCode.Escape, true);
+		EngineHost.RunFrame();
+		Input.SetKey(KeyCode.Escape, false);
+		EngineHost.RunFrame();
+		Assert.False(quit.gameObject.activeSelf);
+		Assert.True(message.gameObject.activeSelf);
+	}
+
 	// The draw screen from the lobby: the gold panel's draw and the gem panel's each give a zombie of the pool that the panel shows.
 	[Fact]
 	public void GoldAndGemDrawsGiveAZombieOfTheirPanelsPool()

@@ -181,8 +181,8 @@ public class ZBUIDlgManager
         if (_DlgStack.Count <= 0)
             return false;
 
-        // Back goes to index 0, the dialog opened first, not the latest one.
-        ZBUIDlg dlg = FindDlg(_DlgStack[0].DlgID);
+        // Back goes to the last index, the dialog opened most recently.
+        ZBUIDlg dlg = FindDlg(_DlgStack[_DlgStack.Count - 1].DlgID);
         if (dlg == null)
             return false;
 
