@@ -145,7 +145,7 @@ public class ZBUIDragDropSlotItem : ZBUIDragDropItem
 			{
 				// Dropping onto itself changes nothing locally, but the refresh and deck send
 				// below still run.
-				if(!zombieslot.gameObject.Equals(this.gameObject))
+				if(!zombieslot.gameObject.Equals(this.gameObject) && zombieslot.GetComponent<ZBUIDragDropSlotItem>() != null)
 				{
 					ZBUIDragDropSlotItem slotitem = zombieslot.GetComponent<ZBUIDragDropSlotItem>();
 					ZBZombieInfo zombieinfo = slotitem.ZombieInfo;
