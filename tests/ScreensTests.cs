@@ -328,8 +328,8 @@ public class ScreensTests : GameTest
 		Assert.Equal(soul.SoulIndex, lead.GetSoulInfo(0).SoulIndex);
 	}
 
-	[Fact]
-	public void TutorialsFriendStepStartsWhenTheFriendListClosesNotWhenItOpens()
+	// The friend list for a stage (which the top bar holds) with the parts that its Activate finds by name and the row it adds.
+	static ZBUIFriendSelect FriendList()
 	{
 		ZBUIFriendSelect list = Dlg<ZBUIFriendSelect>(ZBRes.EDlgID.FriendSelect);
 		ZBUIFriendSelectList row = Show(Prefab<ZBUIFriendSelectList>("row"));
@@ -344,6 +344,13 @@ public class ScreensTests : GameTest
 		list.transform.Find("list_friend/grid").gameObject.AddComponent<UIGrid>();
 		list.transform.Find("txt_title").gameObject.AddComponent<UILabel>();
 		list.transform.Find("txt_state").gameObject.AddComponent<UILabel>();
+		return list;
+	}
+
+	[Fact]
+	public void TutorialsFriendStepStartsWhenTheFriendListClosesNotWhenItOpens()
+	{
+		ZBUIFriendSelect list = FriendList();
 		ZBUITopInformation top = Show(Prefab<ZBUITopInformation>("_top", list));
 		Set(UI, "_TopInfo", top);
 		ZBTutorialManager tutorials = ZBSingletonObj<ZBTutorialManager>.Instance;
@@ -356,6 +363,25 @@ public class ScreensTests : GameTest
 		Assert.False(tutorials.IsTutorialActive(1099));
 		top.OnFriendSelectHide();
 		Assert.True(tutorials.IsTutorialActive(1099));
+	}
+
+	// A friend picked, the list closed and opened again: the stage starts with the built-in helper checked on top.
+	[Fact]
+	public void ReopenedFriendListStartsTheStageWithTheBuiltInHelper()
+	{
+		ZBUIFriendSelect list = FriendList();
+		Get<ZBUIFriendSelectList>(list, "_FriendSelectList").gameObject.SetActive(false);	// the row prefab, an asset in the game
+		ZBUITopInformation top = Show(Prefab<ZBUITopInformation>("_top", list));
+		Set(UI, "_TopInfo", top);
+		ZBFriendInfo friend = new ZBFriendInfo(ZBMapInfoTable.LastMapID) { UserIndex = 7, IsFriend = true };
+		User.GameFriendList.Add(friend);
+		ZBMessenger.Broadcast(ZBMsgID.GAME_START_FRIEND);
+		Cards<ZBUIFriendSelectList>(list.transform.Find("list_friend/grid").GetComponent<UIGrid>()).Single(r => r.FriendInfo == friend).OnSelectClick();
+		Assert.Equal(7, list.FriendUserIndex);
+		top.OnFriendSelectHide();
+
+		ZBMessenger.Broadcast(ZBMsgID.GAME_START_FRIEND);
+		Assert.Equal(0, list.FriendUserIndex);
 	}
 
 	// The back key over two open dialogs of the top bar closes the one opened last.

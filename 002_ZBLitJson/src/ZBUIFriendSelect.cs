@@ -161,6 +161,7 @@ public class ZBUIFriendSelect : ZBUIDlg
 			childObj.GetComponent<ZBUIFriendSelectList>().SetFriend(this, user);
 			// The built-in helper's zombie is set as the default before the user picks anyone.
 			ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.SetFriendZombie(user.ZombieInfo);
+			FriendUserIndex = user.UserIndex;
 			_TitleLabel.text = ZBStringTable.Get("GAME_FRIEND_SELECT");
 			_DescLabel.text = string.Empty;
 		}
