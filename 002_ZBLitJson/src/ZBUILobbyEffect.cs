@@ -109,7 +109,7 @@ public class ZBUILobbyEffect : MonoBehaviour {
         ZBSingletonObj<ZBUIManager>.Instance.IsLobbyEffect = false;
     }
 
-    void OnDiable() {
+    void OnDestroy() {
         if( ZBSingletonObj<ZBUIManager>.IsValid() ) {
             ZBSingletonObj<ZBUIManager>.Instance.IsLobbyEffect = false;
             ZBSingletonObj<ZBUIManager>.Instance.IsRaidOpenEffect = false;
