@@ -148,8 +148,8 @@ public class ZBUILobbyRaid : MonoBehaviour
             {
                 _Open.SetActive(false);
 
-                // With the lobby effect flag set, the clear group appears only through the delayed
-                // animation. That happens only when the map just played belongs to this raid.
+                // With the lobby effect flag set, the clear group appears through the delayed
+                // animation when the map just played belongs to this raid, and at once otherwise.
                 if (ZBSingletonObj<ZBUIManager>.Instance.IsLobbyEffect)
                 {
                     if (ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(90106006) && _RaidIndex.Equals(1) ||
@@ -164,6 +164,10 @@ public class ZBUILobbyRaid : MonoBehaviour
                     {
                         StartCoroutine(RaidClearAni());
                     }
+                    else
+                    {
+                        _Clear.SetActive(true);
+                    }
                 }
                 else
                 {
@@ -172,8 +176,9 @@ public class ZBUILobbyRaid : MonoBehaviour
             }
             else
             {
-                // Same rule for the open state: with the flag set, the open button appears only
-                // after RaidOpenAni.
+                // Same rule for the open state: with the flag set, the open button appears
+                // after RaidOpenAni when the map just played opens this raid, and at once
+                // otherwise.
                 if (ZBSingletonObj<ZBUIManager>.Instance.IsRaidOpenEffect)
                 {
                     if (ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(31002010) && _RaidIndex.Equals(1) ||
@@ -187,6 +192,10 @@ public class ZBUILobbyRaid : MonoBehaviour
                         ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(32043095) && _RaidIndex.Equals(9))
                     {
                         StartCoroutine(RaidOpenAni());
+                    }
+                    else
+                    {
+                        _Open.SetActive(true);
                     }
                 }
                 else
