@@ -93,6 +93,8 @@ public class ZBUIMapDlgQuest : ZBUIDlg {
 				_QuestLabels[i].text = string.Empty;
 				_QuestLabels[i].color = Color.white;
 				NGUITools.SetActive(_QuestCheckObjs[i], false);
+				_QuestRewardSprites[i].spriteName = string.Empty;
+				_QuestRewardLabel[i].text = string.Empty;
 			}
 		}
 	}
