@@ -403,6 +403,25 @@ public class ScreensTests : GameTest
 		Assert.True(message.gameObject.activeSelf);
 	}
 
+	// The endless game's result: a touch finishes Lala's text, the next shows the rankers passed, the one after leaves.
+	[Fact]
+	public void EndlessResultShowsThePassedRankersOnceThenLeaves()
+	{
+		GameObject go = new GameObject("grp_tt_LM");
+		go.SetActive(false);
+		go.AddComponent<TweenPosition>();
+		ZBUIResultLala_grp_tt_LM lala = go.AddComponent<ZBUIResultLala_grp_tt_LM>();
+		EngineHost.FillSceneData(lala);
+		go.SetActive(true);
+		ZBSingletonObj<ZBApp>.Instance.GameData.GameResult.DefeatedRankers.Add(new ZBRankerInfo());
+		lala.StartTextEffect("Well done");
+
+		Assert.True(lala.HandleTouchScreen());
+		Assert.True(lala.HandleTouchScreen());
+		Assert.True(Get<ZBUIResultRankPanel>(lala, "_ResultRankPanel").gameObject.activeSelf);
+		Assert.False(lala.HandleTouchScreen());
+	}
+
 	// The draw screen from the lobby: the gold panel's draw and the gem panel's each give a zombie of the pool that the panel shows.
 	[Fact]
 	public void GoldAndGemDrawsGiveAZombieOfTheirPanelsPool()

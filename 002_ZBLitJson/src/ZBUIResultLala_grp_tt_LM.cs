@@ -21,6 +21,8 @@ public class ZBUIResultLala_grp_tt_LM : ZBUIResultLala_grp_tt_base
     [SerializeField]
     private UILabel _EventPerLabel;
 
+    private bool _RankPanelShown;
+
     protected override void Awake()
     {
         base.Awake();
@@ -50,8 +52,7 @@ public class ZBUIResultLala_grp_tt_LM : ZBUIResultLala_grp_tt_base
 
     /// <summary>
     /// Touch order is: finish the text, then show the rank panel if any rankers were passed, then
-    /// leave. Showing the panel again does not change the ranker count, so each later touch keeps
-    /// returning true here.
+    /// leave. The panel is shown only once, so the touch after it returns false here.
     /// </summary>
     public override bool HandleTouchScreen()
     {
@@ -60,8 +61,9 @@ public class ZBUIResultLala_grp_tt_LM : ZBUIResultLala_grp_tt_base
             base.StopTextEffect();
             return true;
         }
-        if (0 < ZBSingletonObj<ZBApp>.Instance.GameData.GameResult.DefeatedRankers.Count)
+        if (!this._RankPanelShown && 0 < ZBSingletonObj<ZBApp>.Instance.GameData.GameResult.DefeatedRankers.Count)
         {
+            this._RankPanelShown = true;
             this._ResultRankPanel.Activate(true);
             return true;
         }
