@@ -111,6 +111,30 @@ public class BattleTests : GameTest
 		Assert.Same(zombie, SpawnZombie(Vector2.zero));
 	}
 
+	// Meat (the lucky cat, item 609011) within a zombie's pick distance of 8 is what it goes for; meat
+	// farther off is passed over.
+	[Fact]
+	public void ZombieFindsTheMeatWithinItsPickDistance()
+	{
+		BuildBattle();
+		GameObject meat = new GameObject("Item");
+		meat.SetActive(false);
+		meat.AddComponent<ZBPooledObject>();
+		meat.AddComponent<Animation>();
+		EngineHost.FillSceneData(meat.AddComponent<ZBItem>());
+		Transform model = meat.transform.Find("_Model");
+		model.gameObject.AddComponent<tk2dSpriteAnimator>();
+		new GameObject("shadow").AddComponent<tk2dSprite>().transform.SetParent(model, false);
+		ZBObjectPool.NewPool(new GameObject("_items"), "Item", meat.GetComponent<ZBPooledObject>(), 2, 1, 4, ZBObjectPool.EPoolExceededMode.Ignore, false, 1f);
+		ZBZombie zombie = SpawnZombie(Vector2.zero);
+		ZBItemInfo cat = ZBItemInfoTable.GetItemInfo(609011);
+
+		ZBItem far = _World.SpawnItem(cat, null, new Vector2(12f, 0f));
+		Assert.Null(zombie.FindMeat());
+		ZBItem near = _World.SpawnItem(cat, null, new Vector2(3f, 0f));
+		Assert.Same(near, zombie.FindMeat());
+	}
+
 	// The map's name slides in when the battle opens; the dialog waits 3 s, plays its tweens back and
 	// hides 1 s later, once they are back where they started.
 	[Fact]

@@ -187,9 +187,9 @@ public class ZBZombie : ZBCharacter
                 continue;
 
             float distSq = (myPos - item.Position).sqrMagnitude;
-            // Items closer than ITEM_PICK_DIST_SQ are skipped here; the nearest remaining meat
+            // Items farther than ITEM_PICK_DIST_SQ are skipped here; the nearest remaining meat
             // wins.
-            if (distSq < findDistSq)
+            if (distSq > findDistSq)
                 continue;
 
             if (distSq < nearestDistSq)
