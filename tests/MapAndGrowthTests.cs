@@ -41,12 +41,12 @@ public class MapAndGrowthTests : GameTest
 		Reply(_Srv.SendEndGame);
 	}
 
-	// The raid's boss beaten in one game.
-	void EndRaid(int mapRaidID)
+	// The raid's boss beaten in one game, or left with bossHP.
+	void EndRaid(int mapRaidID, float bossHP = 0f)
 	{
 		App.GameData.CurGameInfo.MapID = mapRaidID;
 		App.GameData.GameResult.StartBossHP.val = ZBMapInfoTable.GetMapRaidInfo(mapRaidID).BossMaxHP;
-		App.GameData.GameResult.EndBossHP.val = 0f;
+		App.GameData.GameResult.EndBossHP.val = bossHP;
 		Reply(_Srv.SendEndRaid);
 	}
 
@@ -65,6 +65,9 @@ public class MapAndGrowthTests : GameTest
 		Assert.True(ZBMapInfoTable.IsMapRaidLock(2));
 		Assert.True(ZBMapInfoTable.GetMapRaidInfo(90102002).IsMapRaidLock);
 
+		// A boss left with a tenth of a hit point still stands.
+		EndRaid(90101001, 0.1f);
+		Assert.False(ZBMapInfoTable.IsMapRaidAreaClear(90101));
 		EndRaid(90101001);
 		Assert.True(ZBMapInfoTable.IsMapRaidAreaClear(90101));
 		Assert.False(ZBMapInfoTable.IsMapRaidAreaClear(90102));

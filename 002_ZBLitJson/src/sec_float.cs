@@ -29,8 +29,8 @@ public class sec_float
 
     private float Get()
     {
-        // Uses an approximate compare because adding the key and taking it off again can round.
-        if (!Mathf.Approximately(_Value, (_ChkValue - _KeyVal)))
+        // Re-applies the key to the value and compares against the shifted copy, so no rounding is lost.
+        if (!Mathf.Approximately(_ChkValue, (_Value + _KeyVal)))
         {
             return 0.0f;
         }
