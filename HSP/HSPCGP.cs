@@ -374,17 +374,15 @@ public class HSPCGP {
 		
 		HSPUnityPlugin.Log("[HSPCGP] GetPromotionInfo");
 		
-		int ret = HSPUnityPluginController.hsp_cgp_getPromotionInfo();
+		int promotionInfoNum = HSPUnityPluginController.hsp_cgp_getPromotionInfo();
 		
 		// A negative handle means no promotion is available, and the caller gets null. Handle 0
 		// and above is wrapped, and the caller owns it and should Dispose it.
-		if (ret < 0) {
+		if (promotionInfoNum < 0) {
 			return null;
 		}
 		
-		HSPPromotionInfo promotionInfo = new HSPPromotionInfo(ret);
-		
-		return promotionInfo;
+		return new HSPPromotionInfo(promotionInfoNum);
 	}
 
 	public static bool LaunchPromotion() {
@@ -467,13 +465,11 @@ public class HSPCGP {
 			// Every item created here holds a native handle, and the caller is responsible for
 			// disposing each one.
 			for(int i=0;i<count;i++) {
-				int num = 0;
+				int promotionItemNum = 0;
 				
-				HSPUnityPlugin.GetIntValue(ref itemNums, ref num);
+				HSPUnityPlugin.GetIntValue(ref itemNums, ref promotionItemNum);
 
-				HSPCGP.HSPPromotionItem item = new HSPPromotionItem(num);
-
-				promotionItemList.Add(item);
+				promotionItemList.Add(new HSPPromotionItem(promotionItemNum));
 			}
 
 			
@@ -491,12 +487,12 @@ public class HSPCGP {
 
 		// A null promotionItem throws here before the native call is made. The same applies to the
 		// other overloads that take a promotion item.
-		int ret = promotionItem.GetHSPPromotionItemId();
+		int promotionItemNum = promotionItem.GetHSPPromotionItemId();
 		
-		Debug.Log("[HSPCGP] LaunchPromotion("+ ret + ")");
+		Debug.Log("[HSPCGP] LaunchPromotion("+ promotionItemNum + ")");
 
 		
-		return HSPUnityPluginController.hsp_cgp_launchPromotion(ret);
+		return HSPUnityPluginController.hsp_cgp_launchPromotion(promotionItemNum);
 	}
 	
 	public static bool LaunchPromotionListInWeb() {
@@ -509,20 +505,20 @@ public class HSPCGP {
 
 	public static bool CompletePromotion(HSPCGP.HSPPromotionItem promotionItem) {
 
-		int ret = promotionItem.GetHSPPromotionItemId();
+		int promotionItemNum = promotionItem.GetHSPPromotionItemId();
 		
-		Debug.Log("[HSPCGP] CompletePromotion("+ ret + ")");
+		Debug.Log("[HSPCGP] CompletePromotion("+ promotionItemNum + ")");
 
-		return HSPUnityPluginController.hsp_cgp_completePromotion(ret);
+		return HSPUnityPluginController.hsp_cgp_completePromotion(promotionItemNum);
 	}
 
 	public static bool CompleteInstallPromotion(HSPCGP.HSPPromotionItem promotionItem) {
 
-		int ret = promotionItem.GetHSPPromotionItemId();
+		int promotionItemNum = promotionItem.GetHSPPromotionItemId();
 		
-		HSPUnityPlugin.Log("[HSPCGP] CompleteInstallPromotion("+ ret + ")");
+		HSPUnityPlugin.Log("[HSPCGP] CompleteInstallPromotion("+ promotionItemNum + ")");
 	
-		return HSPUnityPluginController.hsp_cgp_completeInstallPromotion(ret);
+		return HSPUnityPluginController.hsp_cgp_completeInstallPromotion(promotionItemNum);
 	}
 
 	

@@ -150,14 +150,14 @@ public class HSPCoin : IDisposable
 		}
 		// The native side returns -1 when it cannot build the instance. Any other value is the
 		// object number to wrap.
-		int callbackHandler = HSPUnityPluginController.hsp_coin_createCoinInstance( strKeyArray, strValueArray, intKeyArray, intValueArray, longKeyArray, longValueArray );
-		if( callbackHandler == -1 )
+		int coinNum = HSPUnityPluginController.hsp_coin_createCoinInstance( strKeyArray, strValueArray, intKeyArray, intValueArray, longKeyArray, longValueArray );
+		if( coinNum == -1 )
 		{
 			// Failure is reported only as null. No exception is thrown.
 			return null;
 		}
 
-		return new HSPCoin( callbackHandler );
+		return new HSPCoin( coinNum );
 	}
 
 	/// <summary>
@@ -238,13 +238,13 @@ public class HSPCoin : IDisposable
 		HSPUnityPlugin.Log( "[HSPCoin] CreateAddCoin" );
 		// The fixed leading argument is passed unchanged on every charge, and callers cannot set
 		// it.
-		int callbackHandler = HSPUnityPluginController.hsp_coin_createAddCoin( 2968, coinTypeCode, amount, memo );
+		int coinNum = HSPUnityPluginController.hsp_coin_createAddCoin( 2968, coinTypeCode, amount, memo );
 
-		if( callbackHandler == -1 )
+		if( coinNum == -1 )
 		{
 			return null;
 		}
-		return new HSPCoin( callbackHandler );
+		return new HSPCoin( coinNum );
 	}
 
 	/// <summary>
@@ -261,13 +261,13 @@ public class HSPCoin : IDisposable
 	public static HSPCoin CreateRemoveCoin( string coinTypeCode, string itemTypeCode, long amount, string memo )
 	{
 		HSPUnityPlugin.Log( "[HSPCoin] CreateRemoveCoin" );
-		int callbackHandler = HSPUnityPluginController.hsp_coin_createRemoveCoin( coinTypeCode, itemTypeCode, amount, memo );
+		int coinNum = HSPUnityPluginController.hsp_coin_createRemoveCoin( coinTypeCode, itemTypeCode, amount, memo );
 
-		if( callbackHandler == -1 )
+		if( coinNum == -1 )
 		{
 			return null;
 		}
-		return new HSPCoin( callbackHandler );
+		return new HSPCoin( coinNum );
 	}
 
 	/// <summary>
@@ -284,13 +284,13 @@ public class HSPCoin : IDisposable
 	public static HSPCoin CreateSendCoin( long receiveMemberNo, string coinTypeCode, long amount, string memo )
 	{
 		HSPUnityPlugin.Log( "[HSPCoin] CreateSendCoin" );
-		int callbackHandler = HSPUnityPluginController.hsp_coin_createSendCoin( receiveMemberNo, coinTypeCode, amount, memo );
+		int coinNum = HSPUnityPluginController.hsp_coin_createSendCoin( receiveMemberNo, coinTypeCode, amount, memo );
 
-		if( callbackHandler == -1 )
+		if( coinNum == -1 )
 		{
 			return null;
 		}
-		return new HSPCoin( callbackHandler );
+		return new HSPCoin( coinNum );
 	}
 
 	/// <summary>

@@ -221,11 +221,11 @@ public class HSPCore {
 	/// <returns>The service properties.</returns>
 	public HSPServiceProperties GetServiceProperties() {
 		HSPUnityPlugin.Log("[HSPCore] GetServiceProperties");
-		int handlerNum = HSPUnityPluginController.hsp_core_getServiceProperties();
+		int servicePropertiesNum = HSPUnityPluginController.hsp_core_getServiceProperties();
 		// Any non-negative native result counts as present and returns the one static
 		// HSPServiceProperties built with the class, so every call shares the same object. A
 		// negative result gives null.
-		if(handlerNum >= 0) {
+		if(servicePropertiesNum >= 0) {
 			return sServiceProperties;
 		}
 		

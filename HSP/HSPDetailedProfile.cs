@@ -105,12 +105,10 @@ public class HSPDetailedProfile : IDisposable {
 	public DateTime GetPunishmentEndDate(HSPPunishmentType type) {
 		HSPUnityPlugin.Log("[HSPDetailedProfile] GetPunishmentEndDate");
         string dateStr = HSPUnityPluginController.hsp_detailedProfile_getPunishmentEndDate(mDetailedProfileNum, (int) type);
-		DateTime date = new DateTime();
         // The native string must be exactly 14 digits, year through second, with no separators.
         // Anything else, including null or an empty string, makes ParseExact throw. The null
         // provider means the current culture is used, and the result has DateTimeKind.Unspecified.
-        date = DateTime.ParseExact(dateStr, "yyyyMMddHHmmss", null);
-		return date;
+        return DateTime.ParseExact(dateStr, "yyyyMMddHHmmss", null);
 	}
 	
 	public bool IsIdpIDExposed(HSPIDPCode code) {

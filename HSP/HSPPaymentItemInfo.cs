@@ -41,10 +41,8 @@ public class HSPPaymentItemInfo{
    	 /// </summary>
    	 public override string ToString() {
       	  HSPUnityPlugin.Log("[HSPPaymentItemInfo] ToString");
-		  string tempString = "[HSPPaymentItemInfo] mItemID="+mItemID+",mItemName="+mItemName+",mItemProvideType="+mItemProvideType+",mItemUseType="+mItemUseType
+		  return "[HSPPaymentItemInfo] mItemID="+mItemID+",mItemName="+mItemName+",mItemProvideType="+mItemProvideType+",mItemUseType="+mItemUseType
 			  				+ ",mItemDescription="+mItemDescription+",mItemInfomation="+mItemInfomation+",mItemQuantity="+mItemQuantity;
-		  
-        return tempString;
     }
 
    	 public string GetItemID() {

@@ -381,14 +381,14 @@ public class HSPTwitter {
 
 		// The list is copied into a plain array for the native call; an empty list gives a
 		// zero-length array, e.g. 3 IDs give a 3-element array in the same order.
-		long[] jaggedArray = new long[idCodes.Count];
-		int countNum = 0;
+		long[] idCodeArray = new long[idCodes.Count];
+		int index = 0;
 		foreach(var idCode in idCodes){
-			jaggedArray[countNum] = idCode;
-			countNum++;
+			idCodeArray[index] = idCode;
+			index++;
 		}
 
-		HSPUnityPluginController.hsp_twitter_requestFriendInfos(jaggedArray, callbackNumber);
+		HSPUnityPluginController.hsp_twitter_requestFriendInfos(idCodeArray, callbackNumber);
 	}
 
 }

@@ -20,8 +20,7 @@ public class HSPUiFactory {
 			return null;
 		}
 
-		HSPUiUri uiUri = new HSPUiUri(uiUriNum);
-		return uiUri;
+		return new HSPUiUri(uiUriNum);
 	}
 
 }

@@ -50,9 +50,7 @@ public class HSPUiLauncher {
 		
 		// The returned HSPUiUri wraps a native object number; the caller owns it and releases it
 		// via Dispose.
-		HSPUiUri uiUri = new HSPUiUri(HSPUnityPluginController.hsp_uiLauncher_getCurrentView());
-
-		return uiUri;
+		return new HSPUiUri(HSPUnityPluginController.hsp_uiLauncher_getCurrentView());
 	}
 
 	/// @brief UIイベントリスナー
