@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Issue 3's jobs: a character's attack skill hitting when its tk2d clip reaches the frame that
+/// A character's attack skill hitting when its tk2d clip reaches the frame that
 /// carries the attack event, and a dialog driven by NGUI tweens that the game waits on.
 /// </summary>
 public class BattleTests : GameTest

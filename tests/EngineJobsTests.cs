@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Issue 2's jobs, run by the frame loop: the state machine, timer and alarm that states and skills
+/// Jobs run by the frame loop: the state machine, timer and alarm that states and skills
 /// tick, the world paused over the messenger, the object pool and the queued path finder.
 /// </summary>
 public class EngineJobsTests : GameTest

@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Issue 10's jobs: the map-select rules after a clear (ZBMapInfoTable fed by the game server's
+/// The map-select rules after a clear (ZBMapInfoTable fed by the game server's
 /// replies), a zombie's level from its experience (ZBExpTable read by the upgrade dialog) and a
 /// grenade's arc (ZBQuadEqa in ZBGrenade's flight).
 /// </summary>

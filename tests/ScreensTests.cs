@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Issue 10's screens against the game-server stand-in. No UI bundle ships, so each screen is built as its
+/// The game's screens against the game-server stand-in. No UI bundle ships, so each screen is built as its
 /// prefab would hold it (scene placeholders, the parts they can't give set here); cards are dragged as
 /// NGUI's event system delivers a drag.
 /// </summary>
