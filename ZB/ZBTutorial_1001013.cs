@@ -21,21 +21,21 @@ public class ZBTutorial_1001013: ZBSubTutorial
 				}
 			}
 		}
-		else if (taskID == 3)
+		else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
 		{
 			if (IsActiveButNotStarted())
 			{
 				OnStart();
 			}
 		}
-		else if (taskID == 7)
+		else if (taskID == ZBTTID.LALA_OPENED)
 		{
 			if (IsActiveButNotCompleted())
 			{
 				LalaOpened();
 			}
 		}
-		else if (taskID == 8)
+		else if (taskID == ZBTTID.LALA_CLOSED)
 		{
 			if (IsActiveButNotCompleted())
 			{

@@ -10,28 +10,28 @@ public class ZBTutorial_1002001 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 100)
+        if (taskID == ZBTTID.ENTER_LOBBY)
         {
             if (IsNotActive())
             {
                 OnActive();
             }
         }
-        else if (taskID == 3)
+        else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
         {
             if (IsActiveButNotStarted())
             {
                 OnStart();
             }
         }
-        else if (taskID == 5)
+        else if (taskID == ZBTTID.DOCTOR_OPENED)
         {
             if (IsActiveButNotCompleted())
             {
                 DoctorOpened();
             }
         }
-        else if (taskID == 6)
+        else if (taskID == ZBTTID.DOCTOR_CLOSED)
         {
             if (IsActiveButNotCompleted())
             {

@@ -27,7 +27,7 @@ public class ZBTutorial_10020021 : ZBSubTutorial
         base.OnActive();
         // Takes the zombie's display name from base zombie info 140001 and formats it into the
         // message.
-        ZBBaseZombieInfo zBase = ZBBaseZombieInfoTable.GetBaseZombieInfo(140001);
+        ZBBaseZombieInfo zBase = ZBBaseZombieInfoTable.GetBaseZombieInfo(ZBID.ZOMBIE_WORKER);
         string msg = string.Format(ZBStringTable.Get("TUTORIAL_MSG_2_21"), zBase.Name);
         ZBSingletonObj<ZBUIManager>.Instance.TopInfo.ShowMsgBox(ZBRes.EMsgBoxType.MB_OK,
             msg,

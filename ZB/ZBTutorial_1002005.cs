@@ -26,7 +26,7 @@ public class ZBTutorial_1002005 : ZBSubTutorial
                 }
             }
         }
-        else if (taskID == 101)
+        else if (taskID == ZBTTID.ENTER_MAP_SELECT)
         {
             // Task 101 is accepted only while inactive, so once the step is active a repeat of it
             // changes nothing.
@@ -36,7 +36,7 @@ public class ZBTutorial_1002005 : ZBSubTutorial
                 ConditionalActive();
             }
         }
-        else if (taskID == 4)
+        else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotCompleted())
             {
@@ -65,7 +65,7 @@ public class ZBTutorial_1002005 : ZBSubTutorial
         ZBUIMapSelect mapSelect = ZBSingletonObj<ZBUIManager>.Instance.MapSelectScene.GetComponent<ZBUIMapSelect>();
         // Nation 31003 is clicked on the player's behalf; a null result from FindNation is not
         // handled.
-        ZBUIMapNation nation = mapSelect.FindNation(31003);
+        ZBUIMapNation nation = mapSelect.FindNation(ZBID.MAP_ASIA_NKOREA);
         nation.OnNationClick();
         base.OnComplete();
     }

@@ -20,7 +20,7 @@ public class ZBTutorial_1002006 : ZBSubTutorial
                 }
             }
         }
-        else if (taskID == 4)
+        else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotCompleted())
             {
@@ -41,7 +41,7 @@ public class ZBTutorial_1002006 : ZBSubTutorial
         ZBUIMapSelect mapSelect = ZBSingletonObj<ZBUIManager>.Instance.MapSelectScene.GetComponent<ZBUIMapSelect>();
         ZBUIMapNationMap nationMap = mapSelect.NationObj.GetComponent<ZBUIMapNationMap>();
 
-        ZBUIMapNationAera nationArea = nationMap.GetNationArea(31003018);
+        ZBUIMapNationAera nationArea = nationMap.GetNationArea(ZBID.MAP_ASIA_NKOREA_PYEONGYANG);
         // If the area is missing, the step still completes without a city being selected.
         if (nationArea != null)
         {

@@ -20,7 +20,7 @@ public class ZBTutorial_1002007 : ZBSubTutorial
                 }
             }
         }
-        else if (taskID == 4)
+        else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotCompleted())
             {

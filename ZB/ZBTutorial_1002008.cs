@@ -21,7 +21,7 @@ public class ZBTutorial_1002008 : ZBSubTutorial
                 }
             }
         }
-        else if (taskID == 4)
+        else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotCompleted())
             {

@@ -26,7 +26,7 @@ public class ZBTutorial_1002009 : ZBSubTutorial
                 }
             }
         }
-        else if (taskID == 102)
+        else if (taskID == ZBTTID.ENTER_READY)
         {
             // Entering ready may come before or after 1002008 completes; either order activates
             // the step.
@@ -36,21 +36,21 @@ public class ZBTutorial_1002009 : ZBSubTutorial
                 ConditionalActive();
             }
         }
-        else if (taskID == 3)
+        else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
         {
             if (IsActiveButNotStarted())
             {
                 OnStart();
             }
         }
-        else if (taskID == 7)
+        else if (taskID == ZBTTID.LALA_OPENED)
         {
             if (IsActiveButNotCompleted())
             {
                 LalaOpened();
             }
         }
-        else if (taskID == 8)
+        else if (taskID == ZBTTID.LALA_CLOSED)
         {
             if (IsActiveButNotCompleted())
             {
@@ -76,8 +76,8 @@ public class ZBTutorial_1002009 : ZBSubTutorial
         {
             _ParentTutorial.DeprecateSubToturial(TID);
             _ParentTutorial.DeprecateSubToturial(ZBTutorial_1002010.TID);
-            _ParentTutorial.DeprecateSubToturial(1002011);
-            _ParentTutorial.DeprecateSubToturial(1002012);
+            _ParentTutorial.DeprecateSubToturial(ZBTutorial_1002011.TID);
+            _ParentTutorial.DeprecateSubToturial(ZBTutorial_1002012.TID);
             // Returns without opening a speech, so no task 7 or 8 arrives here afterwards.
             return;
         }

@@ -37,7 +37,7 @@ public class ZBTutorial_1003001 : ZBSubTutorial
 
 		// Needs at least 2000 gold and a free zombie slot, matching the 2000 later deducted when
 		// the zombie is bought.
-		if (ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold < 2000 ||
+		if (ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold < ZBGameDef.GOLD_CHOOSE_PRICE ||
 			ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.IsFull())
 			return;
 
@@ -46,13 +46,13 @@ public class ZBTutorial_1003001 : ZBSubTutorial
 
 	void RegisterMessengerListener()
 	{
-		ZBMessenger<int, int, int>.AddListener(30000,
+		ZBMessenger<int, int, int>.AddListener(ZBMsgID.TT_DONE_RES_RECV,
 			new ZBCallback<int, int, int>(OnRecvTutorialDone));
 	}
 
 	void UnregisterMessengerListener()
 	{
-		ZBMessenger<int, int, int>.RemoveListener(30000,
+		ZBMessenger<int, int, int>.RemoveListener(ZBMsgID.TT_DONE_RES_RECV,
 			new ZBCallback<int, int, int>(OnRecvTutorialDone));
 	}
 
@@ -75,7 +75,7 @@ public class ZBTutorial_1003001 : ZBSubTutorial
 
 		// Status 1001 with a positive reward is success; the reward is kept as the chosen zombie
 		// index for a later step.
-		if (status == 1001 && reward > 0)
+		if (status == ZBRS.SUCCEED && reward > 0)
 		{
 			((ZBTutorial_1003)_ParentTutorial).ChosenZombieIndex = reward;
 			OnComplete();

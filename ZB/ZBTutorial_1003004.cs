@@ -85,9 +85,9 @@ public class ZBTutorial_1003004 : ZBSubTutorial
 		// Uses the zombie index received from the server reply in 1003001.
 		int zombieIndex = ((ZBTutorial_1003)_ParentTutorial).ChosenZombieIndex;
 		ZBZombieInfo zombie = ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.GetZombieInfoIndex(zombieIndex);
-		ZBMessenger<ZBZombieInfo>.Broadcast(110, zombie);
+		ZBMessenger<ZBZombieInfo>.Broadcast(ZBMsgID.GACHA_ZOMBIE, zombie);
 		// Deducts the same 2000 gold that 1003001 required before activating.
-		ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold -= 2000;
+		ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold -= ZBGameDef.GOLD_CHOOSE_PRICE;
 
 		OnComplete();
 	}

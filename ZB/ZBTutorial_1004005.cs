@@ -39,23 +39,23 @@ public class ZBTutorial_1004005 : ZBSubTutorial       // [튜토리얼] 입력
     {
         // The cast to int assumes param1 is a boxed int whenever taskID is 1. Any other boxed type
         // would throw here.
-        if (taskID == 1 && (int)param1 == 1004004)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1004004)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 250)
+        else if (taskID == ZBTTID.INVEN_ITEM_BEGIN_DRAG)
         {
             if (IsActive()) OnInvenItemBeginDrag(instigator);
         }
-        else if (taskID == 251)
+        else if (taskID == ZBTTID.INVEN_ITEM_END_DRAG)
         {
             if (IsActive()) OnInvenItemEndDrag(instigator);
         }
-        else if (taskID == 300)
+        else if (taskID == ZBTTID.MSG_BOX_OPENED)
         {
             if (IsActive()) OnMsgBoxOpen();
         }
-        else if (taskID == 301)
+        else if (taskID == ZBTTID.MSG_BOX_CLOSED)
         {
             if (IsActive()) OnMsgBoxClose();
         }

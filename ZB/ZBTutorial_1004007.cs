@@ -25,11 +25,11 @@ public class ZBTutorial_1004007 : ZBSubTutorial // [튜토리얼] 입력
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 10040061)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 10040061)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 4)
+        else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotCompleted()) OnComplete();
         }

@@ -25,21 +25,21 @@ public class ZBTutorial_1005002 : ZBSubTutorial       // [튜토리얼] DNA 장�
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1005001)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1005001)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 3)
+        else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
         {
             if (IsActiveButNotStarted()) OnStart();
         }
-        else if (taskID == 5)
+        else if (taskID == ZBTTID.DOCTOR_OPENED)
         {
             // The touch-screen panel is shown only after the doctor panel reports that it has
             // opened, so a tap cannot skip the dialogue while it is still opening.
             if (IsActiveButNotCompleted()) DoctorOpened();
         }
-        else if (taskID == 6)
+        else if (taskID == ZBTTID.DOCTOR_CLOSED)
         {
             if (IsActiveButNotCompleted()) DoctorClosed();
         }

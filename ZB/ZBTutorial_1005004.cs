@@ -28,11 +28,11 @@ public class ZBTutorial_1005004 : ZBSubTutorial       // [튜토리얼] DNA 장�
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1005003)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1005003)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 107)
+        else if (taskID == ZBTTID.ENTER_ZOMBIE_INFO)
         {
             if (IsActiveButNotCompleted()) CheckZombie();
         }

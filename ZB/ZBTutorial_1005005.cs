@@ -25,11 +25,11 @@ public class ZBTutorial_1005005 : ZBSubTutorial       // [튜토리얼] DNA 장�
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1005004)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1005004)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 4)
+        else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotCompleted()) OnComplete();
         }

@@ -33,27 +33,27 @@ public class ZBTutorial_1005006 : ZBSubTutorial       // [튜토리얼] DNA 장�
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1005005)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1005005)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 203)
+        else if (taskID == ZBTTID.SOUL_EQUIP_DONE)
         {
             if (IsActiveButNotCompleted()) OnComplete();
         }
-        else if (taskID == 252)
+        else if (taskID == ZBTTID.SOUL_ITEM_BEGIN_DRAG)
         {
             if (IsActive()) OnSoulItemBeginDrag(instigator);
         }
-        else if (taskID == 253)
+        else if (taskID == ZBTTID.SOUL_ITEM_END_DRAG)
         {
             if (IsActive()) OnSoulItemEndDrag(instigator);
         }
-        else if (taskID == 300)
+        else if (taskID == ZBTTID.MSG_BOX_OPENED)
         {
             if (IsActive()) OnMsgBoxOpen();
         }
-        else if (taskID == 301)
+        else if (taskID == ZBTTID.MSG_BOX_CLOSED)
         {
             if (IsActive()) OnMsgBoxClose();
         }

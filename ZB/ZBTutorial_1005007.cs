@@ -27,19 +27,19 @@ public class ZBTutorial_1005007 : ZBSubTutorial       // [튜토리얼] DNA 장�
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1005006)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1005006)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 4)
+        else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotStarted()) OnStart();
         }
-        else if (taskID == 210)
+        else if (taskID == ZBTTID.SOUL_EQUIP_SUCCESS)
         {
             if (IsActiveButNotCompleted()) OnComplete();
         }
-        else if (taskID == 211)
+        else if (taskID == ZBTTID.SOUL_EQUIP_CANCEL)
         {
             // A cancel counts only after the stage has started, which means after the forced equip
             // call.

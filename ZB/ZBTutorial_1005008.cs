@@ -27,19 +27,19 @@ public class ZBTutorial_1005008 : ZBSubTutorial       // [튜토리얼] DNA 장�
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1005007)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1005007)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 3)
+        else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
         {
             if (IsActiveButNotStarted()) OnStart();
         }
-        else if (taskID == 7)
+        else if (taskID == ZBTTID.LALA_OPENED)
         {
             if (IsActiveButNotCompleted()) LalaOpened();
         }
-        else if (taskID == 8)
+        else if (taskID == ZBTTID.LALA_CLOSED)
         {
             if (IsActiveButNotCompleted()) LalaClosed();
         }

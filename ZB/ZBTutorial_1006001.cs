@@ -34,19 +34,19 @@ public class ZBTutorial_1006001 : ZBSubTutorial		// [튜토리얼] 결성
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 103)
+        if (taskID == ZBTTID.ENTER_CHARACTER)
         {
             if (IsNotActive()) ConditionalActive();
         }
-        else if (taskID == 3)
+        else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
         {
             if (IsActiveButNotStarted()) OnStart();
         }
-        else if (taskID == 7)
+        else if (taskID == ZBTTID.LALA_OPENED)
         {
             if (IsActiveButNotCompleted()) LalaOpened();
         }
-        else if (taskID == 8)
+        else if (taskID == ZBTTID.LALA_CLOSED)
         {
             if (IsActiveButNotCompleted()) LalaClosed();
         }

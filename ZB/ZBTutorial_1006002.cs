@@ -25,21 +25,21 @@ public class ZBTutorial_1006002 : ZBSubTutorial		// [튜토리얼] 결성
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1006001)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1006001)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 3)
+        else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
         {
             if (IsActiveButNotStarted()) OnStart();
         }
-        else if (taskID == 5)
+        else if (taskID == ZBTTID.DOCTOR_OPENED)
         {
             // The touch panel is shown only once the doctor panel has opened, so a tap cannot
             // close the dialogue before it appears.
             if (IsActiveButNotCompleted()) DoctorOpened();
         }
-        else if (taskID == 6)
+        else if (taskID == ZBTTID.DOCTOR_CLOSED)
         {
             if (IsActiveButNotCompleted()) DoctorClosed();
         }

@@ -17,11 +17,11 @@ public class ZBTutorial_1006003 : ZBSubTutorial
     {
         // param1 is unboxed to int before the task ID is known, so any task 1 event must carry a
         // boxed int in param1.
-        if (taskID == 1 && (int)param1 == 1006002)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1006002)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 107)
+        else if (taskID == ZBTTID.ENTER_ZOMBIE_INFO)
         {
             // Task 107 can arrive more than once; a rejected pick resets the step, so the check
             // runs again on the next selection.

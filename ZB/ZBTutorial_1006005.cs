@@ -21,7 +21,7 @@ public class ZBTutorial_1006005 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 10060041)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 10060041)
         {
             if (IsNotActive())
             {
@@ -31,7 +31,7 @@ public class ZBTutorial_1006005 : ZBSubTutorial
                 ConditionalActive();
             }
         }
-        else if (taskID == 108)
+        else if (taskID == ZBTTID.ENTER_SOUL)
         {
             if (IsNotActive())
             {

@@ -19,7 +19,7 @@ public class ZBTutorial_1006007 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1006006)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1006006)
         {
             if (IsNotActive())
             {
@@ -32,7 +32,7 @@ public class ZBTutorial_1006007 : ZBSubTutorial
             // dialog opened outside this flow is ignored.
             if(IsNotActive() && _Flags.IsSet(COMPLETE_PREV_TT)) OnActive();
         }
-        else if(taskID == 4)
+        else if(taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotCompleted()) OnComplete();
         }

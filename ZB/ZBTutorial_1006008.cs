@@ -13,19 +13,19 @@ public class ZBTutorial_1006008 : ZBSubTutorial
     {
         // This speech step goes through four states: Active opens the panel, task 3 starts it,
         // task 7 marks it opened, and task 8 marks it closed.
-        if (taskID == 1 && (int)param1 == 1006007)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1006007)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 3)
+        else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
         {
             if (IsActiveButNotStarted()) OnStart();
         }
-        else if (taskID == 7)
+        else if (taskID == ZBTTID.LALA_OPENED)
         {
             if (IsActiveButNotCompleted()) LalaOpened();
         }
-        else if (taskID == 8)
+        else if (taskID == ZBTTID.LALA_CLOSED)
         {
             if (IsActiveButNotCompleted()) LalaClosed();
         }

@@ -15,11 +15,11 @@ public class ZBTutorial_1006009 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1006008)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1006008)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 4)
+        else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotCompleted()) OnComplete();
         }

@@ -45,11 +45,11 @@ public class ZBTutorial_1007001 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 100)
+        if (taskID == ZBTTID.ENTER_LOBBY)
         {
             if (IsNotActive())  _Flags.Set(ENTER_LOBBY);
         }
-        else if(taskID == 209)
+        else if(taskID == ZBTTID.RAID_OPEN)
         {
             if (IsNotActive())
             {
@@ -59,7 +59,7 @@ public class ZBTutorial_1007001 : ZBSubTutorial
                 if (instigator == hudLobby.TutorialRaid.gameObject) _Flags.Set(RAID_OPEN);
             }            
         }
-        else if (taskID == 207)
+        else if (taskID == ZBTTID.LOBBY_REPORTER_CLOSED)
         {
             if (IsNotActive())
             {
@@ -71,7 +71,7 @@ public class ZBTutorial_1007001 : ZBSubTutorial
                 else _Flags.Clear();
             }
         }
-        else if (taskID == 4)
+        else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotCompleted()) OnComplete();
         }
@@ -114,11 +114,11 @@ public class ZBTutorial_1007002 : ZBSubTutorial
     public override int TutorialID { get { return TID; } }
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1007001)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1007001)
         {
             if (IsNotActive()) OnActive();
         }
-        else if(taskID == 4)
+        else if(taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotCompleted()) OnComplete();
         }

@@ -56,7 +56,7 @@ public class ZBTutorial_1099001 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 102)  // CBMainMode_4 실행.
+        if (taskID == ZBTTID.ENTER_READY)  // CBMainMode_4 실행.
         {
             if(IsNotActive()) ConditionalActive();
         }
@@ -91,7 +91,7 @@ public class ZBTutorial_1099001 : ZBSubTutorial
         UnregisterMessengerListener();
         // Only status 1001 with a positive reward counts as success. Anything else abandons the
         // tutorial.
-        if (status == 1001 && reward > 0)
+        if (status == ZBRS.SUCCEED && reward > 0)
         {
             OnComplete();
         }
@@ -114,19 +114,19 @@ public class ZBTutorial_1099002 : ZBSubTutorial
     public override int TutorialID { get { return TID; } }
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1099001)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1099001)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 3)
+        else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
         {
             if (IsActiveButNotStarted()) OnStart();
         }
-        else if (taskID == 7)
+        else if (taskID == ZBTTID.LALA_OPENED)
         {
             if (IsActiveButNotCompleted()) LalaOpened();
         }
-        else if (taskID == 8)
+        else if (taskID == ZBTTID.LALA_CLOSED)
         {
             if (IsActiveButNotCompleted()) LalaClosed();
         }
@@ -171,19 +171,19 @@ public class ZBTutorial_1099003 : ZBSubTutorial
     /// </summary>
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1099002)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1099002)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 3)
+        else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
         {
             if (IsActiveButNotStarted()) OnStart();
         }
-        else if (taskID == 5)
+        else if (taskID == ZBTTID.DOCTOR_OPENED)
         {
             if (IsActiveButNotCompleted()) DoctorOpened();
         }
-        else if (taskID == 6)
+        else if (taskID == ZBTTID.DOCTOR_CLOSED)
         {
             if (IsActiveButNotCompleted()) DoctorClosed();
         }
@@ -226,7 +226,7 @@ public class ZBTutorial_1099004 : ZBSubTutorial
     public override int TutorialID { get { return TID; } }
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1099003)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1099003)
         {
             if (IsNotActive()) OnActive();
         }
@@ -283,7 +283,7 @@ public class ZBTutorial_1099005 : ZBSubTutorial
     public override int TutorialID { get { return TID; } }
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1099004)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1099004)
         {
             if (IsNotActive()) OnActive();
         }
@@ -315,11 +315,11 @@ public class ZBTutorial_1099006 : ZBSubTutorial
     public override int TutorialID { get { return TID; } }
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1099005)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1099005)
         {
             if (IsNotActive()) OnActive();
         }
-        else if (taskID == 4)
+        else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotCompleted()) OnComplete();
         }
@@ -356,7 +356,7 @@ public class ZBTutorial_1099007 : ZBSubTutorial
 
     public override void OnTutorialTaskDone(int taskID, GameObject instigator, object param1, object param2)
     {
-        if (taskID == 1 && (int)param1 == 1099006)
+        if (taskID == ZBTTID.TUTORIAL_COMPLETE && (int)param1 == 1099006)
         {
             if(IsNotActive())
             {
@@ -364,7 +364,7 @@ public class ZBTutorial_1099007 : ZBSubTutorial
                 ConditionalActive();
             }
         }
-        else if(taskID == 104)
+        else if(taskID == ZBTTID.ENTER_MAIL)
         {
             if (IsNotActive())
             {
@@ -372,7 +372,7 @@ public class ZBTutorial_1099007 : ZBSubTutorial
                 ConditionalActive();
             }            
         }
-        else if (taskID == 4)
+        else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotCompleted()) OnComplete();
         }

@@ -29,7 +29,7 @@ public class ZBUIChoose : ZBUIHUD
                 OnChooseGem();
         }
         else
-            ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(106);
+            ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.ENTER_CHOOSE);
     }
 
     public void Init()

@@ -51,7 +51,7 @@ public class ZBUIChooseGem : ZBUIChooseBase
                     price = 27;
                 }
                 else
-                    price = 30;
+                    price = ZBGameDef.GEM_CHOOSE_PRICE;
             }
             else
             {
@@ -59,7 +59,7 @@ public class ZBUIChooseGem : ZBUIChooseBase
                 _FirstChooseObj.SetActive(true);
                 _OnMoreObj.SetActive(false);
 
-                price = 10;
+                price = ZBGameDef.GEM_FIRST_CHOOSE_PRICE;
             }
 
             _ZombiePriceLabel.text = price.ToString();
@@ -98,10 +98,10 @@ public class ZBUIChooseGem : ZBUIChooseBase
                     if (_bReChoose)
                         price = 27;
                     else
-                        price = 30;
+                        price = ZBGameDef.GEM_CHOOSE_PRICE;
                 }
                 else
-                    price = 10;
+                    price = ZBGameDef.GEM_FIRST_CHOOSE_PRICE;
 
                 if (ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gem >= price)
                 {
@@ -138,7 +138,7 @@ public class ZBUIChooseGem : ZBUIChooseBase
     void MsgBoxYesNo_OnClose(int btnIndex, int data)
     {
         // Button index 1 is taken as the confirming choice.
-        if (btnIndex == 1)
+        if (btnIndex == ZBUIMsgBox.BT_YES)
         {
             ZBSingletonObj<ZBUIManager>.Instance.CurrentShopState = UISHOPSTATE.E_GEM;
             ZBSingletonObj<ZBServerManager>.Instance.SendGetShopInfo();

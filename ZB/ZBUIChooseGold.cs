@@ -48,7 +48,7 @@ public class ZBUIChooseGold : ZBUIChooseBase
 
             _PriceIcoObj.GetComponent<UISprite>().spriteName = "ico_gold";
             // Displayed prices 2000 and 50 must match the balance checks in OnChoose.
-            _ZombiePriceLabel.text = 2000.ToString();
+            _ZombiePriceLabel.text = ZBGameDef.GOLD_CHOOSE_PRICE.ToString();
 
             _ChooseDescLabel.text = ZBStringTable.Get("ZOMBIE_CHOOSE_GOLD_DESC");
         }
@@ -62,7 +62,7 @@ public class ZBUIChooseGold : ZBUIChooseBase
                 _ChooseFPointObjs[i].SetActive(true);
 
             _PriceIcoObj.GetComponent<UISprite>().spriteName = "ico_fpoint";
-            _ZombiePriceLabel.text = 50.ToString();
+            _ZombiePriceLabel.text = ZBGameDef.RP_CHOOSE_PRICE.ToString();
 
             _ChooseDescLabel.text = ZBStringTable.Get("ZOMBIE_CHOOSE_RP_DESC");
         }        
@@ -96,7 +96,7 @@ public class ZBUIChooseGold : ZBUIChooseBase
             else if (IsGold)
             {
                 // Request codes sent: 1 for coins, 3 for points; the gem panel sends 2 and 4.
-                if (ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold >= 2000)
+                if (ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold >= ZBGameDef.GOLD_CHOOSE_PRICE)
                 {
                     _bSend = true;
                     _bSeverCheck = true;
@@ -109,7 +109,7 @@ public class ZBUIChooseGold : ZBUIChooseBase
             }
             else
             {
-                if (ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.RP >= 50)
+                if (ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.RP >= ZBGameDef.RP_CHOOSE_PRICE)
                 {
                     _bSend = true;
                     _bSeverCheck = true;
@@ -139,16 +139,16 @@ public class ZBUIChooseGold : ZBUIChooseBase
     /// </summary>
     public void OnDrawNormalPickingReady()
     {
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(200);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.CHOOSE_READY);
     }
     public void OnDrawNormalPickingEnd()
     {
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(201);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.CHOOSE_DONE);
     }
 
     void MsgBoxYesNo_OnClose(int btnIndex, int data)
     {
-        if (btnIndex == 1)
+        if (btnIndex == ZBUIMsgBox.BT_YES)
         {
             ZBSingletonObj<ZBUIManager>.Instance.CurrentShopState = UISHOPSTATE.E_GOLD;
             ZBSingletonObj<ZBServerManager>.Instance.SendGetShopInfo();

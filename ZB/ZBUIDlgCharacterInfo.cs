@@ -567,7 +567,7 @@ public class ZBUIDlgCharacterInfo : ZBUIDlg
             ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("ZOMBIE_DISMANTLE_ERROR"));
             return;
         }
-        else if(ZBSingletonObj<ZBApp>.Instance.UserData.SoulInven.SoulInvenList.Count >= 100)
+        else if(ZBSingletonObj<ZBApp>.Instance.UserData.SoulInven.SoulInvenList.Count >= ZBGameDef.MAX_SOUL)
         {
             ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("ZOMBIE_DISMANTLE_DNA_ERROR"));
             return;
@@ -581,7 +581,7 @@ public class ZBUIDlgCharacterInfo : ZBUIDlg
         // Only button index 1 acts. data is the code passed to ShowMessageYesNo: 0 confirms a
         // dismantle, 1 and 10 open the gold shop, 11 opens the gem shop, and 5 and 6 buy the
         // zombie with gold (1) or gems (2).
-        if (btnIndex == 1)
+        if (btnIndex == ZBUIMsgBox.BT_YES)
         {
             if (data.Equals(0))
             {

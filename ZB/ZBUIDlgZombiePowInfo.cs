@@ -188,7 +188,7 @@ public class ZBUIDlgZombiePowInfo : ZBUIDlg
 	public void OnZombiePowDone()
 	{
         _bPowDone = true;
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(202);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.ZOMBIE_POW_DONE);
 	}
 
     /// <summary>

@@ -146,7 +146,7 @@ public class ZBUIDragDropInvenItem : ZBUIDragDropItem
 
         ///////////////튜토리얼(조사원탭 Drag)///////////////
 
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(250, gameObject);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.INVEN_ITEM_BEGIN_DRAG, gameObject);
     }
 
     protected override void OnDragDropRelease(GameObject zombieslot) 
@@ -275,7 +275,7 @@ public class ZBUIDragDropInvenItem : ZBUIDragDropItem
 
         ///////////////튜토리얼(조사원탭 Drag)///////////////
 
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(251, gameObject);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.INVEN_ITEM_END_DRAG, gameObject);
     }
 	
 	public void OnZombieInfo()

@@ -170,7 +170,7 @@ public class ZBUIDDSoulInvenItem : ZBUIDragDropItem
 
         ///////////////튜토리얼(소울탭 소울 Drag)///////////////
 
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(252, gameObject);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.SOUL_ITEM_BEGIN_DRAG, gameObject);
     }
 	
 	/// <summary>
@@ -222,7 +222,7 @@ public class ZBUIDDSoulInvenItem : ZBUIDragDropItem
 
         ///////////////튜토리얼(소울탭 소울 Drag)///////////////
 
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(253, gameObject);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.SOUL_ITEM_END_DRAG, gameObject);
     }
 	
 	/// <summary>

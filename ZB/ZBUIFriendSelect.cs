@@ -121,7 +121,7 @@ public class ZBUIFriendSelect : ZBUIDlg
 		IsGame = (bool)param1;
 		SetupFriendList();
 
-		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(208);
+		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.FRIEND_ZOMBIE_DLG_OPEN);
 	}
 
 	public override void Deactivate()

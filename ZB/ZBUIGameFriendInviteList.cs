@@ -31,7 +31,7 @@ public class ZBUIGameFriendInviteList : ZBUIGameFriendListBase {
 	private void FriendRequest_OnClose(int btnIndex, int data)
 	{
 		// Button 1 is the confirm choice; any other button does nothing.
-		if (btnIndex == 1) {
+		if (btnIndex == ZBUIMsgBox.BT_YES) {
 			// Recorded before sending so the screen can drop this row when the result arrives.
 			_HUD.FriendRequestIndex = _FriendInfo.UserIndex;
 

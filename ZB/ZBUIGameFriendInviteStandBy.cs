@@ -30,7 +30,7 @@ public class ZBUIGameFriendInviteStandBy : ZBUIGameFriendListBase {
 
 	private void FriendAccept_OnClose(int btnIndex, int data)
 	{
-		if (btnIndex == 1) {
+		if (btnIndex == ZBUIMsgBox.BT_YES) {
 			_HUD.FriendRequestIndex = _FriendInfo.UserIndex;
 
 			// Data 1 accepts, data 2 declines through the delete request.

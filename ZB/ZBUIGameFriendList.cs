@@ -85,7 +85,7 @@ public class ZBUIGameFriendList : ZBUIGameFriendListBase {
 
 	private void MsgBoxYesNo_OnClose(int btnIndex, int data)
 	{
-		if (btnIndex == 1)
+		if (btnIndex == ZBUIMsgBox.BT_YES)
 		{
 			// Recorded before sending so the screen can update the right friend when the result
 			// arrives.

@@ -100,7 +100,7 @@ public class ZBUIGmMissionGrp_Normal : ZBUIGmMissionGrp
 			int rewardType = challenge.RewardID / 100000;
 			switch(rewardType)
 			{
-			case 1:		//Zombie	
+			case (int)ETYPEZT.ZOMBIE:		//Zombie	
 				ZBBaseZombieInfo zombieInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(challenge.RewardID);
 				if(zombieInfo == null) break;
 				
@@ -108,7 +108,7 @@ public class ZBUIGmMissionGrp_Normal : ZBUIGmMissionGrp
 				_RewardSprites[i].spriteName = zombieInfo.SpriteName;
 				_RewardLabels[i].text = string.Format(ZBStringTable.Get("CHALLENGE_REWARD_ZOMBIE"), zombieInfo.Name, challenge.RewardCount);
 				break;
-			case 6:		//Item
+			case (int)ETYPEZT.MATERIAL:		//Item
 				string rewardID = challenge.RewardID.ToString();
 				// Items are further told apart by their first three digits, which assumes the ID
 				// has at least three digits.
@@ -129,7 +129,7 @@ public class ZBUIGmMissionGrp_Normal : ZBUIGmMissionGrp
 					float val = soulInfo.SoulValue;
 					// The soul value is shown multiplied by ten for every soul reward except
 					// 606012.
-					if(!challenge.RewardID.Equals(606012)) val *= 10f;
+					if(!challenge.RewardID.Equals(ZBID.SOUL_INFECTION)) val *= 10f;
 					_RewardLabels[i].text = string.Format(ZBStringTable.Get("CHALLENGE_REWARD_SOUL"), soulInfo.Grade, ZBStringTable.Get(rewardID), val, challenge.RewardCount);
 				}
 				break;

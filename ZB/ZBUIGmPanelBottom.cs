@@ -250,7 +250,7 @@ public class ZBUIGmPanelBottom : MonoBehaviour
 			
 		// Items are passed as type 1 and zombies as type 0; the friend zombie always uses index 0
 		// with the friend flag set.
-		ZBSingletonObj<ZBApp>.Instance.CurGame.ResetSelectedItem(index, item.ItemID, 1, false, item.bHideOnUse);
+		ZBSingletonObj<ZBApp>.Instance.CurGame.ResetSelectedItem(index, item.ItemID, ZBGameDef.SIT_ITEM, false, item.bHideOnUse);
 		SlotSelected(index, item.ItemID);
 	}
 		
@@ -259,7 +259,7 @@ public class ZBUIGmPanelBottom : MonoBehaviour
 		ZBZombieInfo zombie = _ZombieSlot.GetZombieInfo(index);
 		if(zombie == null ) return;
 
-		ZBSingletonObj<ZBApp>.Instance.CurGame.ResetSelectedItem(index, zombie.CharID, 0, false, false);
+		ZBSingletonObj<ZBApp>.Instance.CurGame.ResetSelectedItem(index, zombie.CharID, ZBGameDef.SIT_ZOMBIE, false, false);
 		// Zombie indexes are shifted by INDEX_ZOMBIE_SLOT so they match the combined slot arrays.
 		SlotSelected(index + INDEX_ZOMBIE_SLOT, zombie.CharID);
 	}
@@ -268,7 +268,7 @@ public class ZBUIGmPanelBottom : MonoBehaviour
 	{
 		if(_FriendZombieInfo == null) return;
 		
-		ZBSingletonObj<ZBApp>.Instance.CurGame.ResetSelectedItem(0, _FriendZombieInfo.CharID, 0, true, false);
+		ZBSingletonObj<ZBApp>.Instance.CurGame.ResetSelectedItem(0, _FriendZombieInfo.CharID, ZBGameDef.SIT_ZOMBIE, true, false);
 		SlotSelected(INDEX_FRIEND_ZOMBIE_SLOT, _FriendZombieInfo.CharID);
 	}
 	

@@ -81,7 +81,7 @@ public class ZBUIGmPanelGameEnd : MonoBehaviour
 					PlayerPrefs.SetInt("ClearMapInfo", MaxLevel);
 				}
 				
-				if(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(31005028))
+				if(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_ASIA_MONGOLIA_GOBI))
 				{
 					// The PlayerPrefs flag makes each tracking event fire at most once per
 					// install.
@@ -91,7 +91,7 @@ public class ZBUIGmPanelGameEnd : MonoBehaviour
 						PlayerPrefs.SetInt("ClearHOBI", 1);
 					}
 				}
-				else if(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(31003018))
+				else if(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_ASIA_NKOREA_PYEONGYANG))
 				{
 					if(PlayerPrefs.GetInt("ClearPYEONGYANG") != 1)
 					{
@@ -101,7 +101,7 @@ public class ZBUIGmPanelGameEnd : MonoBehaviour
 				}
 				
 				// The review prompt is shown at most once, and only after this map is cleared.
-				if(mapInfo.MapID.Equals(31001008) && PlayerPrefs.GetInt("Review") < 1)
+				if(mapInfo.MapID.Equals(ZBID.MAP_ASIA_KOREA_SEOUL) && PlayerPrefs.GetInt("Review") < 1)
 				{
 					PlayerPrefs.SetInt("Review", 1);
 					
@@ -160,7 +160,7 @@ public class ZBUIGmPanelGameEnd : MonoBehaviour
 	private void MsgBoxYesNo_OnClose(int btnIndex, int data)
 	{
 		// Button index 1 is the yes answer.
-		if(btnIndex == 1)
+		if(btnIndex == ZBUIMsgBox.BT_YES)
 		{
 			Application.OpenURL("market://details?id=APP_PACKAGE_ID");
 		}
