@@ -113,7 +113,7 @@ public class MapTest : MonoBehaviour
     {
         ZBSingletonObj<ZBApp>.Instance.UserData.ZombieSlot.Clear();
 
-        ZBZombieInfo newInfo = new ZBZombieInfo(ZBBaseZombieInfoTable.GetBaseZombieInfo(130012));
+        ZBZombieInfo newInfo = new ZBZombieInfo(ZBBaseZombieInfoTable.GetBaseZombieInfo(ZBID.ZOMBIE_LADYGOGO));
         newInfo.Index = 0;
         // GetNum mirrors the slot index so each test zombie has a different value.
         newInfo.GetNum = newInfo.Index;
@@ -128,7 +128,7 @@ public class MapTest : MonoBehaviour
 
 
         // 표독 테스트
-        newInfo = new ZBZombieInfo(ZBBaseZombieInfoTable.GetBaseZombieInfo(100114));
+        newInfo = new ZBZombieInfo(ZBBaseZombieInfoTable.GetBaseZombieInfo(ZBID.ZOMBIE_WITCH_A));
         newInfo.Index = 1;
         newInfo.GetNum = newInfo.Index;
         newInfo.HP = 10000.0f;
@@ -166,7 +166,7 @@ public class MapTest : MonoBehaviour
 
     void SetupTestFriendZombie()
     {
-        ZBBaseZombieInfo baseZombieInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(110001);
+        ZBBaseZombieInfo baseZombieInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(ZBID.ZOMBIE_MAN);
         ZBZombieInfo friendZombieInfo = new ZBZombieInfo(baseZombieInfo);
         friendZombieInfo.Level = 1;
         ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.SetFriendZombie(friendZombieInfo);

@@ -42,7 +42,7 @@ public class ZBBullet : ZBGameObject
 		set
 		{
 			// Z=Y
-			this._Trans.localPosition	= new Vector3(value.x, value.y, ZBWorld.CalcZ(value.y) * 10f + -220f);
+			this._Trans.localPosition	= new Vector3(value.x, value.y, ZBWorld.CalcZ(value.y) * ZBGameDef.BULLET_Z_SCALE_FACTOR + ZBGameDef.BULLET_Z);
 		}
 	}
 	
@@ -229,7 +229,7 @@ public class ZBBullet : ZBGameObject
 		}
 
 		// 위치 도달 체크
-		if (this._bToDest && this.ReachThresholdTest(this.Position, this._DestPos, this._MoveDir, 0.25f))	// 임계치 0.5^2
+		if (this._bToDest && this.ReachThresholdTest(this.Position, this._DestPos, this._MoveDir, ZBGameDef.REACH_THRESHOLD_SQ))	// 임계치 0.5^2
 		{
 			this.ReachedDestPos();
 			return;

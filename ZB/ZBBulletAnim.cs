@@ -32,7 +32,7 @@ public class ZBBulletAnim : ZBBullet
 
 		this._Animator			= this._Model.GetComponent<tk2dSpriteAnimator>();
 		
-		this.SetSortingOrder(15);
+		this.SetSortingOrder(ZBGameDef.SORT_ORDER_BULLET);
 	}
 	
 	

@@ -19,7 +19,7 @@ public class ZBBulletNormal : ZBBullet
 
 		this._Sprite	= this._Model.GetComponent<tk2dSprite>();
 		
-		this.SetSortingOrder(15);
+		this.SetSortingOrder(ZBGameDef.SORT_ORDER_BULLET);
 	}
 	
 	

@@ -112,13 +112,13 @@ public class ZBCameraStateGame : ZBCameraState
         if (_bTouchMoving)
         {
             // A factor of 1.0 makes this an instant jump to the target, with no smoothing.
-            Vector2 movePos = Vector2.Lerp(_OwnerCam.Position, _MoveTargetPos, 1.0f);
+            Vector2 movePos = Vector2.Lerp(_OwnerCam.Position, _MoveTargetPos, ZBGameDef.CAMERA_MOVE_FACTOR);
             _OwnerCam.MoveTo(movePos);
         }
 
         if (_bTouchSizing)
         {
-            float sizeVal = Mathf.Lerp(_OwnerCam.Size, _TargetSize, 0.9f);
+            float sizeVal = Mathf.Lerp(_OwnerCam.Size, _TargetSize, ZBGameDef.CAMERA_SIZE_FACTOR);
             _OwnerCam.SizeTo(sizeVal);
 
             // Adjust size

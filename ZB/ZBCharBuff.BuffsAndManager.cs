@@ -348,19 +348,19 @@ public class ZBCharBuffManager : ZBBuffManager<ZBCharBuff>
     private ZBCharBuff NewBuff(int buffID)
     {
         switch (buffID) {
-        case 1: // Stun
+        case ZBID.BUFF_STUN: // Stun
             return new ZBCharBuffStun(buffID, _OwnerChar);
-        case 2: // Adrenalin
+        case ZBID.BUFF_ADRENALIN: // Adrenalin
             return new ZBCharBuffAdrenalin(buffID, _OwnerChar);
-        case 3: // H1N1
+        case ZBID.BUFF_H1N1: // H1N1
             return new ZBCharBuffH1N1(buffID, _OwnerChar);
-        case 4: // DotDamage
+        case ZBID.BUFF_DOT_DAMAGE: // DotDamage
             return new ZBCharBuffDotDamage(buffID, _OwnerChar);
-        case 5: // Cheerleader
+        case ZBID.BUFF_CHEERLEADER: // Cheerleader
             return new ZBCharBuffCheerleader(buffID, _OwnerChar);
-        case 6: // Nun
+        case ZBID.BUFF_NUN: // Nun
             return new ZBCharBuffNun(buffID, _OwnerChar);
-        case 7: // Priest
+        case ZBID.BUFF_PRIEST: // Priest
             return new ZBCharBuffPriest(buffID, _OwnerChar);                        
         }
 

@@ -20,7 +20,7 @@ public class ZBCharMoveInfo
     {
         get { return _CurSpeed; }
         // Speed is kept within 0 to 100; a negative value becomes 0.
-        set { _CurSpeed = Mathf.Clamp(value, 0f, 100f); }
+        set { _CurSpeed = Mathf.Clamp(value, ZBGameDef.MIN_MOVE_SPEED, ZBGameDef.MAX_MOVE_SPEED); }
     }
 
     public Vector2 MoveDir

@@ -138,7 +138,7 @@ public class ZBCharSkill
     {
         // With the factor 1 this reduces to the attack speed itself: AttackSpeed 1.5 plays the
         // animation at 1.5x.
-        _AnimSpeed = 1.0f + ((_OwnerChar.CharAbility.AttackSpeed - 1.0f)*1f);
+        _AnimSpeed = 1.0f + ((_OwnerChar.CharAbility.AttackSpeed - 1.0f)* ZBGameDef.ATTACK_SPEED_VS_ANIM_SPEED_RATE);
         _OwnerChar.Avatar.PlayAnim("attk", _OwnerChar.CharRot, _AnimSpeed, false);
         // FPS and frame count are read after PlayAnim, so they describe the clip just started.
         _AnimFps = _OwnerChar.Avatar.GetCurAnimClipFps();
@@ -225,7 +225,7 @@ public class ZBCharSkillElecAttack : ZBCharSkill
                                _SkillInfo.AttackType,
                                _OwnerChar.CharAbility.Attack);
             // Buff 1 is the stun, with Param3 as its duration.
-            _Target.TakeBuff(_OwnerChar.WorldObj, 1, 0f, _SkillInfo.Param3.FloatVal);
+            _Target.TakeBuff(_OwnerChar.WorldObj, ZBID.BUFF_STUN, 0f, _SkillInfo.Param3.FloatVal);
 
             PlayHitEffect(_Target);
         }
@@ -250,7 +250,7 @@ public class ZBCharSkillElecAttack : ZBCharSkill
             _TargetObjs[i].TakeDamage(_OwnerChar.WorldObj,
                                       _SkillInfo.AttackType,
                                       _OwnerChar.CharAbility.Attack);
-            _TargetObjs[i].TakeBuff(_OwnerChar.WorldObj, 1, 0f, _SkillInfo.Param3.FloatVal);
+            _TargetObjs[i].TakeBuff(_OwnerChar.WorldObj, ZBID.BUFF_STUN, 0f, _SkillInfo.Param3.FloatVal);
 
             PlayHitEffect(_TargetObjs[i]);
         }
@@ -271,7 +271,7 @@ public class ZBCharSkillElecAttack : ZBCharSkill
             _TargetObjs[i].TakeDamage(_OwnerChar.WorldObj,
                                       _SkillInfo.AttackType,
                                       _OwnerChar.CharAbility.Attack);
-            _TargetObjs[i].TakeBuff(_OwnerChar.WorldObj, 1, 0f, _SkillInfo.Param3.FloatVal);
+            _TargetObjs[i].TakeBuff(_OwnerChar.WorldObj, ZBID.BUFF_STUN, 0f, _SkillInfo.Param3.FloatVal);
 
             PlayHitEffect(_TargetObjs[i]);
         }

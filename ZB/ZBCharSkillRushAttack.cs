@@ -69,7 +69,7 @@ public class ZBCharSkillRushAttack : ZBCharSkill
 			_OwnerChar.MoveTo (movePos);
 			
 			// The 0.25 threshold with the direction lets a frame overshoot still count as arrival.
-			if (_OwnerChar.ReachThresholdTest (_OwnerChar.Position, _DestPos, _AttackDir, 0.25f))
+			if (_OwnerChar.ReachThresholdTest (_OwnerChar.Position, _DestPos, _AttackDir, ZBGameDef.REACH_THRESHOLD_SQ))
 			{
 				ReachedDestPos ();
 			}

@@ -80,7 +80,7 @@ public class ZBCharSkillShadowClone : ZBCharSkill
 			Vector2 movePos = _OwnerChar.Position + (_AttackDir * _MoveSpeed * Time.deltaTime);
 			_OwnerChar.MoveTo (movePos);
 			
-			if (_OwnerChar.ReachThresholdTest (_OwnerChar.Position, _DestPos, _AttackDir, 0.25f))
+			if (_OwnerChar.ReachThresholdTest (_OwnerChar.Position, _DestPos, _AttackDir, ZBGameDef.REACH_THRESHOLD_SQ))
 			{
 				ReachedDestPos ();
 			}
@@ -90,7 +90,7 @@ public class ZBCharSkillShadowClone : ZBCharSkill
 	public override void Finish ()
 	{
 		// Restores the normal sorting order even if the skill is finished before the move ends.
-		_OwnerChar.Avatar.SetSortingOrder (10);
+		_OwnerChar.Avatar.SetSortingOrder (ZBGameDef.SORT_ORDER_GAME_OBJ);
 		base.Finish ();
 	}
 	
@@ -216,7 +216,7 @@ public class ZBCharSkillShadowClone : ZBCharSkill
 	{
 		_State = EState.MoveEnd;
 		
-		_OwnerChar.Avatar.SetSortingOrder (10);
+		_OwnerChar.Avatar.SetSortingOrder (ZBGameDef.SORT_ORDER_GAME_OBJ);
 		
 		FinishAttack ();
 	}

@@ -63,7 +63,7 @@ public class ZBCharSkillShieldDash : ZBCharSkill
 			Vector2 movePos = _OwnerChar.Position + (_AttackDir * _MoveSpeed * Time.deltaTime);
 			_OwnerChar.MoveTo (movePos);
 			
-			if (_OwnerChar.ReachThresholdTest (_OwnerChar.Position, _DestPos, _AttackDir, 0.25f))
+			if (_OwnerChar.ReachThresholdTest (_OwnerChar.Position, _DestPos, _AttackDir, ZBGameDef.REACH_THRESHOLD_SQ))
 			{
 				ReachedDestPos ();
 			}

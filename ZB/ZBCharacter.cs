@@ -127,12 +127,12 @@ public class ZBCharacter : ZBGameObject
 		_ActionManager.LateUpdate();
 		
 		float thinkingTime = Time.time - _LastThinkTime;
-		if (thinkingTime > 0.3f)
+		if (thinkingTime > ZBGameDef.CHAR_THINK_INT)
 		{
 			// Keeping the remainder holds the 0.3 s rhythm steady: a 0.35 s gap sets the last time
 			// 0.05 s back, so the next think comes 0.25 s later. Since the last think time starts
 			// at 0, the first think comes on the first LateUpdate after 0.3 s of game time.
-			_LastThinkTime = Time.time - (thinkingTime % 0.3f);
+			_LastThinkTime = Time.time - (thinkingTime % ZBGameDef.CHAR_THINK_INT);
 			_FSM.CurrentState.Think();
 		}
 	}
@@ -289,7 +289,7 @@ public class ZBCharacter : ZBGameObject
 		int skillID = _CharInfo.GetSkillID(_CharInfo.SkillLevel);
 		EquipSkill(skillID);
 		
-		SetSortingOrder(10);
+		SetSortingOrder(ZBGameDef.SORT_ORDER_GAME_OBJ);
 		ResetMoveSpeed();
 	}
 	
@@ -349,7 +349,7 @@ public class ZBCharacter : ZBGameObject
 	public void Move()
 	{
 		// 0.25 is a squared distance, meaning a 0.5 unit reach radius.
-		MoveEx(Time.deltaTime, 0.25f);
+		MoveEx(Time.deltaTime, ZBGameDef.REACH_THRESHOLD_SQ);
 	}
 	
 	public void MoveEx(float deltaTime, float reachThresholdSq)
@@ -461,7 +461,7 @@ public class ZBCharacter : ZBGameObject
 	public bool IsRunawayChar()
 	{
 		// The 0.1 threshold treats tiny float values as no runaway speed.
-		return (CharAbility.RunawaySpeed > 0.1f);
+		return (CharAbility.RunawaySpeed > ZBGameDef.RUNAWAY_SPEED_TH);
 	}
 	
 	public virtual void StartGame()

@@ -30,7 +30,7 @@ public class ZBCharacterAbility
 	{
 		get { return _MaxHP; }
 		// Lowering MaxHP does not clamp the current HP.
-		set { _MaxHP = Mathf.Clamp(value, 0.0f, 9999999.0f); }
+		set { _MaxHP = Mathf.Clamp(value, 0.0f, ZBGameDef.CHAR_MAX_HP); }
 	}
 	
 	public float HP

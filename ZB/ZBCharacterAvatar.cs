@@ -91,7 +91,7 @@ public class ZBCharacterAvatar : MonoBehaviour
 			// When the model is missing, the fallback is picked from the character ID divided by
 			// 100000: a result of 1 uses 120001, anything else uses 210001.
 			int t = _OwnerChar.CharInfo.CharID / 100000;
-			int replacementID = t == 1 ? 120001 : 210001;
+			int replacementID = t == 1 ? ZBID.ZOMBIE_WOMAN : ZBID.HUMAN_MAN;
 			szAssetName = string.Format("{0}_Animation", replacementID);
 			go = ZBAssetServer.LoadAsset<GameObject>(szBundleName, szAssetName);
 			if (go == null)
@@ -302,7 +302,7 @@ public class ZBCharacterAvatar : MonoBehaviour
 			float timeDiff = Time.time - _LastBalloonTime;
 			// Within 3 seconds of the last balloon closing, new balloons are dropped unless
 			// forced.
-			if (timeDiff < 3.0f)
+			if (timeDiff < ZBGameDef.CHAR_BALLOON_COOL_TIME)
 				return;
 		}
 		

@@ -44,7 +44,7 @@ public class ZBCollider
         		get { return _Radius; }
         		// The setter clamps to at least 0.5, but the constructor taking a radius writes
         		// _Radius directly and is not clamped.
-        		set { _Radius = Mathf.Max(value, 0.5f); }
+        		set { _Radius = Mathf.Max(value, ZBGameDef.COLLIDER_MIN_RADIUS); }
 	}
 
 	public bool Enabled

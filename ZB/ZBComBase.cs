@@ -65,7 +65,7 @@ public class ZBSpawnInfo
 		SpawnCount = 1;
 		RegenPointID = 0;
 		SpawnInterval = 0.0f;
-		_CharID = 210001;		// NorMan ID
+		_CharID = ZBID.HUMAN_MAN;		// NorMan ID
 		_CharInfoIndex = 0;
 		_CurSpawnCount.val = 0;
 		_LastSpawnTime.val = 0.0f;

@@ -53,7 +53,7 @@ public class ZBComplexCollider : ZBCollider
 		else if(subNum == 1)
 		{
 			_Center = _SubColliders[0].Center;
-			_Radius = Mathf.Max(_SubColliders[0].Radius, 0.5f);
+			_Radius = Mathf.Max(_SubColliders[0].Radius, ZBGameDef.COLLIDER_MIN_RADIUS);
 		}
 	}
 

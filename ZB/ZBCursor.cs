@@ -27,7 +27,7 @@ public class ZBCursor : ZBCursorBase
 		this._XSprite			= this._XObj.GetComponent<tk2dSprite>();
 		
 		// High sorting order keeps the cursor and X above game sprites.
-		this.SetSortingOrder(100);
+		this.SetSortingOrder(ZBGameDef.SORT_ORDER_CURSOR);
 	}
 	
 	

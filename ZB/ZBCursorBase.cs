@@ -27,7 +27,7 @@ public class ZBCursorBase : ZBObject
 		set
 		{
 			// Fixed Z keeps the cursor in front of world objects.
-			this._Trans.localPosition	= new Vector3(value.x, value.y, -900f);
+			this._Trans.localPosition	= new Vector3(value.x, value.y, ZBGameDef.CURSOR_Z);
 		}
 	}
 	
@@ -50,7 +50,7 @@ public class ZBCursorBase : ZBObject
 		
 		// A factor of 1 snaps to the target each frame; the 0.0001 squared distance skips moves
 		// under 0.01.
-		Vector2 toTarget			= (this._LocalTargetPos - this.Position) * 1f;
+		Vector2 toTarget			= (this._LocalTargetPos - this.Position) * ZBGameDef.DRAG_FACTOR;
 		if (toTarget.sqrMagnitude > 0.0001f)
 			this.Position			+= toTarget;
 	}

@@ -23,7 +23,7 @@ public class ZBDummyBalloon : ZBDummyObj
     public Action OnBallonDestroy = null;
 
 	public override Vector2 Position {
-		set { _Trans.localPosition = new Vector3(value.x, value.y, -250); }
+		set { _Trans.localPosition = new Vector3(value.x, value.y, ZBGameDef.BALLOON_Z); }
 	}
 
 	public int BalloonType { get { return _BalloonType; } }

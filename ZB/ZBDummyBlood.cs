@@ -9,7 +9,7 @@ public class ZBDummyBlood : ZBDummyObj
     public override Vector2 Position
     {
         // A random z between -19 and -10 gives overlapping blood decals a varying depth order.
-        set { _Trans.localPosition = new Vector3(value.x, value.y, Random.Range(-19f, -10f)); }
+        set { _Trans.localPosition = new Vector3(value.x, value.y, Random.Range(ZBGameDef.BLOOD_MIN_Z, ZBGameDef.BLOOD_MAX_Z)); }
     }
 
     #region Unity Callbacks
@@ -19,7 +19,7 @@ public class ZBDummyBlood : ZBDummyObj
         base.Awake();
 
         _Sprite = GetComponent<tk2dSprite>();
-        SetSortingOrder(2);
+        SetSortingOrder(ZBGameDef.SORT_ORDER_DUMMY);
     }
     //====================</Unity Callbacks>============================
     #endregion

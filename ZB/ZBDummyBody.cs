@@ -10,7 +10,7 @@ public class ZBDummyBody : ZBDummyObj
     public override Vector2 Position
     {
         // A random z between -29 and -20 keeps corpses behind the blood range of -19 to -10.
-        set { _Trans.localPosition = new Vector3(value.x, value.y, Random.Range(-29f, -20f)); }
+        set { _Trans.localPosition = new Vector3(value.x, value.y, Random.Range(ZBGameDef.BODY_MIN_Z, ZBGameDef.BODY_MAX_Z)); }
     }
 
     #region Unity Callbacks
@@ -20,7 +20,7 @@ public class ZBDummyBody : ZBDummyObj
         base.Awake();
 
         _Sprite = GetComponent<tk2dSprite>();
-        SetSortingOrder(2);
+        SetSortingOrder(ZBGameDef.SORT_ORDER_DUMMY);
     }
     //====================</Unity Callbacks>============================
     #endregion

@@ -11,13 +11,13 @@ public class ZBDummyGold : ZBDummyObj
     private Vector2 _FlyTargetPos = Vector2.zero;
     private Vector2 _FlyDir = Vector2.zero;
     private bool _bFlyToTargetPos = false;
-    private float _FlySpeed = 1f;
+    private float _FlySpeed = ZBGameDef.COIN_SPEED;
 
     public override Vector2 Position
     {
         // The z follows y so coins layer by screen height, and the -300 offset keeps them in front
         // of units.
-        set { _Trans.localPosition = new Vector3(value.x, value.y, ZBWorld.CalcZ(value.y) * 10f - 300f); }
+        set { _Trans.localPosition = new Vector3(value.x, value.y, ZBWorld.CalcZ(value.y) * ZBGameDef.GOLD_Z_SCALE_FACTOR + ZBGameDef.GOLD_Z); }
     }
 
     #region Unity Callbacks
@@ -28,7 +28,7 @@ public class ZBDummyGold : ZBDummyObj
 
         _TweenPos = _Model.GetComponent<TweenPosition>();
         _Animator = _Model.GetComponent<tk2dSpriteAnimator>();
-        SetSortingOrder(50);
+        SetSortingOrder(ZBGameDef.SORT_ORDER_GOLD);
     }
 
     protected override void Update()
@@ -63,7 +63,7 @@ public class ZBDummyGold : ZBDummyObj
         _Animator.PlayFrom(0f);
 
         _bFlyToTargetPos = false;
-        _FlySpeed = 1f;
+        _FlySpeed = ZBGameDef.COIN_SPEED;
     }
 
     protected override void ClearObject()
@@ -94,17 +94,17 @@ public class ZBDummyGold : ZBDummyObj
     /// </summary>
     private void FlyToTargetPos()
     {
-        _FlySpeed += 200f * Time.deltaTime;
+        _FlySpeed += ZBGameDef.COIN_ACCEL * Time.deltaTime;
         Position += _FlyDir * _FlySpeed * Time.deltaTime;
 
-        if (ReachThresholdTest(Position, _FlyTargetPos, _FlyDir, 0.25f))
+        if (ReachThresholdTest(Position, _FlyTargetPos, _FlyDir, ZBGameDef.REACH_THRESHOLD_SQ))
             ReachedFlyTargetPos();
     }
 
     private void ReachedFlyTargetPos()
     {
         _OwnerWorld.OwnerGame.OnGetCoin();
-        ZBEffectManager.Instance.PlayEffect("GetCoin", false, new Vector3(Position.x, Position.y, -300));
+        ZBEffectManager.Instance.PlayEffect("GetCoin", false, new Vector3(Position.x, Position.y, ZBGameDef.GOLD_Z));
         ZBSoundManager.Instance.PlayGameSound("get_coin");
 
         DestroySelf();

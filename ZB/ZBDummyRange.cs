@@ -15,7 +15,7 @@ public class ZBDummyRange : ZBDummyObj
     public override Vector2 Position
     {
         // The -50.2 offset places the marker behind units drawn at CalcZ*100-100.
-        set { _Trans.localPosition = new Vector3(value.x, value.y, ZBWorld.CalcZ(value.y) * 10f - 50.2f); }
+        set { _Trans.localPosition = new Vector3(value.x, value.y, ZBWorld.CalcZ(value.y) * ZBGameDef.RANGE_Z_SCALE_FACTOR + ZBGameDef.RANGE_Z); }
     }
 
     #region Unity Callbacks
@@ -25,7 +25,7 @@ public class ZBDummyRange : ZBDummyObj
         base.Awake();
 
         _Sprite = GetComponent<tk2dSprite>();
-        SetSortingOrder(3);
+        SetSortingOrder(ZBGameDef.SORT_ORDER_RANGE);
     }
     //====================</Unity Callbacks>============================
     #endregion

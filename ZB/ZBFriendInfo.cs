@@ -20,7 +20,7 @@ public class ZBFriendInfo
 		UserIndex 			= 0;
 		HSPIndex			= 0;
 		NickName			= ZBStringTable.Get("DEFAULT_FRIEND_NAME");
-		ZBBaseZombieInfo zbzInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(110001);
+		ZBBaseZombieInfo zbzInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(ZBID.ZOMBIE_MAN);
 		ZombieInfo			= new ZBZombieInfo(zbzInfo);
 		IsMessage			= true;
 		IsFriend			= false;
@@ -43,7 +43,7 @@ public class ZBFriendInfo
 		}
 		
 		ZBBaseZombieInfo zbzInfo = null;
-		int zz_id = 110001;
+		int zz_id = ZBID.ZOMBIE_MAN;
 		int level = 1;
 		// Raid mode overrides the map-derived ID with the first three digits of the current city
 		// ID.

@@ -282,7 +282,7 @@ public class ZBGame : MonoBehaviour
 	}
 	public virtual void OnGetCoin()
 	{
-		AddGold(3);
+		AddGold(ZBGameDef.COIN_VALUE);
 	}
 	#endregion
 
@@ -399,7 +399,7 @@ public class ZBGame : MonoBehaviour
 			return;
 		}
 
-		if (Time.time - _LastHsCheckTime > 0.2f)
+		if (Time.time - _LastHsCheckTime > ZBGameDef.HUMAN_SPAWN_CHECK_INT)
 		{
 			_LastHsCheckTime = Time.time;
 
@@ -476,8 +476,8 @@ public class ZBGame : MonoBehaviour
 
 		switch (hi.CharID)
 		{
-			case 210001:	dressID = _World.Map.GetRandomCivilianID((int)ECharGender.Man); break;
-			case 220001:	dressID = _World.Map.GetRandomCivilianID((int)ECharGender.Woman); break;
+			case ZBID.HUMAN_MAN:	dressID = _World.Map.GetRandomCivilianID((int)ECharGender.Man); break;
+			case ZBID.HUMAN_WOMAN:	dressID = _World.Map.GetRandomCivilianID((int)ECharGender.Woman); break;
 		}
 
 		if (dressID < 0)
@@ -553,7 +553,7 @@ public class ZBGame : MonoBehaviour
 	{
 		_SelectedItem.SlotIndex = -1;
 		_SelectedItem.ItemId = 0;
-		_SelectedItem.ItemType = -1;
+		_SelectedItem.ItemType = ZBGameDef.SIT_UNKNOWN;
 		_SelectedItem.bFriendItem = false;
 		_SelectedItem.bHideOnUse = false;
 	}

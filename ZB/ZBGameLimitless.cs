@@ -8,7 +8,7 @@ public class ZBGameLimitless : ZBGame {
     /// Every coin collected in this mode is worth exactly 1 gold.
     /// </summary>
     public override void OnGetCoin() {
-        AddGold(1);
+        AddGold(ZBGameDef.COIN_VALUE_LIMITLESS);
     }
     
     protected override AudioClip PlayNationSound() {

@@ -18,7 +18,7 @@ public class ZBGameObject : ZBObject
     {
         // The z factor is 100 here and 10 for the dummy objects, giving game objects their own
         // depth spacing by y.
-        set { _Trans.localPosition = new Vector3(value.x, value.y, ZBWorld.CalcZ(value.y) * 100 - 100f); }
+        set { _Trans.localPosition = new Vector3(value.x, value.y, ZBWorld.CalcZ(value.y) * ZBGameDef.GAMEOBJ_Z_SCALE_FACTOR + ZBGameDef.GAMEOBJ_Z); }
     }
 
     public ZBWorld OwnerWorld {

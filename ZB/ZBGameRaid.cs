@@ -10,16 +10,16 @@ public class ZBGameRaid : ZBGame {
     #endregion
 
     /// <summary>
-    /// Listens on message 10008 for the boss spawn. The listener is removed in the unregister step
+    /// Listens on BOSS_SPAWNED for the boss spawn. The listener is removed in the unregister step
     /// so it does not outlive the game.
     /// </summary>
     protected override void RegisterMessengerListener() {
         base.RegisterMessengerListener();
-        ZBMessenger<ZBHuman>.AddListener(10008, OnBossSpawned);
+        ZBMessenger<ZBHuman>.AddListener(ZBMsgID.BOSS_SPAWNED, OnBossSpawned);
     }
 
     protected override void UnregisterMessengerListener() {
-        ZBMessenger<ZBHuman>.RemoveListener(10008, OnBossSpawned);
+        ZBMessenger<ZBHuman>.RemoveListener(ZBMsgID.BOSS_SPAWNED, OnBossSpawned);
         base.UnregisterMessengerListener();
     }
 
@@ -55,7 +55,7 @@ public class ZBGameRaid : ZBGame {
             return;
 
         // Spawning is checked at most once every 0.2 seconds of game time, not every frame.
-        if(Time.time - _LastHsCheckTime > 0.2f) {
+        if(Time.time - _LastHsCheckTime > ZBGameDef.HUMAN_SPAWN_CHECK_INT) {
             _LastHsCheckTime = Time.time;
             SpawnHumansFromSpawnInfos();
         }

@@ -31,7 +31,7 @@ public class ZBGameResult
 	// 이벤트 수치.
 	public int EventPercent = 0;
 	// 도전 과제 결과 목록.
- 	public ZBChallengeResult[] ChallengeResults = new ZBChallengeResult[4];
+ 	public ZBChallengeResult[] ChallengeResults = new ZBChallengeResult[ZBGameDef.MAX_NUM_CHALLENGES];
 	// 죽인 사람들 정보 목록.
 	public List<ZBKillHumanInfo> KillHumanInfos = new List<ZBKillHumanInfo>();
 	// 무찌른 랭크 정보 목록.

@@ -208,7 +208,7 @@ public class ZBGameStateGameOver : ZBGameState {
         if (!_Status.IsSet(END_RES_RECEIVED | PROCESS_DONE))
             return;
 
-        ZBApp.LoadLevel("ZBGameClean", 0);
+        ZBApp.LoadLevel("ZBGameClean", ZBUIHUDGameClean.GOTO_RESULT);
     }
 
     public override void OnNetProcessing() {
