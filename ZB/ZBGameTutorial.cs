@@ -59,7 +59,7 @@ public class ZBGameTutorial : ZBGame
 	
 		ZBGameObject spawnedObj = null;
 		
-		if( _SelectedItem.ItemType == 0 ) // Zombie
+		if( _SelectedItem.ItemType == ZBGameDef.SIT_ZOMBIE )
 		{
 			ZBZombieInfo spawnZInfo;
 			if(_SelectedItem.bFriendItem)
@@ -78,7 +78,7 @@ public class ZBGameTutorial : ZBGame
 			else
 				_HUD.BottomPanel.CloseZombieSlot(_SelectedItem.SlotIndex);
 		}
-		else if( _SelectedItem.ItemType == 1 ) // Item
+		else if( _SelectedItem.ItemType == ZBGameDef.SIT_ITEM )
 		{
 			ZBItemInfo itemInfo = ZBItemInfoTable.GetItemInfo(_SelectedItem.ItemId);
 			
@@ -125,7 +125,7 @@ public class ZBGameTutorial : ZBGame
 
 	public void SpawnLala(Vector2 spawnPos)
 	{
-		ZBBaseZombieInfo lalaInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(200055);
+		ZBBaseZombieInfo lalaInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(ZBID.HUMAN_LALA);
 		ZBZombieInfo spawnZInfo = new ZBZombieInfo(lalaInfo);
 		
 		_Lala = _World.SpawnZombie(spawnZInfo, spawnPos, ZBCharacter.ESpawnType.Tutorial);

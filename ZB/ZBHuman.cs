@@ -88,7 +88,7 @@ public class ZBHuman : ZBCharacter
         float minDistSq = float.PositiveInfinity;
         // Only the enemy index set at slot 2 is searched; the meaning of that slot comes from
         // ZBWorld.ENEMY_INDICES.
-        int[] enemyIndices = ZBWorld.ENEMY_INDICES[2];
+        int[] enemyIndices = ZBWorld.ENEMY_INDICES[ZBWorld.TEAM_HUMAN];
         foreach (int objType in enemyIndices)
         {
             List<ZBGameObject> gobjects = _OwnerWorld.Objects[objType];

@@ -163,7 +163,7 @@ public class ZBHumanStateBeThrown : ZBHumanState
 
         // Drawn at order 40, above the order 2 used for normal corpses, so the flying body shows
         // on top.
-        _OwnerHuman.SetSortingOrder(40);
+        _OwnerHuman.SetSortingOrder(ZBGameDef.SORT_ORDER_FLY_OBJ);
 
         InitThrowInfo();
 
@@ -279,7 +279,7 @@ public class ZBHumanStateDying : ZBHumanState
         _OwnerHuman.Avatar.ShowShadow(false);
         _OwnerHuman.EnableZBCollider(false);
 
-        _OwnerHuman.SetSortingOrder(2);
+        _OwnerHuman.SetSortingOrder(ZBGameDef.SORT_ORDER_DUMMY);
 
         PlayDeadSound();
         PlayDeadAnim();

@@ -49,7 +49,7 @@ public class ZBItemSkill_609001 : ZBItemSkill
 		}
 
 		//총알에 대한 정보
-		_BulletID = 5;
+		_BulletID = ZBID.BULLET_BULLET;
 		Quaternion rot = Quaternion.AngleAxis(_Angle[_CurDir], Vector3.forward);
 		_BulletDir = rot * _BaseDir;
 		// The bullet spawns 2.5 units along its direction and 0.6 higher. For example, at 0

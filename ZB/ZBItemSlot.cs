@@ -3,7 +3,7 @@
 /// </summary>
 public class ZBItemSlot
 {
-	private ZBItemInfo[] _ItemSlotList = new ZBItemInfo[3];         // 슬롯 아이템 정보 : index = (e_SLOTITEMTYPE)e_itemSlotType
+	private ZBItemInfo[] _ItemSlotList = new ZBItemInfo[NUM_SLOTS];         // 슬롯 아이템 정보 : index = (e_SLOTITEMTYPE)e_itemSlotType
 	public ZBItemInfo[] ItemSlotList { get { return _ItemSlotList; } }
 
 	public int MAXSLOT { get { return NUM_SLOTS; } }

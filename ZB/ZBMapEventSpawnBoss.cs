@@ -45,7 +45,7 @@ public class ZBMapEventSpawnBoss : ZBMapEvent
     {
         // Waits until the world exists and slot 1 of DeadCount reaches the threshold; a threshold
         // of 0 fires on the first check.
-        if (_OwnerMap.OwnerWorld == null || _OwnerMap.OwnerWorld.DeadCount[1].val < _DeadHumanCount)
+        if (_OwnerMap.OwnerWorld == null || _OwnerMap.OwnerWorld.DeadCount[ZBWorld.HUMAN].val < _DeadHumanCount)
             return;
 
         GotoState("StartDirection");
@@ -54,7 +54,7 @@ public class ZBMapEventSpawnBoss : ZBMapEvent
     void Begin_StartDirection(ZBSimpleFSM.State prevState, object param1, object param2)
     {
         _bDirectionEnd = false;
-        ZBMessenger<ZBGameObject>.Broadcast(10004, null);
+        ZBMessenger<ZBGameObject>.Broadcast(ZBMsgID.PAUSE_WORLD, null);
         _OwnerMap.OwnerWorld.OwnerGame.HUD.BossWarningPanel.WarnRaidBoss();
 
         SpawnBoss();
@@ -70,7 +70,7 @@ public class ZBMapEventSpawnBoss : ZBMapEvent
             return;
         }
 
-        ZBMessenger<ZBHuman>.Broadcast(10008, _Boss);
+        ZBMessenger<ZBHuman>.Broadcast(ZBMsgID.BOSS_SPAWNED, _Boss);
         ZBHumanState_MoveTo.EnterParam enterParam = new ZBHumanState_MoveTo.EnterParam(_DestPos.Position, "Idle", BossReachedDestPos);
         _Boss.GotoState("_MoveTo", enterParam, null);
 
@@ -102,7 +102,7 @@ public class ZBMapEventSpawnBoss : ZBMapEvent
         _bDirectionEnd = true;
 
         _OwnerMap.OwnerWorld.OwnerGame.HUD.BossWarningPanel.Close();
-        ZBMessenger<ZBGameObject>.Broadcast(10005, null);
+        ZBMessenger<ZBGameObject>.Broadcast(ZBMsgID.RESUME_WORLD, null);
 
         DestroySelf();
     }

@@ -46,7 +46,7 @@ public class ZBMapEventSpawnNormalBoss : ZBMapEvent
     {
         // Fires once slot 1 of DeadCount reaches the threshold; a threshold of 0 fires on the
         // first check.
-        if (_OwnerMap.OwnerWorld == null || _OwnerMap.OwnerWorld.DeadCount[1].val < _DeadHumanCount)
+        if (_OwnerMap.OwnerWorld == null || _OwnerMap.OwnerWorld.DeadCount[ZBWorld.HUMAN].val < _DeadHumanCount)
             return;
 
         GotoState("StartDirection");
@@ -55,7 +55,7 @@ public class ZBMapEventSpawnNormalBoss : ZBMapEvent
     void Begin_StartDirection(ZBSimpleFSM.State prevState, object param1, object param2)
     {
         _bDirectionEnd = false;
-        ZBMessenger<ZBGameObject>.Broadcast(10004, null);
+        ZBMessenger<ZBGameObject>.Broadcast(ZBMsgID.PAUSE_WORLD, null);
         _OwnerMap.OwnerWorld.OwnerGame.HUD.BossWarningPanel.WarnNormalBoss(_NameKey, _DescKey);
 
         SpawnBoss();
@@ -100,7 +100,7 @@ public class ZBMapEventSpawnNormalBoss : ZBMapEvent
         _bDirectionEnd = true;
 
         _OwnerMap.OwnerWorld.OwnerGame.HUD.BossWarningPanel.Close();
-        ZBMessenger<ZBGameObject>.Broadcast(10005, null);
+        ZBMessenger<ZBGameObject>.Broadcast(ZBMsgID.RESUME_WORLD, null);
 
         DestroySelf();
     }

@@ -49,7 +49,7 @@ public class ZBMapObjectDestructible : ZBMapObject
         // damage has lowered _HP.
         _MaxHP = _HP;
 
-        SetSortingOrder(10);
+        SetSortingOrder(ZBGameDef.SORT_ORDER_GAME_OBJ);
     }
     //------------------------------------------------------------------------------
     protected override void CreateZBCollider()
@@ -186,7 +186,7 @@ public class ZBMapObjectDestructible : ZBMapObject
         List<ZBGameObject> objList = new List<ZBGameObject>();
         // The objects come from this prop's position and _DamageRange; the list is filled by the
         // call.
-        _OwnerWorld.GetObjectsInRange(this, _DamageRange, 1, objList);
+        _OwnerWorld.GetObjectsInRange(this, _DamageRange, ZBWorld.HUMAN, objList);
 
         for (int i = 0; i < objList.Count; ++i)
             objList[i].TakeDamage(_WorldObj, 0, _Damage);

@@ -12,7 +12,7 @@ public class ZBMapObjectStatic : ZBMapObject
         _Sprite = GetComponent<tk2dSprite>();
 
         // Same order as destructible props, so both layers draw alike.
-        SetSortingOrder(10);
+        SetSortingOrder(ZBGameDef.SORT_ORDER_GAME_OBJ);
     }
 
     void SetSortingOrder(int order)

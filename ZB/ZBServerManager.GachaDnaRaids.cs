@@ -193,7 +193,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			// Status 9990 is handled before the generic error check because it still carries a
 			// raid_list, which is used to resync boss HP and map locks before returning to the
 			// lobby.
-			if (error.Equals(9990))
+			if (error.Equals(ZBRS.STATUS_ALEADY))
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("MAP_CLEAR_ERROR"));
 				
@@ -275,7 +275,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 		JSONArray arry = new JSONArray();
 		// Exactly three item slots are always sent, with 0 for an empty slot, so ItemSlotList must
 		// hold at least three entries.
-		for (int i = 0; i < 3; i++)
+		for (int i = 0; i < ZBItemSlot.NUM_SLOTS; i++)
 		{
 			if (itemslot.ItemSlotList[i] != null)
 				arry.Add(new JSONData(itemslot.ItemSlotList[i].ItemID));
@@ -302,18 +302,18 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			int error = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "START_RAID_RES_SALT", out rootNode);
 			// 9987 only shows the gem message and stays on the current screen, while 9985 and 9990
 			// also return to the lobby.
-			if (error.Equals(9987))
+			if (error.Equals(ZBRS.STATUS_NOT_ENOUGH_GEM))
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("GEM_ERROR"));
 				return;
 			}
-			if (error.Equals(9985))
+			if (error.Equals(ZBRS.STATUS_NOT_READY))
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("START_RAID_ERROR"));
 				ZBSingletonObj<ZBUIManager>.Instance.GotoLobby();
 				return;
 			}
-			if (error.Equals(9990))
+			if (error.Equals(ZBRS.STATUS_ALEADY))
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("MAP_CLEAR_ERROR"));
 				
@@ -488,14 +488,14 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			int error = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "END_RAID_RES_SALT", out rootNode);
 			
 			// For 9985 or 9979 no reward is shown, and the raid list is requested again instead.
-			if (error.Equals(9985) || error.Equals(9979))
+			if (error.Equals(ZBRS.STATUS_NOT_READY) || error.Equals(ZBRS.STATUS_TIMEOUT))
 			{
 				SendGetRaidList();
 				
 				return;
 			}
 			// 9990 still broadcasts GameReward but leaves gold, gem and kill totals unchanged.
-			if (error.Equals(9990))
+			if (error.Equals(ZBRS.STATUS_ALEADY))
 			{
 				ZBMessenger.Broadcast( ZBMsgID.END_GAME );
 				
@@ -619,7 +619,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 		wForm.AddField("message_index", msgIndex);
 		ZBItemSlot itemslot = ZBSingletonObj<ZBApp>.Instance.UserData.ItemSlot;
 		JSONArray arry = new JSONArray();
-		for (int i = 0; i < 3; i++)
+		for (int i = 0; i < ZBItemSlot.NUM_SLOTS; i++)
 		{
 			if (itemslot.ItemSlotList[i] != null)
 				arry.Add(new JSONData(itemslot.ItemSlotList[i].ItemID));
@@ -645,7 +645,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 		{
 			JSONNode rootNode;
 			int error = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "START_RAID_HELP_RES_SALT", out rootNode);
-			if (error.Equals(9990))
+			if (error.Equals(ZBRS.STATUS_ALEADY))
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("RAID_HELP_ERROR"));
 				// On 9990 the mail index is reset to 0 so the failed help request is no longer
@@ -654,12 +654,12 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 				ZBSingletonObj<ZBUIManager>.Instance.GotoLobby();
 				return;
 			}
-			else if (error.Equals(9987))
+			else if (error.Equals(ZBRS.STATUS_NOT_ENOUGH_GEM))
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("GEM_ERROR"));
 				return;
 			}
-			else if (error.Equals(9985))
+			else if (error.Equals(ZBRS.STATUS_NOT_READY))
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("START_RAID_ERROR"));
 				ZBSingletonObj<ZBUIManager>.Instance.GotoLobby();
@@ -787,13 +787,13 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			JSONNode rootNode;
 			int error = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "END_RAID_HELP_RES_SALT", out rootNode);
 			
-			if (error.Equals(9985) || error.Equals(9979))
+			if (error.Equals(ZBRS.STATUS_NOT_READY) || error.Equals(ZBRS.STATUS_TIMEOUT))
 			{
 				SendGetRaidList();
 				
 				return;
 			}
-			if (error.Equals(9990))
+			if (error.Equals(ZBRS.STATUS_ALEADY))
 			{
 				ZBMessenger.Broadcast( ZBMsgID.END_GAME );
 

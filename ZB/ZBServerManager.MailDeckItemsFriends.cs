@@ -376,7 +376,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 		
 		WWWForm wwwForm				= new WWWForm();
 		wwwForm.AddField("user_index", ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.UserIndex);
-		for(int i = 0; i < 5; i++)
+		for(int i = 0; i < ZBZombieSlot.NUM_SLOTS; i++)
 		{
 			int iZombieIdx = 0;
 			if( ZBSingletonObj<ZBApp>.Instance.UserData.ZombieSlot.ZombieSlotList[i] != null )
@@ -452,7 +452,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 		ReqData data				= new ReqData(_JSPUseItem, OnUseItem);
 		data.ClientKey				= GetNewClientKey();
 		// Option 3 is set only for this request; its meaning is decided by the queue code.
-		data.Option					= 3;
+		data.Option					= OPT_QUIET | OPT_NO_NET_ERROR;
 		
 		WWWForm wwwForm				= new WWWForm();
 		wwwForm.AddField("user_index", ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.UserIndex);
@@ -733,7 +733,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 							// base type 110001 so ZombieInfo is never left unset. That zombie
 							// keeps its constructor level, because CheckLevel is not called on
 							// this path.
-							baseZombie				= ZBBaseZombieInfoTable.GetBaseZombieInfo(110001);
+							baseZombie				= ZBBaseZombieInfoTable.GetBaseZombieInfo(ZBID.ZOMBIE_MAN);
 							ZBZombieInfo info		= new ZBZombieInfo(baseZombie);
 							
 							_friend.ZombieInfo		= info;
@@ -773,7 +773,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 						}
 						else
 						{
-							baseZombie				= ZBBaseZombieInfoTable.GetBaseZombieInfo(110001);
+							baseZombie				= ZBBaseZombieInfoTable.GetBaseZombieInfo(ZBID.ZOMBIE_MAN);
 							ZBZombieInfo info		= new ZBZombieInfo(baseZombie);
 							
 							_friend.ZombieInfo		= info;

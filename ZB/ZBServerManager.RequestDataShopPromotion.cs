@@ -381,7 +381,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 
 			// 9982 shows the inventory-full message and skips the general error path, so no
 			// balance update follows.
-			if (ErrCode.Equals(9982))
+			if (ErrCode.Equals(ZBRS.STATUS_FULL))
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("ZOMBIE_INVEN_FULL"));
 			}
@@ -434,7 +434,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 
 			// 1004 means the reward is still on cooldown; remainTime is milliseconds, shown as
 			// hours and zero-padded minutes, e.g. 5400000 gives "1 : 30".
-			if (ErrCode.Equals(1004))
+			if (ErrCode.Equals(ZBRS.STATUS_PROMOTION_REMAINTIM))
 			{
 				string remainTime = (string)node["remainTime"];
 				System.DateTime result = System.DateTime.Now.AddMilliseconds(long.Parse(remainTime)).ToLocalTime();

@@ -367,7 +367,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 			
 			// 9987 is handled as not enough gems, which gets its own message before the generic
 			// error path.
-			if ( status.Equals(9987) )
+			if ( status.Equals(ZBRS.STATUS_NOT_ENOUGH_GEM) )
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk( ZBStringTable.Get("GEM_ERROR") );
 				return;
@@ -398,17 +398,17 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 			int status = CheckResData( _CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "<BUY_PILL_RES_KEY>", out rootNode );
 			// These specific statuses must be checked before IsErrorStatus, which would otherwise
 			// send them to the generic error handler.
-			if ( status.Equals(9982) )
+			if ( status.Equals(ZBRS.STATUS_FULL) )
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk( ZBStringTable.Get("PILL_SHOP_FULL_ERROR") );
 				return;
 			}
-			else if ( status.Equals(9987) )
+			else if ( status.Equals(ZBRS.STATUS_NOT_ENOUGH_GEM) )
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk( ZBStringTable.Get("GEM_ERROR") );
 				return;
 			}
-			else if ( status.Equals(9977) )
+			else if ( status.Equals(ZBRS.STATUS_NOT_ENOUGH_RELATIONSHIP_POINT) )
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk( ZBStringTable.Get("MSG_ERROR_ITEMBUY_RP") );
 				return;
@@ -443,7 +443,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 			int status = CheckResData( _CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "<SEARCH_USER_RES_KEY>", out rootNode );
 			// 9986 is handled as "no user found", so the list is emptied and the screen opens
 			// rather than showing an error.
-			if ( status.Equals(9986) )
+			if ( status.Equals(RES_NO_USER) )
 			{
 				ZBSingletonObj<ZBApp>.Instance.UserData.FindFriendList.Clear();
 				ZBMessenger.Broadcast(ZBMsgID.FRIEND_FIND);
@@ -488,12 +488,12 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 		{
 			JSONNode rootNode;
 			int status = CheckResData( _CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "<FRIEND_REQUEST_RES_KEY>", out rootNode );
-			if ( status.Equals(9990) )
+			if ( status.Equals(ZBRS.STATUS_ALEADY) )
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk( ZBStringTable.Get("FIND_FRIEND_ERROR") );
 				return;
 			}
-			else if ( status.Equals(9982) )
+			else if ( status.Equals(ZBRS.STATUS_FULL) )
 			{
 				// 9982 means either side's friend list is full. A local list under 30 is taken to
 				// mean the other user is at the limit.
@@ -528,7 +528,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 		{
 			JSONNode rootNode;
 			int status = CheckResData( _CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "<FRIEND_ACCEPT_RES_KEY>", out rootNode );
-			if ( status.Equals(9982) )
+			if ( status.Equals(ZBRS.STATUS_FULL) )
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk( ZBStringTable.Get("GAMEFRIEND_ACCECT_MAX") );
 				return;

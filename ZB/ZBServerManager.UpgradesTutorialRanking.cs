@@ -15,7 +15,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			JSONNode resData;
 			int resStatus = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "RECOMMAND_USER_RESPONSE_SALT", out resData);
 			
-			if(resStatus.Equals(9990))
+			if(resStatus.Equals(ZBRS.STATUS_ALEADY))
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("RECOMMAND_ERROR"));
 				return;
@@ -212,7 +212,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			
 			// 9988 is a failed upgrade, not a request error. It is reached only if IsErrorStatus
 			// does not flag it. Listeners get false and a gold value of 0.
-			if(resStatus.Equals(9988))
+			if(resStatus.Equals(ZBRS.STATUS_NOT_ENOUGH_GOLD))
 			{
 				ZBMessenger<bool,int>.Broadcast(ZBMsgID.ITEM_UPGRADE, false, 0);
 				return;
@@ -319,7 +319,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			// than 1001, and for error statuses too, because this handler has no IsErrorStatus
 			// check.
 			int addItemIdx = -1;
-			if(resStatus == 1001)
+			if(resStatus == ZBRS.SUCCEED)
 			{
 				// 보상 발생
 				JSONClass reward = resData["reward"].AsObject;
@@ -330,7 +330,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 					int rewardType = (int)reward["type"] / 100000; // 현재 서버에서 최상위 자리수만 type 구분자로 사용
 					switch(rewardType)
 					{
-					case 1:
+					case (int)ETYPEZT.ZOMBIE:
 						JSONClass zombieInfo = reward["zombie_info"].AsObject;
 						if(zombieInfo != null)
 						{
@@ -352,7 +352,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 							}
 						}
 						break;
-					case 6:
+					case (int)ETYPEZT.MATERIAL:
 						addItemIdx = (int)reward["index"];
 						break;
 					}
@@ -547,12 +547,12 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 		
 			// 9987 means not enough gems and 9982 means the DNA inventory is full. Both are
 			// handled before IsErrorStatus.
-			if(resStatus.Equals(9987))
+			if(resStatus.Equals(ZBRS.STATUS_NOT_ENOUGH_GEM))
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("GEM_ERROR"));
 				return;
 			}
-			else if(resStatus.Equals(9982))
+			else if(resStatus.Equals(ZBRS.STATUS_FULL))
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("BUY_GET_ERROR_DNA_FULL"));
 				return;

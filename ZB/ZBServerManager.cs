@@ -14,7 +14,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 			int status = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "<START_GAME_RESPONSE_SALT>", out jResData);
 			// Status 9998 is checked before IsErrorStatus so it shows the pill message instead of
 			// the generic request error.
-			if( status.Equals(9998) ) {
+			if( status.Equals(ZBRS.STATUS_NOT_ENOUGH) ) {
 				// Pill 부족
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("PILL_ERROR"));
 				return;
@@ -264,7 +264,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 				}
 				else {
 					//값이 업으면
-					baseZombieInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(110001);
+					baseZombieInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(ZBID.ZOMBIE_MAN);
 					ZBZombieInfo zombieInfo = new ZBZombieInfo(baseZombieInfo);
 					newFriend.ZombieInfo = zombieInfo;
 				}
@@ -424,7 +424,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 			int status = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "<START_LIMITLESS_RESPONSE_SALT>", out jResData);
 			// Status 9998 is checked before IsErrorStatus so it shows the pill message instead of
 			// the generic request error.
-			if( status.Equals(9998) ) {
+			if( status.Equals(ZBRS.STATUS_NOT_ENOUGH) ) {
 				// Pill 부족
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("PILL_ERROR"));
 				return;

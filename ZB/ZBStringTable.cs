@@ -79,7 +79,7 @@ public static class ZBStringTable
             _StrTable = new ZBStringTable_Kor();
             Localization.language = "Korean";
         }
-        else if ( Language.Equals( 100 ) ) {
+        else if ( Language.Equals( JJSYSTEM_CHINESE_SIMPLIFIED ) ) {
             ZBSingletonObj<ZBApp>.Instance.GameData.ServerLang = 4;
             _StrTable = new ZBStringTable_Chn();
             Localization.language = "Chinese";

@@ -241,7 +241,7 @@ public class ZBTutorialManager : ZBSingletonObj<ZBTutorialManager>
             int tutorialID = _PendingCompletedTutorialQ.Dequeue();
 
             // 하위 튜토리얼이 끝났으니 상위 튜토리얼에게 끝났음을 알려준다
-            TutorialTaskDone(1, null, tutorialID, null);
+            TutorialTaskDone(ZBTTID.TUTORIAL_COMPLETE, null, tutorialID, null);
         }
     }
 

@@ -29,7 +29,7 @@ public class ZBTutorial_1001004 : ZBSubTutorial
                 if (IsNotActive())  OnActive();
             }
         }
-        else if (taskID == 4)
+        else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotStarted()) OnStart();
         }

@@ -18,7 +18,7 @@ public class ZBTutorial_1001005 : ZBSubTutorial
                 if (IsNotActive()) OnActive();
             }
         }
-        else if (taskID == 4)
+        else if (taskID == ZBTTID.TUTORIAL_RECT_TOUCH)
         {
             if (IsActiveButNotCompleted()) OnComplete();
         }

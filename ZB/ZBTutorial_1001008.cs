@@ -47,7 +47,7 @@ public class ZBTutorial_1001008 : ZBSubTutorial
 			ZBZombie zb = world.Objects[(int)ZBWorld.EType.Zombie][i] as ZBZombie;
 			// Zombies with the CharID shown here are never selected, so they are not killed by
 			// this step.
-			if (ZBWorld.IsValidGameObj(zb) && zb.CharInfo.CharID != 200055)
+			if (ZBWorld.IsValidGameObj(zb) && zb.CharInfo.CharID != ZBID.HUMAN_LALA)
 			{
 				return zb;
 			}

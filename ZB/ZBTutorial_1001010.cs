@@ -15,7 +15,7 @@ public class ZBTutorial_1001010: ZBSubTutorial
 		{
 			// Chains only on completion of 1001009; IsNotActive keeps a repeated completion event
 			// from reopening the speech.
-			if ((int)param1 == 1001009)
+			if ((int)param1 == ZBTutorial_1001009.TID)
 			{
 				if (IsNotActive())
 				{
@@ -23,14 +23,14 @@ public class ZBTutorial_1001010: ZBSubTutorial
 				}
 			}
 		}
-		else if (taskID == 3)
+		else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
 		{
 			if (IsActiveButNotStarted())
 			{
 				OnStart();
 			}
 		}
-		else if (taskID == 5)
+		else if (taskID == ZBTTID.DOCTOR_OPENED)
 		{
 			if (IsActiveButNotCompleted())
 			{
@@ -39,7 +39,7 @@ public class ZBTutorial_1001010: ZBSubTutorial
 				DoctorOpened();
 			}
 		}
-		else if (taskID == 6)
+		else if (taskID == ZBTTID.DOCTOR_CLOSED)
 		{
 			if (IsActiveButNotCompleted())
 			{

@@ -18,7 +18,7 @@ public class ZBTutorial_1001011 : ZBSubTutorial
 	{
 		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
-			if ((int)param1 == 1001010)
+			if ((int)param1 == ZBTutorial_1001010.TID)
 			{
 				if (IsNotActive())
 				{
@@ -26,21 +26,21 @@ public class ZBTutorial_1001011 : ZBSubTutorial
 				}
 			}
 		}
-		else if (taskID == 3)
+		else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
 		{
 			if (IsActiveButNotStarted())
 			{
 				OnStart();
 			}
 		}
-		else if (taskID == 7)
+		else if (taskID == ZBTTID.LALA_OPENED)
 		{
 			if (IsActiveButNotCompleted())
 			{
 				LalaOpened();
 			}
 		}
-		else if (taskID == 8)
+		else if (taskID == ZBTTID.LALA_CLOSED)
 		{
 			if (IsActiveButNotCompleted())
 			{

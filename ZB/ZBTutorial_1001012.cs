@@ -17,7 +17,7 @@ public class ZBTutorial_1001012: ZBSubTutorial
 	{
 		if (taskID == ZBTTID.TUTORIAL_COMPLETE)
 		{
-			if ((int)param1 == 1001011)
+			if ((int)param1 == ZBTutorial_1001011.TID)
 			{
 				if (IsNotActive())
 				{
@@ -25,7 +25,7 @@ public class ZBTutorial_1001012: ZBSubTutorial
 				}
 			}
 		}
-		else if (taskID == 3)
+		else if (taskID == ZBTTID.TUTORIAL_SCREEN_TOUCH)
 		{
 			if (IsActiveButNotStarted())
 			{
@@ -37,14 +37,14 @@ public class ZBTutorial_1001012: ZBSubTutorial
 				}
 			}
 		}
-		else if (taskID == 5)
+		else if (taskID == ZBTTID.DOCTOR_OPENED)
 		{
 			if (IsActiveButNotCompleted())
 			{
 				DoctorOpened();
 			}
 		}
-		else if (taskID == 6)
+		else if (taskID == ZBTTID.DOCTOR_CLOSED)
 		{
 			if (IsActiveButNotCompleted())
 			{
