@@ -48,7 +48,7 @@ public class ZBUIGmPanelLala : MonoBehaviour
 
 
         //맵1 미팅 없을 경우 클리어 o
-        if (ZBMapInfoTable.GetMapInfo(31001008).IsCityLock == false)
+        if (ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_KOREA_SEOUL).IsCityLock == false)
         {
             // Only one announcement can fire per call because every check compares against the
             // value read once above; for example, clearing two maps at once shows only the first
@@ -73,7 +73,7 @@ public class ZBUIGmPanelLala : MonoBehaviour
         _LALAImgList.Add("lala_01");
          
         //맵2 미팅 없을 경우 클리어x
-        if (ZBMapInfoTable.GetMapInfo(31002015).IsCityLock == false)
+        if (ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_JAPAN_HIROSHIMA).IsCityLock == false)
         {
             if (iLALAValue.Equals(103))
             {
@@ -86,7 +86,7 @@ public class ZBUIGmPanelLala : MonoBehaviour
         }
 
         //맵4 미팅 없을 경우 클리어x
-        if (ZBMapInfoTable.GetMapInfo(31004027).IsCityLock == false)
+        if (ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_CHINA_MACAO).IsCityLock == false)
         {
             if (iLALAValue.Equals(104))
             {
@@ -98,7 +98,7 @@ public class ZBUIGmPanelLala : MonoBehaviour
         }
 
         //맵6 미팅 없을 경우 클리어 o
-        if (ZBMapInfoTable.GetMapInfo(31006029).IsCityLock == false)
+        if (ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_VIETNAM_HANOI).IsCityLock == false)
         {
             if (iLALAValue.Equals(105))
             {
@@ -110,7 +110,7 @@ public class ZBUIGmPanelLala : MonoBehaviour
         }
 
         //맵14 미팅 없을 경우 클리어 o
-        if (ZBMapInfoTable.GetMapInfo(31014040).IsCityLock == false)
+        if (ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_NEPAL_KATHMANDU).IsCityLock == false)
         {
             if (iLALAValue.Equals(106))
             {
@@ -122,7 +122,7 @@ public class ZBUIGmPanelLala : MonoBehaviour
         }
 
         //맵16 미팅 없을 경우 클리어 o
-        if (ZBMapInfoTable.GetMapInfo(31016046).IsCityLock == false)
+        if (ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_PAKISTAN_KARACHI).IsCityLock == false)
         {
             if (iLALAValue.Equals(107))
             {
@@ -135,7 +135,7 @@ public class ZBUIGmPanelLala : MonoBehaviour
 
         //맵25 미팅 없을 경우 클리어 o
 
-        if (ZBMapInfoTable.GetMapInfo(31025057).IsCityLock == false)
+        if (ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_SYRIA_DAMASCUS).IsCityLock == false)
         {
             if (iLALAValue.Equals(108))
             {
@@ -148,7 +148,7 @@ public class ZBUIGmPanelLala : MonoBehaviour
 
 
         //맵33 미팅 없을 경우 클리어o
-        if (ZBMapInfoTable.GetMapInfo(32033071).IsCityLock == false)
+        if (ZBMapInfoTable.GetMapInfo(ZBID.MAP_EUROPE_RUSSIA_MOSKVA).IsCityLock == false)
         {
             if (iLALAValue.Equals(109))
             {
@@ -164,7 +164,7 @@ public class ZBUIGmPanelLala : MonoBehaviour
         //맵40 미팅 없을 경우 클리어 o
 
 
-        if (ZBMapInfoTable.GetMapInfo(32040083).IsCityLock == false)
+        if (ZBMapInfoTable.GetMapInfo(ZBID.MAP_EUROPE_ITALY_MILANO).IsCityLock == false)
         {
             if (iLALAValue.Equals(110))
             {
@@ -178,7 +178,7 @@ public class ZBUIGmPanelLala : MonoBehaviour
 
         //맵41 미팅 없을 경우 클리어 o
 
-        if (ZBMapInfoTable.GetMapInfo(32041088).IsCityLock == false)
+        if (ZBMapInfoTable.GetMapInfo(ZBID.MAP_EUROPE_FRANCE_LYON).IsCityLock == false)
         {
             if (iLALAValue.Equals(111))
             {
@@ -192,7 +192,7 @@ public class ZBUIGmPanelLala : MonoBehaviour
         //맵43 미팅 없을 경우 클리어 o
 
 
-        if (ZBMapInfoTable.GetMapInfo(32043095).IsCityLock == false)
+        if (ZBMapInfoTable.GetMapInfo(ZBID.MAP_EUROPE_UNITEDKINGDOM_LONDON).IsCityLock == false)
         {
             if (iLALAValue.Equals(112))
             {
@@ -253,7 +253,7 @@ public class ZBUIGmPanelLala : MonoBehaviour
         if (_Grp_tt != null && _Grp_tt.HandleTouchScreen())
             return;
 
-        ZBMessenger.Broadcast(109);        
+        ZBMessenger.Broadcast(ZBMsgID.END_GAME);        
     }
 
     /// <summary>

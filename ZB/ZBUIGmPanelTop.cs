@@ -113,7 +113,7 @@ public class ZBUIGmPanelTop : MonoBehaviour
     private void UpdateKillCount_NM()
     {
         ZBGame curGame = ZBSingletonObj<ZBApp>.Instance.CurGame;
-        int numMonster = curGame.World.DeadCount[1].val;
+        int numMonster = curGame.World.DeadCount[ZBWorld.HUMAN].val;
         int maxNum = curGame.World.Map.CurMode.TotKillCount;
         _StrBuilder.Length = 0;
         // Padded to three digits, for example 7 of 120 shows as "007/120"; the bracket codes color
@@ -124,7 +124,7 @@ public class ZBUIGmPanelTop : MonoBehaviour
 
     private void UpdateKillCount_LM()
     {
-        int numMonster = ZBSingletonObj<ZBApp>.Instance.CurGame.World.DeadCount[1].val;
+        int numMonster = ZBSingletonObj<ZBApp>.Instance.CurGame.World.DeadCount[ZBWorld.HUMAN].val;
         _StrBuilder.Length = 0;
         _StrBuilder.AppendFormat("[ff5050]{0}[-]", numMonster);
         _KillCountLabel.text = _StrBuilder.ToString();

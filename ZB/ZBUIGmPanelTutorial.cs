@@ -281,13 +281,13 @@ public class ZBUIGmPanelTutorial : MonoBehaviour
     /// </summary>
     public void OnTouchScreen()
     {
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(3);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.TUTORIAL_SCREEN_TOUCH);
     }
 
 
     public void OnTouchRect()
     {
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(4);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.TUTORIAL_RECT_TOUCH);
     }
     #endregion
 }

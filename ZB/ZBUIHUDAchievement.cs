@@ -56,12 +56,12 @@ public class ZBUIHUDAchievement : ZBUIHUD
 #region ZBMessenger
     private void RegisterMessengerListener()
     {
-        ZBMessenger.AddListener(112, OnAchieveReward);
+        ZBMessenger.AddListener(ZBMsgID.ACHIEVEREWARD, OnAchieveReward);
     }
 
     private void UnregisterMessengerListener()
     {
-        ZBMessenger.RemoveListener(112, OnAchieveReward);
+        ZBMessenger.RemoveListener(ZBMsgID.ACHIEVEREWARD, OnAchieveReward);
     }
 
     public void OnAchieveReward()

@@ -114,20 +114,20 @@ public class ZBUIHUDGame : ZBUIHUD
 
     void RegisterMessengerListener()
     {
-        ZBMessenger.AddListener(80000, OnNetError);
-        ZBMessenger<int>.AddListener(80001, OnNetReqError);
-        ZBMessenger.AddListener(88888, OnNetCriticalError);
+        ZBMessenger.AddListener(ZBMsgID.NET_ERROR, OnNetError);
+        ZBMessenger<int>.AddListener(ZBMsgID.NET_REQ_ERROR, OnNetReqError);
+        ZBMessenger.AddListener(ZBMsgID.NET_CRITICAL_ERROR, OnNetCriticalError);
 
-        ZBMessenger.AddListener(10011, OpenZombieInfo);
+        ZBMessenger.AddListener(ZBMsgID.ZOMBIE_OPEN, OpenZombieInfo);
     }
 
     void UnregisterMessengerListener()
     {
-        ZBMessenger.RemoveListener(80000, OnNetError);
-        ZBMessenger<int>.RemoveListener(80001, OnNetReqError);
-        ZBMessenger.RemoveListener(88888, OnNetCriticalError);
+        ZBMessenger.RemoveListener(ZBMsgID.NET_ERROR, OnNetError);
+        ZBMessenger<int>.RemoveListener(ZBMsgID.NET_REQ_ERROR, OnNetReqError);
+        ZBMessenger.RemoveListener(ZBMsgID.NET_CRITICAL_ERROR, OnNetCriticalError);
 
-        ZBMessenger.RemoveListener(10011, OpenZombieInfo);
+        ZBMessenger.RemoveListener(ZBMsgID.ZOMBIE_OPEN, OpenZombieInfo);
     }
 
     #endregion
@@ -171,7 +171,7 @@ public class ZBUIHUDGame : ZBUIHUD
                 break;
         }
         // Reports tutorial task 105 in every mode.
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(105);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.ENTER_GAME);
         
     }
 
@@ -206,19 +206,19 @@ public class ZBUIHUDGame : ZBUIHUD
         ZBMapInfo mapInfo = ZBMapInfoTable.GetMapInfo(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID);
         foreach (var item in ZBBaseZombieInfoTable.BaseZombieInfoDic)
         {
-            if (item.Key.Equals(110002)
-                || item.Key.Equals(110101)
-                || item.Key.Equals(110102)
-                || item.Key.Equals(110103)
-                || item.Key.Equals(110104)
-                || item.Key.Equals(110105)
-                || item.Key.Equals(110106)
-                || item.Key.Equals(110107)
-                || item.Key.Equals(110108)
-                || item.Key.Equals(110109)
-                || item.Key.Equals(110110)
-                || item.Key.Equals(140008)
-                || item.Key.Equals(200055))
+            if (item.Key.Equals(ZBID.ZOMBIE_INFECTED_BASE)
+                || item.Key.Equals(ZBID.ZOMBIE_EXP_01)
+                || item.Key.Equals(ZBID.ZOMBIE_EXP_02)
+                || item.Key.Equals(ZBID.ZOMBIE_EXP_03)
+                || item.Key.Equals(ZBID.ZOMBIE_EXP_04)
+                || item.Key.Equals(ZBID.ZOMBIE_EXP_05)
+                || item.Key.Equals(ZBID.ZOMBIE_EXP_06)
+                || item.Key.Equals(ZBID.ZOMBIE_EXP_07)
+                || item.Key.Equals(ZBID.ZOMBIE_EXP_08)
+                || item.Key.Equals(ZBID.ZOMBIE_EXP_09)
+                || item.Key.Equals(ZBID.ZOMBIE_EXP_10)
+                || item.Key.Equals(ZBID.ZOMBIE_MR_KIM)
+                || item.Key.Equals(ZBID.HUMAN_LALA))
                 continue;
 
             if ((item.Value.ShopInfo == SHOPINFO.E_MAP) && (item.Value.ShopMap == mapInfo.MapID)
@@ -270,7 +270,7 @@ public class ZBUIHUDGame : ZBUIHUD
     {
         if (pauseStatus)
         {
-            if (ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.GameMode == EZBGAMEMODE.E_TUTORIAL || ZBSingletonObj<ZBTutorialManager>.Instance.IsTutorialActive(1099))
+            if (ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.GameMode == EZBGAMEMODE.E_TUTORIAL || ZBSingletonObj<ZBTutorialManager>.Instance.IsTutorialActive(ZBTutorial_1099.TID))
                 return;
 
             if (!NGUITools.GetActive(_GameEndPanel))

@@ -190,7 +190,7 @@ public class ZBUIHUDGameResult : ZBUIHUD
 	
 	void MsgBoxYesNo_OnClose(int btnIndex, int data) // 마켓 이동
 	{
-		if( 1 == btnIndex)
+		if( ZBUIMsgBox.BT_YES == btnIndex)
 		{
 			Application.OpenURL("market://details?id=com.evlerel.SKZOMVA");
 		}

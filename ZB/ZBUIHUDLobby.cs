@@ -77,7 +77,7 @@ public class ZBUIHUDLobby : ZBUIHUD {
 
         ConditionalShowPastRankRewardDlg();
 
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(100);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.ENTER_LOBBY);
     }
 
     /************************************************************************/
@@ -298,7 +298,7 @@ public class ZBUIHUDLobby : ZBUIHUD {
         // The timed button shows the smallest remaining time, and its sprite follows the last
         // timed entry in the list.
         for( int i=0; i < ZBSingletonObj<ZBApp>.Instance.UserData.EventList.Count; i++ ) {
-            if( ZBSingletonObj<ZBApp>.Instance.UserData.EventList[i].Type.Equals(2) ) {         //공지
+            if( ZBSingletonObj<ZBApp>.Instance.UserData.EventList[i].Type.Equals((int)EUIType.UI_NOTICE_POPUP) ) {         //공지
                 bAdmin = true;
             }else {
                 bTime = true;

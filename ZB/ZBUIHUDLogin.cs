@@ -176,7 +176,7 @@ public class ZBUIHUDLogin : ZBUIHUD
         // the tutorial.
         if (ZBSingletonObj<ZBTutorialManager>.Instance.IsTutorialCompleted(ZBTutorial_1001.TID))
         {
-            ZBApp.LoadLevel("ZBGameLoad", 1);
+            ZBApp.LoadLevel("ZBGameLoad", ZBUIHUDGameLoad.GOTO_LOBBY);
         }
         else
         {

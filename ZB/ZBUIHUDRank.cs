@@ -45,13 +45,13 @@ public class ZBUIHUDRank : ZBUIHUD
 
     private void RegisterMessengerListener()
     {
-        ZBMessenger.AddListener(135, OnRankingInfoReceived);
-        ZBMessenger<System.DateTime>.AddListener(139, OnRankingResetTime);
+        ZBMessenger.AddListener(ZBMsgID.RANKING_INFO_RECV, OnRankingInfoReceived);
+        ZBMessenger<System.DateTime>.AddListener(ZBMsgID.RANKING_RESETTIME, OnRankingResetTime);
     }
     private void UnregisterMessengerListener()
     {
-        ZBMessenger.RemoveListener(135, OnRankingInfoReceived);
-        ZBMessenger<System.DateTime>.RemoveListener(139, OnRankingResetTime);
+        ZBMessenger.RemoveListener(ZBMsgID.RANKING_INFO_RECV, OnRankingInfoReceived);
+        ZBMessenger<System.DateTime>.RemoveListener(ZBMsgID.RANKING_RESETTIME, OnRankingResetTime);
     }
     
     private void Init()
@@ -131,7 +131,7 @@ public class ZBUIHUDRank : ZBUIHUD
 		ZBGameInfo GameInfo	= ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo;
 		
 		GameInfo.GameMode	= EZBGAMEMODE.E_LIMITLESS;
-		GameInfo.MapID		= 80000001;
+		GameInfo.MapID		= ZBID.MAP_LIMITLESS;
 		GameInfo.MapMode	= (int)EZBSELECTMODE.E_BABEL;
 		
 		ZBSingletonObj<ZBUIManager>.Instance.GotoReady();

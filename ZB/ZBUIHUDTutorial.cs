@@ -79,7 +79,7 @@ public class ZBUIHUDTutorial : ZBUIHUD
         curGameInfo.GameMode = EZBGAMEMODE.E_TUTORIAL;
         // Fixed map and mode for the tutorial match; the tutorial characters, items and friend are
         // prepared before the game load scene starts.
-        curGameInfo.MapID = 31000000;
+        curGameInfo.MapID = ZBID.MAP_TUTORIAL;
         curGameInfo.MapMode = 0;
         ZBUserData userData = ZBSingletonObj<ZBApp>.Instance.UserData;
         userData.SetupTutorialZombies();

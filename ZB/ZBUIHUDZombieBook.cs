@@ -73,19 +73,19 @@ public class ZBUIHUDZombieBook : ZBUIHUD
         foreach(KeyValuePair<int, ZBBaseZombieInfo> info in ZBBaseZombieInfoTable.BaseZombieInfoDic)
         {
             // 스킬 좀비 제외..
-            if(info.Key.Equals(110002) || 
-               info.Key.Equals(110101) || 
-               info.Key.Equals(110102) || 
-               info.Key.Equals(110103) || 
-               info.Key.Equals(110104) ||
-               info.Key.Equals(110105) || 
-               info.Key.Equals(110106) || 
-               info.Key.Equals(110107) || 
-               info.Key.Equals(110108) ||
-               info.Key.Equals(110109) || 
-               info.Key.Equals(110110) || 
-               info.Key.Equals(140008) ||
-               info.Key.Equals(200055))
+            if(info.Key.Equals(ZBID.ZOMBIE_INFECTED_BASE) || 
+               info.Key.Equals(ZBID.ZOMBIE_EXP_01) || 
+               info.Key.Equals(ZBID.ZOMBIE_EXP_02) || 
+               info.Key.Equals(ZBID.ZOMBIE_EXP_03) || 
+               info.Key.Equals(ZBID.ZOMBIE_EXP_04) ||
+               info.Key.Equals(ZBID.ZOMBIE_EXP_05) || 
+               info.Key.Equals(ZBID.ZOMBIE_EXP_06) || 
+               info.Key.Equals(ZBID.ZOMBIE_EXP_07) || 
+               info.Key.Equals(ZBID.ZOMBIE_EXP_08) ||
+               info.Key.Equals(ZBID.ZOMBIE_EXP_09) || 
+               info.Key.Equals(ZBID.ZOMBIE_EXP_10) || 
+               info.Key.Equals(ZBID.ZOMBIE_MR_KIM) ||
+               info.Key.Equals(ZBID.HUMAN_LALA))
             {
                 continue;
             }

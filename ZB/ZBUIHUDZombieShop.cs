@@ -25,7 +25,7 @@ public class ZBUIHUDZombieShop : ZBUIHUD {
 
 	protected override void Start () {
 		base.Start();
-		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(109);
+		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.ENTER_ZOMBIE_SHOP);
 	}
 	private void OnEnable()
 	{
@@ -52,19 +52,19 @@ public class ZBUIHUDZombieShop : ZBUIHUD {
 		// Entries whose keys are listed here are never shown in the shop.
 		foreach(var info in ZBBaseZombieInfoTable.BaseZombieInfoDic)
 		{
-			if(info.Key.Equals(110002) 
-			   || info.Key.Equals(110101) 
-			   || info.Key.Equals(110102)
-			   || info.Key.Equals(110103)
-			   || info.Key.Equals(110104)
-			   || info.Key.Equals(110105)
-			   || info.Key.Equals(110106)
-			   || info.Key.Equals(110107)
-			   || info.Key.Equals(110108)
-			   || info.Key.Equals(110109)
-			   || info.Key.Equals(110110)
-			   || info.Key.Equals(140008)
-			   || info.Key.Equals(200055))
+			if(info.Key.Equals(ZBID.ZOMBIE_INFECTED_BASE) 
+			   || info.Key.Equals(ZBID.ZOMBIE_EXP_01) 
+			   || info.Key.Equals(ZBID.ZOMBIE_EXP_02)
+			   || info.Key.Equals(ZBID.ZOMBIE_EXP_03)
+			   || info.Key.Equals(ZBID.ZOMBIE_EXP_04)
+			   || info.Key.Equals(ZBID.ZOMBIE_EXP_05)
+			   || info.Key.Equals(ZBID.ZOMBIE_EXP_06)
+			   || info.Key.Equals(ZBID.ZOMBIE_EXP_07)
+			   || info.Key.Equals(ZBID.ZOMBIE_EXP_08)
+			   || info.Key.Equals(ZBID.ZOMBIE_EXP_09)
+			   || info.Key.Equals(ZBID.ZOMBIE_EXP_10)
+			   || info.Key.Equals(ZBID.ZOMBIE_MR_KIM)
+			   || info.Key.Equals(ZBID.HUMAN_LALA))
 				continue;
 				
 				AddZombieBook(info.Value);
@@ -156,25 +156,25 @@ public class ZBUIHUDZombieShop : ZBUIHUD {
 			mapInfo = ZBMapInfoTable.GetMapInfo(info.ShopMap);
 			if(mapInfo != null)
 			{
-				if(mapInfo.Parent.Parent.ContinentID == 311)
+				if(mapInfo.Parent.Parent.ContinentID == ZBID.MAP_EAST_ASIA)
 				{
 					zombieBook = NGUITools.AddChild(_EastAsiaGrid.gameObject,_ZombieShopObj);
 					_EastAsiaCnt++;
 				}
-				else if(mapInfo.Parent.Parent.ContinentID == 312 ||
-						mapInfo.Parent.Parent.ContinentID == 313)
+				else if(mapInfo.Parent.Parent.ContinentID == ZBID.MAP_SOUTHEAST_ASIA ||
+						mapInfo.Parent.Parent.ContinentID == ZBID.MAP_SOUTH_ASIA)
 				{
 					zombieBook = NGUITools.AddChild(_SouthEastSouthAsiaGrid.gameObject,_ZombieShopObj);
 					_SouthEastSouthAsiaCnt++;
 				}
-				else if(mapInfo.Parent.Parent.ContinentID == 314 || 
-						mapInfo.Parent.Parent.ContinentID == 315)
+				else if(mapInfo.Parent.Parent.ContinentID == ZBID.MAP_MIDDLE_ASIA || 
+						mapInfo.Parent.Parent.ContinentID == ZBID.MAP_MIDDLEEAST_ASIA)
 				{
 					zombieBook = NGUITools.AddChild(_MiddleMiddleEastAsiaGrid.gameObject,_ZombieShopObj);
 					_MiddleEastAsiaAsiaCnt++;
 				}
-				else if(mapInfo.Parent.Parent.ContinentID == 321 ||
-						mapInfo.Parent.Parent.ContinentID == 322)
+				else if(mapInfo.Parent.Parent.ContinentID == ZBID.MAP_EAST_EUROPE ||
+						mapInfo.Parent.Parent.ContinentID == ZBID.MAP_WEST_EUROPE)
 				{
 					zombieBook = NGUITools.AddChild(_EuropeGrid.gameObject,_ZombieShopObj);
 					_EuropeCnt++;

@@ -11,7 +11,7 @@ public class ZBUILoadingTip : MonoBehaviour
         if (this._TipLabel != null)
         {
             // Param 2 shows the raid message; otherwise a random tip is chosen.
-            if (ZBApp.LevelLoadingParam.Equals(2))
+            if (ZBApp.LevelLoadingParam.Equals(ZBUIHUDGameLoad.GOTO_READY))
             {
                 this._TipLabel.text = ZBStringTable.Get("RAID_START_FRIEND");
             }

@@ -202,6 +202,6 @@ public class ZBUILobbyEffect : MonoBehaviour {
     }
 
     void LobbyReporterClosed() {
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone( 207 );
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone( ZBTTID.LOBBY_REPORTER_CLOSED );
     }
 }

@@ -175,25 +175,25 @@ public class ZBUILobbyMap : MonoBehaviour
     private void SetupEastAsia()
     {
         // East Asia is the only region with no IsLockContinent check, so it is always set up.
-        _MapID = 311;
+        _MapID = ZBID.MAP_EAST_ASIA;
 
         // Indexes 0 to 5 match the order of the child names and effect keys below. The unlock
         // checks further down address nations by these indexes.
         _NationObj = new GameObject[6];
         _NationObj[0] = transform.FindChild("01_skorea").gameObject;
-        _NationEffectDic.Add(31001, _NationObj[0].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_KOREA, _NationObj[0].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[1] = transform.FindChild("02_japan").gameObject;
-        _NationEffectDic.Add(31002, _NationObj[1].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_JAPAN, _NationObj[1].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[2] = transform.FindChild("03_nkorea").gameObject;
-        _NationEffectDic.Add(31003, _NationObj[2].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_NKOREA, _NationObj[2].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[3] = transform.FindChild("04_china").gameObject;
-        _NationEffectDic.Add(31004, _NationObj[3].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_CHINA, _NationObj[3].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[4] = transform.FindChild("05_mongol").gameObject;
-        _NationEffectDic.Add(31005, _NationObj[4].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_MONGOLIA, _NationObj[4].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[5] = transform.FindChild("06_taiwan").gameObject;
         // The key for index 5 is 31045, not the next number in the 31001 to 31005 run. Nation ids
         // must match whatever MapNationID holds.
-        _NationEffectDic.Add(31045, _NationObj[5].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_TAIWAN, _NationObj[5].transform.FindChild("MAP_Explosion").gameObject);
 
         transform.FindChild("ico_circle").gameObject.SetActive(true);
         _SelectBtnObj = transform.FindChild("grp_select").gameObject;
@@ -321,28 +321,28 @@ public class ZBUILobbyMap : MonoBehaviour
         // While the region is locked the method returns before anything is assigned. The nation
         // array, the background colour and the click handlers keep whatever state the prefab or an
         // earlier setup left them in.
-        if (ZBMapInfoTable.IsLockContinent(312))
+        if (ZBMapInfoTable.IsLockContinent(ZBID.MAP_SOUTHEAST_ASIA))
             return;
 
-        _MapID = 312;
+        _MapID = ZBID.MAP_SOUTHEAST_ASIA;
 
         // Seven slots. Indexes 0 to 6 follow the order of the children below and are reused by the
         // clear checks.
         _NationObj = new GameObject[7];
         _NationObj[0] = transform.FindChild("01_vietnam").gameObject;
-        _NationEffectDic.Add(31006, _NationObj[0].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_VIETNAM, _NationObj[0].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[1] = transform.FindChild("02_philippines").gameObject;
-        _NationEffectDic.Add(31007, _NationObj[1].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_PHILIPPINE, _NationObj[1].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[2] = transform.FindChild("03_cambodia").gameObject;
-        _NationEffectDic.Add(31008, _NationObj[2].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_CAMBODIA, _NationObj[2].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[3] = transform.FindChild("04_indonesia").gameObject;
-        _NationEffectDic.Add(31009, _NationObj[3].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_INDONESIA, _NationObj[3].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[4] = transform.FindChild("05_malaysia").gameObject;
-        _NationEffectDic.Add(31010, _NationObj[4].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_MALAYSIA, _NationObj[4].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[5] = transform.FindChild("06_singapore").gameObject;
-        _NationEffectDic.Add(31011, _NationObj[5].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_SINGAPORE, _NationObj[5].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[6] = transform.FindChild("07_thailand").gameObject;
-        _NationEffectDic.Add(31012, _NationObj[6].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_THAILAND, _NationObj[6].transform.FindChild("MAP_Explosion").gameObject);
 
         transform.FindChild("ico_circle").gameObject.SetActive(true);
         _SelectBtnObj = transform.FindChild("grp_select").gameObject;
@@ -461,21 +461,21 @@ public class ZBUILobbyMap : MonoBehaviour
     private void SetupSouthAsia()
     {
         // Same early return as the other regions: a locked South Asia gets no nation setup.
-        if (ZBMapInfoTable.IsLockContinent(313))
+        if (ZBMapInfoTable.IsLockContinent(ZBID.MAP_SOUTH_ASIA))
             return;
 
-        _MapID = 313;
+        _MapID = ZBID.MAP_SOUTH_ASIA;
 
         // Four slots, in the same order as the child names and the effect keys 31013 to 31016.
         _NationObj = new GameObject[4];
         _NationObj[0] = transform.FindChild("01_bangladesh").gameObject;
-        _NationEffectDic.Add(31013, _NationObj[0].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_BANGLADESH, _NationObj[0].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[1] = transform.FindChild("02_nepal").gameObject;
-        _NationEffectDic.Add(31014, _NationObj[1].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_NEPAL, _NationObj[1].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[2] = transform.FindChild("03_india").gameObject;
-        _NationEffectDic.Add(31015, _NationObj[2].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_INDIA, _NationObj[2].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[3] = transform.FindChild("04_pakistan").gameObject;
-        _NationEffectDic.Add(31016, _NationObj[3].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_PAKISTAN, _NationObj[3].transform.FindChild("MAP_Explosion").gameObject);
 
         transform.FindChild("ico_circle").gameObject.SetActive(true);
         _SelectBtnObj = transform.FindChild("grp_select").gameObject;
@@ -551,21 +551,21 @@ public class ZBUILobbyMap : MonoBehaviour
     private void SetupCentralAsia()
     {
         // Locked continent: nothing in this panel is wired up.
-        if (ZBMapInfoTable.IsLockContinent(314))
+        if (ZBMapInfoTable.IsLockContinent(ZBID.MAP_MIDDLE_ASIA))
             return;
 
-        _MapID = 314;
+        _MapID = ZBID.MAP_MIDDLE_ASIA;
 
         // Four slots. All four checks below look at the boss stage only.
         _NationObj = new GameObject[4];
         _NationObj[0] = transform.FindChild("01_turkmenistan").gameObject;
-        _NationEffectDic.Add(31017, _NationObj[0].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_TURKMENISTAN, _NationObj[0].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[1] = transform.FindChild("02_uzbekistan").gameObject;
-        _NationEffectDic.Add(31018, _NationObj[1].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_UZBEKISTAN, _NationObj[1].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[2] = transform.FindChild("03_kazakhstan").gameObject;
-        _NationEffectDic.Add(31019, _NationObj[2].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_KAZAKHSTAN, _NationObj[2].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[3] = transform.FindChild("04_afghanistan").gameObject;
-        _NationEffectDic.Add(31020, _NationObj[3].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_AFGHANISTAN, _NationObj[3].transform.FindChild("MAP_Explosion").gameObject);
 
         transform.FindChild("ico_circle").gameObject.SetActive(true);
         _SelectBtnObj = transform.FindChild("grp_select").gameObject;
@@ -643,29 +643,29 @@ public class ZBUILobbyMap : MonoBehaviour
     private void SetupMiddleEastAsia()
     {
         // Locked continent: nothing in this panel is wired up.
-        if (ZBMapInfoTable.IsLockContinent(315))
+        if (ZBMapInfoTable.IsLockContinent(ZBID.MAP_MIDDLEEAST_ASIA))
             return;
 
-        _MapID = 315;
+        _MapID = ZBID.MAP_MIDDLEEAST_ASIA;
 
         // Eight slots. Saudi Arabia and Turkey check full ranges; the rest check the boss only.
         _NationObj = new GameObject[8];
         _NationObj[0] = transform.FindChild("01_iran").gameObject;
-        _NationEffectDic.Add(31021, _NationObj[0].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_IRAN, _NationObj[0].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[1] = transform.FindChild("02_uae").gameObject;
-        _NationEffectDic.Add(31022, _NationObj[1].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_UAE, _NationObj[1].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[2] = transform.FindChild("03_iraq").gameObject;
-        _NationEffectDic.Add(31023, _NationObj[2].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_IRAQ, _NationObj[2].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[3] = transform.FindChild("04_saudiArabia").gameObject;
-        _NationEffectDic.Add(31024, _NationObj[3].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_SAUDIARABIA, _NationObj[3].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[4] = transform.FindChild("05_syria").gameObject;
-        _NationEffectDic.Add(31025, _NationObj[4].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_SYRIA, _NationObj[4].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[5] = transform.FindChild("06_lebanon").gameObject;
-        _NationEffectDic.Add(31026, _NationObj[5].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_LEBANON, _NationObj[5].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[6] = transform.FindChild("07_israel").gameObject;
-        _NationEffectDic.Add(31027, _NationObj[6].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_ISRAEL, _NationObj[6].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[7] = transform.FindChild("08_turkey").gameObject;
-        _NationEffectDic.Add(31028, _NationObj[7].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_ASIA_TURKEY, _NationObj[7].transform.FindChild("MAP_Explosion").gameObject);
 
         transform.FindChild("ico_circle").gameObject.SetActive(true);
         _SelectBtnObj = transform.FindChild("grp_select").gameObject;
@@ -796,29 +796,29 @@ public class ZBUILobbyMap : MonoBehaviour
     /// </summary>
     private void SetupEastEurope()
     {
-        if (ZBMapInfoTable.IsLockContinent(321))
+        if (ZBMapInfoTable.IsLockContinent(ZBID.MAP_EAST_EUROPE))
             return;
 
-        _MapID = 321;
+        _MapID = ZBID.MAP_EAST_EUROPE;
 
         // Eight slots. The key for index 7 is 32037, while 32036 belongs to the West Europe panel.
         _NationObj = new GameObject[8];
         _NationObj[0] = transform.FindChild("01_greece").gameObject;
-        _NationEffectDic.Add(32029, _NationObj[0].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_GREECE, _NationObj[0].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[1] = transform.FindChild("02_romania").gameObject;
-        _NationEffectDic.Add(32030, _NationObj[1].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_ROMANIA, _NationObj[1].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[2] = transform.FindChild("03_ukraine").gameObject;
-        _NationEffectDic.Add(32031, _NationObj[2].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_UKRAINE, _NationObj[2].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[3] = transform.FindChild("04_estonia").gameObject;
-        _NationEffectDic.Add(32032, _NationObj[3].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_ESTONIA, _NationObj[3].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[4] = transform.FindChild("05_russia").gameObject;
-        _NationEffectDic.Add(32033, _NationObj[4].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_RUSSIA, _NationObj[4].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[5] = transform.FindChild("06_finland").gameObject;
-        _NationEffectDic.Add(32034, _NationObj[5].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_FINLAND, _NationObj[5].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[6] = transform.FindChild("07_poland").gameObject;
-        _NationEffectDic.Add(32035, _NationObj[6].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_POLAND, _NationObj[6].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[7] = transform.FindChild("08_norway").gameObject;
-        _NationEffectDic.Add(32037, _NationObj[7].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_NORWAY, _NationObj[7].transform.FindChild("MAP_Explosion").gameObject);
 
         transform.FindChild("ico_circle").gameObject.SetActive(true);
         _SelectBtnObj = transform.FindChild("grp_select").gameObject;
@@ -947,29 +947,29 @@ public class ZBUILobbyMap : MonoBehaviour
     /// </summary>
     private void SetupWestEurope()
     {
-        if (ZBMapInfoTable.IsLockContinent(322))
+        if (ZBMapInfoTable.IsLockContinent(ZBID.MAP_WEST_EUROPE))
             return;
 
-        _MapID = 322;
+        _MapID = ZBID.MAP_WEST_EUROPE;
 
         // Eight slots. Keys start at 32036 and skip 32037, which the East Europe panel uses.
         _NationObj = new GameObject[8];
         _NationObj[0] = transform.FindChild("01_germany").gameObject;
-        _NationEffectDic.Add(32036, _NationObj[0].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_GERMANY, _NationObj[0].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[1] = transform.FindChild("02_netherlands").gameObject;
-        _NationEffectDic.Add(32038, _NationObj[1].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_NETHERLANDS, _NationObj[1].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[2] = transform.FindChild("03_switzerland").gameObject;
-        _NationEffectDic.Add(32039, _NationObj[2].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_SWITZERLAND, _NationObj[2].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[3] = transform.FindChild("04_italy").gameObject;
-        _NationEffectDic.Add(32040, _NationObj[3].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_ITALY, _NationObj[3].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[4] = transform.FindChild("05_france").gameObject;
-        _NationEffectDic.Add(32041, _NationObj[4].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_FRANCE, _NationObj[4].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[5] = transform.FindChild("06_spain").gameObject;
-        _NationEffectDic.Add(32042, _NationObj[5].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_SPAIN, _NationObj[5].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[6] = transform.FindChild("07_unitedKingdom").gameObject;
-        _NationEffectDic.Add(32043, _NationObj[6].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_UNITEDKINGDOM, _NationObj[6].transform.FindChild("MAP_Explosion").gameObject);
         _NationObj[7] = transform.FindChild("08_iceland").gameObject;
-        _NationEffectDic.Add(32044, _NationObj[7].transform.FindChild("MAP_Explosion").gameObject);
+        _NationEffectDic.Add(ZBID.MAP_EUROPE_ICELAND, _NationObj[7].transform.FindChild("MAP_Explosion").gameObject);
 
         transform.FindChild("ico_circle").gameObject.SetActive(true);
         _SelectBtnObj = transform.FindChild("grp_select").gameObject;

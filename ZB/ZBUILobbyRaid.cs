@@ -152,15 +152,15 @@ public class ZBUILobbyRaid : MonoBehaviour
                 // animation when the map just played belongs to this raid, and at once otherwise.
                 if (ZBSingletonObj<ZBUIManager>.Instance.IsLobbyEffect)
                 {
-                    if (ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(90106006) && _RaidIndex.Equals(1) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(31004021) && _RaidIndex.Equals(2) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(31012036) && _RaidIndex.Equals(3) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(31015045) && _RaidIndex.Equals(4) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(31021051) && _RaidIndex.Equals(5) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(32033069) && _RaidIndex.Equals(6) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(32040086) && _RaidIndex.Equals(7) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(32041090) && _RaidIndex.Equals(8) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(32043095) && _RaidIndex.Equals(9))
+                    if (ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_RAID_HYUGA_BRIDGE_FIRST) && _RaidIndex.Equals(1) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_ASIA_CHINA_BEIJING) && _RaidIndex.Equals(2) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_ASIA_THAILAND_CHIANGMAI) && _RaidIndex.Equals(3) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_ASIA_INDIA_MUMBAI) && _RaidIndex.Equals(4) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_ASIA_IRAN_TEHERAN) && _RaidIndex.Equals(5) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_EUROPE_RUSSIA_SAINTPETERSBURG) && _RaidIndex.Equals(6) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_EUROPE_ITALY_TARANTO) && _RaidIndex.Equals(7) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_EUROPE_FRANCE_MARSEILLE) && _RaidIndex.Equals(8) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_EUROPE_UNITEDKINGDOM_LONDON) && _RaidIndex.Equals(9))
                     {
                         StartCoroutine(RaidClearAni());
                     }
@@ -181,15 +181,15 @@ public class ZBUILobbyRaid : MonoBehaviour
                 // otherwise.
                 if (ZBSingletonObj<ZBUIManager>.Instance.IsRaidOpenEffect)
                 {
-                    if (ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(31002010) && _RaidIndex.Equals(1) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(31004021) && _RaidIndex.Equals(2) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(31012036) && _RaidIndex.Equals(3) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(31015045) && _RaidIndex.Equals(4) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(31021051) && _RaidIndex.Equals(5) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(32033069) && _RaidIndex.Equals(6) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(32040086) && _RaidIndex.Equals(7) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(32041090) && _RaidIndex.Equals(8) ||
-                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(32043095) && _RaidIndex.Equals(9))
+                    if (ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_ASIA_JAPAN_SAPPORO) && _RaidIndex.Equals(1) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_ASIA_CHINA_BEIJING) && _RaidIndex.Equals(2) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_ASIA_THAILAND_CHIANGMAI) && _RaidIndex.Equals(3) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_ASIA_INDIA_MUMBAI) && _RaidIndex.Equals(4) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_ASIA_IRAN_TEHERAN) && _RaidIndex.Equals(5) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_EUROPE_RUSSIA_SAINTPETERSBURG) && _RaidIndex.Equals(6) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_EUROPE_ITALY_TARANTO) && _RaidIndex.Equals(7) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_EUROPE_FRANCE_MARSEILLE) && _RaidIndex.Equals(8) ||
+                        ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.Equals(ZBID.MAP_EUROPE_UNITEDKINGDOM_LONDON) && _RaidIndex.Equals(9))
                     {
                         StartCoroutine(RaidOpenAni());
                     }

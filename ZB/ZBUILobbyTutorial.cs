@@ -271,7 +271,7 @@ public class ZBUILobbyTutorial : MonoBehaviour
 
 		// Slot 2 is always used as the drag cursor. It tweens from its start position by the
 		// offset between the two points, so the cursor moves to the target point.
-		ZBUITTCursor cursor = _Cursor[2];
+		ZBUITTCursor cursor = _Cursor[(int)ECursorType.Drag];
 		cursor.SetTweenPosInfo(Vector3.zero, tpTo.pos - tpFrom.pos, 0f, duration);
 		cursor.transform.localPosition = tpFrom.pos;
 		cursor.Show(true);
@@ -295,11 +295,11 @@ public class ZBUILobbyTutorial : MonoBehaviour
 	{
 		// Task IDs 3 and 4 distinguish a full-screen tap from a tap inside the highlighted
 		// rectangle.
-		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(3);
+		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.TUTORIAL_SCREEN_TOUCH);
 	}
 
 	public void OnTouchRect()
 	{
-		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(4);
+		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.TUTORIAL_RECT_TOUCH);
 	}
 }

@@ -181,7 +181,7 @@ public class ZBUIMailDlg : ZBUIDlg
 
 	void OnEnable()
 	{
-		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(104);
+		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.ENTER_MAIL);
 	}
 	
 	void OnDisable()
@@ -299,7 +299,7 @@ public class ZBUIMailDlg : ZBUIDlg
 		// "[00ff00]12[-]/100".
 		_PillCountLabel.text = string.Format("[00ff00]{0}[-]/{1}", 
 			ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailPill.Count, 
-			100);
+			ZBGameDef.MAX_MAIL);
 		
 		// At most 8 rows are created. When there is no mail, only the empty notice is shown and no
 		// ring is built.
@@ -377,7 +377,7 @@ public class ZBUIMailDlg : ZBUIDlg
 		_HelpNonMailObj.SetActive(false);
 		_HelpCountLabel.text = string.Format("[00ff00]{0}[-]/{1}",
 			ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailHelp.Count, 
-			100);
+			ZBGameDef.MAX_MAIL);
 		
 		int num = System.Math.Min(8, 
 			ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailHelp.Count);
@@ -454,7 +454,7 @@ public class ZBUIMailDlg : ZBUIDlg
 		_GiftNonMailObj.SetActive(false);
 		_GiftCountLabel.text = string.Format("[00ff00]{0}[-]/{1}", 
 			ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailGift.Count, 
-			100);
+			ZBGameDef.MAX_MAIL);
 		
 		int num = System.Math.Min(8, ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailGift.Count);
 		if (num <= 0)

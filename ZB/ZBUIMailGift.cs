@@ -198,7 +198,7 @@ public class ZBUIMailGift : ZBUIMailList
 		else if (_MailInfo.RewardType.ToString().Substring(0, 3).Equals("606"))
 		{
 			// DNA rewards are refused once the soul inventory holds 100 entries.
-			if (ZBSingletonObj<ZBApp>.Instance.UserData.SoulInven.SoulInvenList.Count >= 100)
+			if (ZBSingletonObj<ZBApp>.Instance.UserData.SoulInven.SoulInvenList.Count >= ZBGameDef.MAX_SOUL)
 			{
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("MAIL_GET_ERROR_DNA_FULL"));
 				return;

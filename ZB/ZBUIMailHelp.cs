@@ -104,7 +104,7 @@ public class ZBUIMailHelp : ZBUIMailList
 		ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapMode = 0;
 		ZBSingletonObj<ZBUIManager>.Instance.CurrentCityID = ZBMapInfoTable.GetMapRaidInfoNum(_MailInfo.RewardType).MapRaidID;
 
-		ZBApp.LoadLevel("ZBGameLoad", 2);
+		ZBApp.LoadLevel("ZBGameLoad", ZBUIHUDGameLoad.GOTO_READY);
 	}
 
 	/// <summary>

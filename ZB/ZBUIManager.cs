@@ -76,9 +76,9 @@ public class ZBUIManager : ZBSingletonObj<ZBUIManager>
 	private int _ABBLockCount;
 	private Stack<UISTATE> _uiStack = new Stack<UISTATE>();
 
-	public int CurrentContinentID = 311;
-	public int CurrentNationID = 31001;
-	public int CurrentCityID = 31001001;
+	public int CurrentContinentID = ZBID.MAP_EAST_ASIA;
+	public int CurrentNationID = ZBID.MAP_ASIA_KOREA;
+	public int CurrentCityID = ZBID.MAP_ASIA_KOREA_BUSAN;
 	public int CurrentDifficult = 1;
 	public string ItemPrice = string.Empty;
 	public string ItemCurrencyCode = string.Empty;
@@ -156,16 +156,16 @@ public class ZBUIManager : ZBSingletonObj<ZBUIManager>
 	{
 		// 70002 and 70003 bracket a network request, so every start is matched by a done that
 		// releases one lock.
-		ZBMessenger.AddListener(70002, new ZBCallback(OnWWWStart));
-		ZBMessenger.AddListener(70003, new ZBCallback(OnWWWDone));
+		ZBMessenger.AddListener(ZBMsgID.NET_WWW_START, new ZBCallback(OnWWWStart));
+		ZBMessenger.AddListener(ZBMsgID.NET_WWW_DONE, new ZBCallback(OnWWWDone));
 	}
 
 	private void UnregisterMessengerListener()
 	{
 		// Removal works with fresh delegate instances because C# delegates compare equal by target
 		// and method.
-		ZBMessenger.RemoveListener(70002, new ZBCallback(OnWWWStart));
-		ZBMessenger.RemoveListener(70003, new ZBCallback(OnWWWDone));
+		ZBMessenger.RemoveListener(ZBMsgID.NET_WWW_START, new ZBCallback(OnWWWStart));
+		ZBMessenger.RemoveListener(ZBMsgID.NET_WWW_DONE, new ZBCallback(OnWWWDone));
 	}
 
 	public void InitABBLock()
@@ -1031,7 +1031,7 @@ public class ZBUIManager : ZBSingletonObj<ZBUIManager>
 		}
 
 		// Broadcast after the start request for every mode, including modes not listed above.
-		ZBMessenger.Broadcast(140);
+		ZBMessenger.Broadcast(ZBMsgID.GAME_START);
 	}
 
 	/// <summary>

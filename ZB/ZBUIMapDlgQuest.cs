@@ -65,13 +65,13 @@ public class ZBUIMapDlgQuest : ZBUIDlg {
 				// than 1 and 6, and 6xx ids other than 601 and 606, leave that reward slot
 				// unchanged.
 				switch( info.RewardID/100000 ) {
-				case 1:
+				case (int)ETYPEZT.ZOMBIE:
 					ZBBaseZombieInfo baseInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(info.RewardID);
 					_QuestRewardSprites[i].atlas = ZBSingletonObj<ZBUIManager>.Instance.GetZombieImgAtlas(baseInfo.AtlasImgType);
 					_QuestRewardSprites[i].spriteName = baseInfo.SpriteName;
 					_QuestRewardLabel[i].text = baseInfo.Name + "\n" + info.RewardCount + ZBStringTable.Get("UNIT");
 					break;
-				case 6:
+				case (int)ETYPEZT.MATERIAL:
 					if( info.RewardID.ToString().Substring(0, 3).Equals("601") ) {
 						_QuestRewardSprites[i].atlas = _RewardGold;
 						_QuestRewardSprites[i].spriteName = info.RewardID.ToString();

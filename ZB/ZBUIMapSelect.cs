@@ -49,7 +49,7 @@ public class ZBUIMapSelect : ZBUIHUD
 		StartCoroutine(StartNotice());
 		
 		// Marks tutorial task 101 done once the map screen has started.
-		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(101);
+		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.ENTER_MAP_SELECT);
 
 	}
 	
@@ -81,7 +81,7 @@ public class ZBUIMapSelect : ZBUIHUD
 				ZBSingletonObj<ZBApp>.Instance.UserData.EventList.Clear();
 					
 				ZBEventInfo	info	= new ZBEventInfo();
-				info.Type			= 2;
+				info.Type			= (int)EUIType.UI_NOTICE_POPUP;
 				info.Title			= ZBStringTable.Get(31002016.ToString() + "_EVENT_TITLE");
 				info.Desc			= ZBStringTable.Get(31002016.ToString() + "_EVENT_DESC");
 				info.ImgUrl			= ZBSingletonObj<ZBApp>.Instance.AssetURL + "Event_Japan.png";
@@ -91,7 +91,7 @@ public class ZBUIMapSelect : ZBUIHUD
 
 				PlayerPrefs.SetInt(31002010.ToString(), 1);
 				
-				ZBMessenger.Broadcast(137);
+				ZBMessenger.Broadcast(ZBMsgID.EVENT_SHOW);
 			}
 		}
 		
@@ -235,183 +235,183 @@ public class ZBUIMapSelect : ZBUIHUD
 	
         GameObject obj = null;
 
-        if (NationID.Equals(31001))
+        if (NationID.Equals(ZBID.MAP_ASIA_KOREA))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_01_skorea");
         }
-		else if (NationID.Equals(31003))
+		else if (NationID.Equals(ZBID.MAP_ASIA_NKOREA))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_03_nkorea");
         }
-		else if (NationID.Equals(31002))
+		else if (NationID.Equals(ZBID.MAP_ASIA_JAPAN))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_02_japan");
         }
-		else if (NationID.Equals(31004))
+		else if (NationID.Equals(ZBID.MAP_ASIA_CHINA))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_04_china");
         }
-		else if (NationID.Equals(31005))
+		else if (NationID.Equals(ZBID.MAP_ASIA_MONGOLIA))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_05_mongolia");
         }
-		else if (NationID.Equals(31006))
+		else if (NationID.Equals(ZBID.MAP_ASIA_VIETNAM))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_06_vietnam");
         }
-		else if (NationID.Equals(31007))
+		else if (NationID.Equals(ZBID.MAP_ASIA_PHILIPPINE))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_07_philippine");
 		}
-		else if (NationID.Equals(31008))
+		else if (NationID.Equals(ZBID.MAP_ASIA_CAMBODIA))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_08_cambodia");
         }
-		else if (NationID.Equals(31009))
+		else if (NationID.Equals(ZBID.MAP_ASIA_INDONESIA))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_09_indonesia");
         }
-		else if (NationID.Equals(31010))
+		else if (NationID.Equals(ZBID.MAP_ASIA_MALAYSIA))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_10_malaysia");
         }
-		else if (NationID.Equals(31011))
+		else if (NationID.Equals(ZBID.MAP_ASIA_SINGAPORE))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_11_singapore");
         }
-		else if (NationID.Equals(31012))
+		else if (NationID.Equals(ZBID.MAP_ASIA_THAILAND))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_12_thailand");
         }
-		else if (NationID.Equals(31013))
+		else if (NationID.Equals(ZBID.MAP_ASIA_BANGLADESH))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_13_bangladesh");
         }
-		else if (NationID.Equals(31014))
+		else if (NationID.Equals(ZBID.MAP_ASIA_NEPAL))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_14_nepal");
         }
-		else if (NationID.Equals(31015))
+		else if (NationID.Equals(ZBID.MAP_ASIA_INDIA))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_15_india");
         }
-        else if (NationID.Equals(31016))
+        else if (NationID.Equals(ZBID.MAP_ASIA_PAKISTAN))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_16_pakistan");
         }
-		else if (NationID.Equals(31017))
+		else if (NationID.Equals(ZBID.MAP_ASIA_TURKMENISTAN))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_17_turkmenistan");
         }
-		else if (NationID.Equals(31018))
+		else if (NationID.Equals(ZBID.MAP_ASIA_UZBEKISTAN))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_18_uzbekistan");
         }
-		else if (NationID.Equals(31019))
+		else if (NationID.Equals(ZBID.MAP_ASIA_KAZAKHSTAN))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_19_kazakhstan");
         }
-		else if (NationID.Equals(31020))
+		else if (NationID.Equals(ZBID.MAP_ASIA_AFGHANISTAN))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_20_afghanistan");
         }
-		else if (NationID.Equals(31021))
+		else if (NationID.Equals(ZBID.MAP_ASIA_IRAN))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_21_iran");
         }
-		else if (NationID.Equals(31022))
+		else if (NationID.Equals(ZBID.MAP_ASIA_UAE))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_22_uae");
         }
-		else if (NationID.Equals(31023))
+		else if (NationID.Equals(ZBID.MAP_ASIA_IRAQ))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_23_iraq");
         }
-		else if (NationID.Equals(31024))
+		else if (NationID.Equals(ZBID.MAP_ASIA_SAUDIARABIA))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_24_saudiArabia");
         }
-		else if (NationID.Equals(31025))
+		else if (NationID.Equals(ZBID.MAP_ASIA_SYRIA))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_25_syria");
         }
-		else if (NationID.Equals(31026))
+		else if (NationID.Equals(ZBID.MAP_ASIA_LEBANON))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_26_lebanon");
         }
-		else if (NationID.Equals(31027))
+		else if (NationID.Equals(ZBID.MAP_ASIA_ISRAEL))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_27_israel");
         }
-		else if (NationID.Equals(31028))
+		else if (NationID.Equals(ZBID.MAP_ASIA_TURKEY))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_28_turkey");
         }
-		else if (NationID.Equals(32029))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_GREECE))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_29_greece");
         }
-		else if (NationID.Equals(32030))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_ROMANIA))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_30_romania");
         }
-		else if (NationID.Equals(32031))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_UKRAINE))
 		{
 			obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_31_ukraine");
 		}
-		else if (NationID.Equals(32032))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_ESTONIA))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_32_estonia");
         }
-		else if (NationID.Equals(32033))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_RUSSIA))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_33_russia");
         }
-		else if (NationID.Equals(32034))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_FINLAND))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_34_finland");
         }
-		else if (NationID.Equals(32035))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_POLAND))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_35_poland");
         }
-		else if (NationID.Equals(32036))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_GERMANY))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_36_germany");
         }
-		else if (NationID.Equals(32037))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_NORWAY))
 		{
 			obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_37_norway");
         }
-		else if (NationID.Equals(32038))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_NETHERLANDS))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_38_netherlands");
         }
-		else if (NationID.Equals(32039))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_SWITZERLAND))
 		{
 			obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_39_switzerland");
         }
-		else if (NationID.Equals(32040))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_ITALY))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_40_italy");
         }
-		else if (NationID.Equals(32041))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_FRANCE))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_41_france");
         }
-		else if (NationID.Equals(32042))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_SPAIN))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_42_spain");
         }	   	
-		else if (NationID.Equals(32043))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_UNITEDKINGDOM))
 		{
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_43_unitedKingdom");
         }
-		else if (NationID.Equals(32044))
+		else if (NationID.Equals(ZBID.MAP_EUROPE_ICELAND))
         {
             obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_44_iceland");
 		} 
-		else if (NationID.Equals(31045))
+		else if (NationID.Equals(ZBID.MAP_ASIA_TAIWAN))
 		{
 			obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_45_taiwan");
 		}

@@ -70,7 +70,7 @@ public class ZBUIMsgBox : MonoBehaviour
 
         ZBUITwneer.PlayRecurs(transform, true);
 
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(300);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.MSG_BOX_OPENED);
     }
 
     public virtual void Activate(int msgBoxIndex, string msg, string iconName, int userData, System.Action<int, int> onClose)
@@ -86,7 +86,7 @@ public class ZBUIMsgBox : MonoBehaviour
         gameObject.SetActive(false);
         _OnClose = null;
 
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(301);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.MSG_BOX_CLOSED);
     }
 
     //------------

@@ -175,16 +175,16 @@ public class ZBUIOption : ZBUIDlg
 
     private void RegisterMessengerListener()
     {
-        ZBMessenger.AddListener(145, OnReMapping);
-        ZBMessenger.AddListener(147, OnMappingSucess);
-        ZBMessenger.AddListener(108, OnLoginSucess);
+        ZBMessenger.AddListener(ZBMsgID.RE_MAPPING, OnReMapping);
+        ZBMessenger.AddListener(ZBMsgID.MAPPING_SUCCESS, OnMappingSucess);
+        ZBMessenger.AddListener(ZBMsgID.LOGINSUCESS, OnLoginSucess);
     }
 
     private void UnregisterMessengerListener()
     {
-        ZBMessenger.RemoveListener(145, OnReMapping);
-        ZBMessenger.RemoveListener(147, OnMappingSucess);
-        ZBMessenger.RemoveListener(108, OnLoginSucess);
+        ZBMessenger.RemoveListener(ZBMsgID.RE_MAPPING, OnReMapping);
+        ZBMessenger.RemoveListener(ZBMsgID.MAPPING_SUCCESS, OnMappingSucess);
+        ZBMessenger.RemoveListener(ZBMsgID.LOGINSUCESS, OnLoginSucess);
     }
 
     public void OnGoCafe()
@@ -299,7 +299,7 @@ public class ZBUIOption : ZBUIDlg
     /// </summary>
     private void MsgBoxYesNo_OnClose(int btnIndex, int data)
     {
-        if (btnIndex == 1)
+        if (btnIndex == ZBUIMsgBox.BT_YES)
         {
             HSPCore.GetInstance().RequestMappingToAccount(ZBSingletonObj<ZBApp>.Instance.UserData.HSPLoginType,
                 false, new ZBHSPCallBackManager.ReMappingAndMemberNoCB());
@@ -566,8 +566,8 @@ public class ZBUIOption : ZBUIDlg
     /// </summary>
     private void OnLoginSucess()
     {
-        if (ZBSingletonObj<ZBTutorialManager>.Instance.IsTutorialCompleted(1001))
-            ZBApp.LoadLevel("ZBGameLoad", 1);
+        if (ZBSingletonObj<ZBTutorialManager>.Instance.IsTutorialCompleted(ZBTutorial_1001.TID))
+            ZBApp.LoadLevel("ZBGameLoad", ZBUIHUDGameLoad.GOTO_LOBBY);
         else
             ZBApp.LoadLevel("ZBTutorial");
     }

@@ -47,7 +47,7 @@ public class ZBUIReady : ZBUIHUD
 	protected override void Start()
 	{
 		base.Start();
-		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(102);
+		ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.ENTER_READY);
 	}
 	
 	private void OnEnable()
@@ -156,13 +156,13 @@ public class ZBUIReady : ZBUIHUD
 		// A full zombie inventory or 100 or more souls asks for confirmation instead of blocking;
 		// starting anyway is up to the player.
 		if (ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.IsFull () ||
-			ZBSingletonObj<ZBApp>.Instance.UserData.SoulInven.SoulInvenList.Count >= 100)
+			ZBSingletonObj<ZBApp>.Instance.UserData.SoulInven.SoulInvenList.Count >= ZBGameDef.MAX_SOUL)
 		{
 			ZBSingletonObj<ZBUIManager>.Instance.ShowMessageYesNo(ZBStringTable.Get("START_GAME_FULL_ERROR"), 1, MsgBoxYesNo_OnClose);
 			return;
 		}
 
-		if (ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailGift.Count >= 100)
+		if (ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailGift.Count >= ZBGameDef.MAX_MAIL)
 		{
 			ZBSingletonObj<ZBUIManager>.Instance.ShowMessageYesNo(ZBStringTable.Get("START_GAME_MAIL_FULL_ERROR"), 2, MsgBoxYesNo_OnClose);
 			return;
@@ -178,7 +178,7 @@ public class ZBUIReady : ZBUIHUD
 	/// </summary>
 	private void MsgBoxYesNo_OnClose(int btnIndex, int data)
 	{
-		if (btnIndex == 1)
+		if (btnIndex == ZBUIMsgBox.BT_YES)
 		{
 			this._ItemShop.SetItemSlot();
 			ZBSingletonObj<ZBServerManager>.Instance.SendGetGameFriendList(4);

@@ -105,7 +105,7 @@ public class ZBUIReadyItem : MonoBehaviour {
 
 
 		// Level 4 is shown as "MAX".
-		_ItemLevelLabel.text = _ItemInfo.ItemLevel.Equals (4) ? "MAX" : string.Format ("LV. {0}", _ItemInfo.ItemLevel);
+		_ItemLevelLabel.text = _ItemInfo.ItemLevel.Equals (ZBGameDef.MAX_ITEM_LEVEL) ? "MAX" : string.Format ("LV. {0}", _ItemInfo.ItemLevel);
 
 		//아이템 갯수표시/ 아이템 가격표시
 		if (_ItemInfo.Count > 0) {
@@ -400,7 +400,7 @@ public class ZBUIReadyItem : MonoBehaviour {
 	{
 		// Only the confirm button opens the shop; any other data value leaves the shop state
 		// unchanged.
-		if (btnIndex == 1) 
+		if (btnIndex == ZBUIMsgBox.BT_YES) 
 		{
 			if (data == 1) {
 				ZBSingletonObj<ZBUIManager>.Instance.CurrentShopState = UISHOPSTATE.E_GEM;

@@ -158,7 +158,7 @@ public class ZBUIReadyItemShop : ZBUIHUD
 			if (bSelect) // 첫 선택
 			{
 				_SelectItem = item;
-				if (_ItemUseList.Count < 3)
+				if (_ItemUseList.Count < (int)EConsts.MAX_ITEM_CNT)
 				{
 					_ItemUseList.Add(item);
 				}
@@ -175,7 +175,7 @@ public class ZBUIReadyItemShop : ZBUIHUD
 				_ItemName.text = _SelectItem.ItemInfo.Name;
 				_ItemDesc.text = _SelectItem.ItemInfo.Desc;
 				// Level 4 is the highest upgrade level, so the upgrade button is hidden.
-				if (_SelectItem.ItemInfo.ItemLevel.Equals(4))
+				if (_SelectItem.ItemInfo.ItemLevel.Equals(ZBGameDef.MAX_ITEM_LEVEL))
 				{
 					_ItemUpgradeObj.SetActive(false);
 				}
@@ -201,7 +201,7 @@ public class ZBUIReadyItemShop : ZBUIHUD
 			}
 			else // 선택
 			{
-				if (_ItemUseList.Count < 3)
+				if (_ItemUseList.Count < (int)EConsts.MAX_ITEM_CNT)
 				{
 					_ItemUseList.Add(item);
 				}
@@ -220,7 +220,7 @@ public class ZBUIReadyItemShop : ZBUIHUD
 
 				_ItemName.text = _SelectItem.ItemInfo.Name;
 				_ItemDesc.text = _SelectItem.ItemInfo.Desc;
-				if (_SelectItem.ItemInfo.ItemLevel.Equals(4))
+				if (_SelectItem.ItemInfo.ItemLevel.Equals(ZBGameDef.MAX_ITEM_LEVEL))
 				{
 					_ItemUpgradeObj.SetActive(false);
 				}
@@ -248,7 +248,7 @@ public class ZBUIReadyItemShop : ZBUIHUD
 	/// </summary>
 	public void SetItemSlot()
 	{
-		for (int i = 0; i < 3; i++)
+		for (int i = 0; i < (int)EConsts.MAX_ITEM_CNT; i++)
 		{
 			ZBItemInfo info = null;
 			if (i < _ItemUseList.Count && _ItemUseList[i].IsUse)
@@ -303,7 +303,7 @@ public class ZBUIReadyItemShop : ZBUIHUD
 		{
 			ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(ZBStringTable.Get("ITEM_UPGRADE_ERROR"));
 		}
-		if (_SelectItem.ItemInfo.ItemLevel.Equals(4))
+		if (_SelectItem.ItemInfo.ItemLevel.Equals(ZBGameDef.MAX_ITEM_LEVEL))
 		{
 			_ItemUpgradeObj.SetActive(false);
 		}

@@ -277,7 +277,7 @@ public class ZBUIResultInfo : MonoBehaviour
 							_QuestRewardSprites[i].spriteName = _psoulInfo.SoulSprite;
 							float divider = _psoulInfo.SoulValue;
 							// Every soul reward except 606012 shows its value multiplied by ten.
-							if(!_challInfo.RewardID.Equals(606012))
+							if(!_challInfo.RewardID.Equals(ZBID.SOUL_INFECTION))
 								divider *= 10.0f;
 
 							_QuestRewardLabel[i].text = string.Format(ZBStringTable.Get("CHALLENGE_REWARD_SOUL"),_psoulInfo.Grade,ZBStringTable.Get(_challInfo.RewardID.ToString()),divider,_challInfo.RewardCount);

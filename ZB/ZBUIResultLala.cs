@@ -54,7 +54,7 @@ public class ZBUIResultLala : MonoBehaviour
         int @int = PlayerPrefs.GetInt("LALAImg");
         // Each stage check below pairs a "LALAImg" value with the next one, so the chain only
         // advances one step at a time: 0 -> 103 -> 104 ... -> 113.
-        if (!ZBMapInfoTable.GetMapInfo(31001008).IsCityLock)
+        if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_KOREA_SEOUL).IsCityLock)
         {
             // Zero is what GetInt returns when the key was never saved, so this notice fires the
             // first time this stage is found unlocked.
@@ -73,7 +73,7 @@ public class ZBUIResultLala : MonoBehaviour
         // and the index math below never divides into an empty list.
         this._LALAImgList.Add("lala_01");
         this._LALAImgList.Add("lala_02");
-        if (!ZBMapInfoTable.GetMapInfo(31002015).IsCityLock)
+        if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_JAPAN_HIROSHIMA).IsCityLock)
         {
             if (@int.Equals(103))
             {
@@ -84,7 +84,7 @@ public class ZBUIResultLala : MonoBehaviour
             // into this list.
             this._LALAImgList.Add("lala_103");
         }
-        if (!ZBMapInfoTable.GetMapInfo(31004027).IsCityLock)
+        if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_CHINA_MACAO).IsCityLock)
         {
             if (@int.Equals(104))
             {
@@ -93,7 +93,7 @@ public class ZBUIResultLala : MonoBehaviour
             }
             this._LALAImgList.Add("lala_104");
         }
-        if (!ZBMapInfoTable.GetMapInfo(31006029).IsCityLock)
+        if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_VIETNAM_HANOI).IsCityLock)
         {
             if (@int.Equals(105))
             {
@@ -102,7 +102,7 @@ public class ZBUIResultLala : MonoBehaviour
             }
             this._LALAImgList.Add("lala_105");
         }
-        if (!ZBMapInfoTable.GetMapInfo(31014040).IsCityLock)
+        if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_NEPAL_KATHMANDU).IsCityLock)
         {
             if (@int.Equals(106))
             {
@@ -111,7 +111,7 @@ public class ZBUIResultLala : MonoBehaviour
             }
             this._LALAImgList.Add("lala_106");
         }
-        if (!ZBMapInfoTable.GetMapInfo(31016046).IsCityLock)
+        if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_PAKISTAN_KARACHI).IsCityLock)
         {
             if (@int.Equals(107))
             {
@@ -120,7 +120,7 @@ public class ZBUIResultLala : MonoBehaviour
             }
             this._LALAImgList.Add("lala_107");
         }
-        if (!ZBMapInfoTable.GetMapInfo(31025057).IsCityLock)
+        if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_SYRIA_DAMASCUS).IsCityLock)
         {
             if (@int.Equals(108))
             {
@@ -129,7 +129,7 @@ public class ZBUIResultLala : MonoBehaviour
             }
             this._LALAImgList.Add("lala_108");
         }
-        if (!ZBMapInfoTable.GetMapInfo(32033071).IsCityLock)
+        if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_EUROPE_RUSSIA_MOSKVA).IsCityLock)
         {
             if (@int.Equals(109))
             {
@@ -138,7 +138,7 @@ public class ZBUIResultLala : MonoBehaviour
             }
             this._LALAImgList.Add("lala_109");
         }
-        if (!ZBMapInfoTable.GetMapInfo(32040083).IsCityLock)
+        if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_EUROPE_ITALY_MILANO).IsCityLock)
         {
             if (@int.Equals(110))
             {
@@ -147,7 +147,7 @@ public class ZBUIResultLala : MonoBehaviour
             }
             this._LALAImgList.Add("lala_110");
         }
-        if (!ZBMapInfoTable.GetMapInfo(32041088).IsCityLock)
+        if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_EUROPE_FRANCE_LYON).IsCityLock)
         {
             if (@int.Equals(111))
             {
@@ -156,7 +156,7 @@ public class ZBUIResultLala : MonoBehaviour
             }
             this._LALAImgList.Add("lala_111");
         }
-        if (!ZBMapInfoTable.GetMapInfo(32043095).IsCityLock)
+        if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_EUROPE_UNITEDKINGDOM_LONDON).IsCityLock)
         {
             if (@int.Equals(112))
             {

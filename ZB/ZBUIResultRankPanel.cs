@@ -44,7 +44,7 @@ public class ZBUIResultRankPanel : MonoBehaviour
         ZBUserInfo userInfo = ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo;
         ZBZombieInfo zombieInfo = ZBSingletonObj<ZBApp>.Instance.UserData.ZombieSlot.GetZombieInfo(0);
         // When slot 0 holds no zombie, the icon falls back to a fixed default ID.
-        int zombieID = (zombieInfo != null) ? zombieInfo.CharID : 110001;
+        int zombieID = (zombieInfo != null) ? zombieInfo.CharID : ZBID.ZOMBIE_MAN;
         this._MyRankGrp.SetRankerInfo(zombieID, userInfo.UserNickName, userInfo.Rank, userInfo.KillCntInLimitless);
     }
 

@@ -73,7 +73,7 @@ public class ZBUISkillUpgrade : MonoBehaviour
     public void OnSkillUpGrade()
     {
         // Grade 3 and lower stop at skill level 3, so there is no next level to show.
-        if(ZombieInfo.Grade <= 3 && ZombieInfo.SkillLevel >= 3)
+        if(ZombieInfo.Grade <= 3 && ZombieInfo.SkillLevel >= ZBGameDef.MAX_SKILL_LEVEL)
         {
             return;
         }
@@ -91,33 +91,33 @@ public class ZBUISkillUpgrade : MonoBehaviour
         {
             if(ZombieInfo.SkillLevel.Equals(1))
             {
-                _UpgradeGold = 40000;
+                _UpgradeGold = ZBGameDef.SKILL_UPGRADE_4_1;
             }
             else if(ZombieInfo.SkillLevel.Equals(2))
             {
-                _UpgradeGold = 80000;
+                _UpgradeGold = ZBGameDef.SKILL_UPGRADE_4_2;
             }
         }
         else if(ZombieInfo.Grade.Equals(5))
         {
             if(ZombieInfo.SkillLevel.Equals(1))
             {
-                _UpgradeGold = 80000;
+                _UpgradeGold = ZBGameDef.SKILL_UPGRADE_5_1;
             }
             else if(ZombieInfo.SkillLevel.Equals(2))
             {
-                _UpgradeGold = 160000;
+                _UpgradeGold = ZBGameDef.SKILL_UPGRADE_5_2;
             }
         }
         else if(ZombieInfo.Grade.Equals(6))
         {
             if(ZombieInfo.SkillLevel.Equals(1))
             {
-                _UpgradeGold = 160000;
+                _UpgradeGold = ZBGameDef.SKILL_UPGRADE_6_1;
             }
             else if(ZombieInfo.SkillLevel.Equals(2))
             {
-                _UpgradeGold = 320000;
+                _UpgradeGold = ZBGameDef.SKILL_UPGRADE_6_2;
             }
         }
 
@@ -188,7 +188,7 @@ public class ZBUISkillUpgrade : MonoBehaviour
         CharacterInfoHUD.UpdateInfo(ZombieInfo);
         // Below level 3 the panel refreshes for the next upgrade; otherwise it returns to the info
         // view.
-        if(ZombieInfo.SkillLevel < 3)
+        if(ZombieInfo.SkillLevel < ZBGameDef.MAX_SKILL_LEVEL)
         {
             OnSkillUpGrade();
         }
@@ -202,7 +202,7 @@ public class ZBUISkillUpgrade : MonoBehaviour
     {
         // Data tells which dialog was answered: 0 gold shop, 1 duplicate character, 2 gold
         // upgrade.
-        if(btnIndex == 1) // MB_BTN_LEFT
+        if(btnIndex == ZBUIMsgBox.BT_YES) // MB_BTN_LEFT
         {
             if(data.Equals(0)) // 골드를 구매하러
             {

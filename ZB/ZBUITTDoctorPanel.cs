@@ -70,7 +70,7 @@ public class ZBUITTDoctorPanel : MonoBehaviour
 
     private void OnDoctorOpen()
     {
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(5);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.DOCTOR_OPENED);
 
         _ReporterAnim["Tutorial_doctor_idle"].wrapMode = WrapMode.Loop;
         _ReporterAnim.Play("Tutorial_doctor_idle");
@@ -80,6 +80,6 @@ public class ZBUITTDoctorPanel : MonoBehaviour
     {
         Show(false);
 
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(6);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.DOCTOR_CLOSED);
     }
 }

@@ -65,7 +65,7 @@ public class ZBUITTLalaPanel : MonoBehaviour
 
     private void OnLalaOpen()
     {
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(7);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.LALA_OPENED);
 
         _ReporterAnim["Tutorial_lala_idle"].wrapMode = WrapMode.Loop;
         _ReporterAnim.Play("Tutorial_lala_idle");
@@ -75,6 +75,6 @@ public class ZBUITTLalaPanel : MonoBehaviour
     {
         Show(false);
 
-        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(8);
+        ZBSingletonObj<ZBTutorialManager>.Instance.TutorialTaskDone(ZBTTID.LALA_CLOSED);
     }
 }

@@ -84,7 +84,7 @@ public class ZBUITopInformation : ZBUIHUD
 
         // Regeneration runs only below 15 pills. At 15 or more, the else branch keeps re-arming
         // the timer so the countdown starts fresh once a pill is spent.
-        if (ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Pill < 15)
+        if (ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Pill < ZBGameDef.PILL_MAX)
         {
             System.TimeSpan pillRemainTime = ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.PillRemainTime - System.DateTime.Now;
             // The deadline has passed. Grant one pill and start the next interval from now, so at
@@ -106,7 +106,7 @@ public class ZBUITopInformation : ZBUIHUD
                 // The new pill reached the cap, so return before the countdown text is written.
                 // SetInformation is also skipped for this frame, and the next frame takes the FULL
                 // branch.
-                if (ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Pill >= 15)
+                if (ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Pill >= ZBGameDef.PILL_MAX)
                 {
                     return;
                 }

@@ -118,7 +118,7 @@ public class ZBUserData
 	public void SetupTutorialZombies()
 	{
 		TempZombieSlot.Clear();
-		ZBZombieInfo info = new ZBZombieInfo(ZBBaseZombieInfoTable.GetBaseZombieInfo(110001));
+		ZBZombieInfo info = new ZBZombieInfo(ZBBaseZombieInfoTable.GetBaseZombieInfo(ZBID.ZOMBIE_MAN));
 		info.Index = 0;
 		// GetNum is set to the slot index, which is 0.
 		info.GetNum = info.Index;

@@ -114,7 +114,7 @@ public class ZBUserInfo
 	{
 		get { return _Level.val; }
 		// Level is kept within 1 to 100; assigning 0 stores 1, assigning 150 stores 100.
-		set { _Level.val = Mathf.Clamp(value, 1, 100); }
+		set { _Level.val = Mathf.Clamp(value, 1, ZBGameDef.MAX_USER_LEVEL); }
 	}
 
 	private int _Rank = 0;

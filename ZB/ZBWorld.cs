@@ -152,12 +152,12 @@ public class ZBWorld : MonoBehaviour
 
         // 게임에 따라 버벅거림이 느껴지면 0.1f를 0.2f~0.3f로 늘리면 될 것 같음.
         // 근데 늘리면 좀 둔감하긴함..
-        if (Time.time - _LastCollisionCheckTime > 0.1f)
+        if (Time.time - _LastCollisionCheckTime > ZBGameDef.COLLISION_CHECK_INT)
         {
             // Keeps the phase of the 100 ms grid instead of resetting to now. Example: last check
             // at 1.00, now 1.23, overshoot (0.23-0.1)%0.1 = 0.03, so the next reference is 1.20
             // and the next check fires after 1.30.
-            float overCheckedTime = (Time.time - _LastCollisionCheckTime - 0.1f) % 0.1f;
+            float overCheckedTime = (Time.time - _LastCollisionCheckTime - ZBGameDef.COLLISION_CHECK_INT) % ZBGameDef.COLLISION_CHECK_INT;
 
             _LastCollisionCheckTime = Time.time - overCheckedTime;
 
@@ -346,7 +346,7 @@ public class ZBWorld : MonoBehaviour
             {
                 // Every map object gets a WUID and world info, but only destructible ones are
                 // tracked in the MAPOBJ list and counted as spawned.
-                ObjSpawned(mapObj, 999999, MAPOBJ, TEAM_NONE);
+                ObjSpawned(mapObj, ZBID.MAPOBJ_ID, MAPOBJ, TEAM_NONE);
 
                 if (mapObj.Destructible)
                 {
@@ -430,7 +430,7 @@ public class ZBWorld : MonoBehaviour
         }
 
         // 인간 좀비 ID는 두개 다 가능, 1개인 상황. 치명적이진 않음
-        int reviveCharID = human.CharInfo.Gender == ECharGender.Man ? 110001 : 120001;
+        int reviveCharID = human.CharInfo.Gender == ECharGender.Man ? ZBID.ZOMBIE_MAN : ZBID.ZOMBIE_WOMAN;
         ZBBaseZombieInfo resBaseZombieInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(reviveCharID);
         // Stats come from the infected-zombie base info; the gender-specific base info supplies
         // only the sprite name.

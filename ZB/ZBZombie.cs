@@ -179,7 +179,7 @@ public class ZBZombie : ZBCharacter
 
         // Index 4 of the world object lists is scanned; only ZBItem entries of type Meat are
         // considered.
-        List<ZBGameObject> items = _OwnerWorld.Objects[4];
+        List<ZBGameObject> items = _OwnerWorld.Objects[ZBWorld.ITEM];
         for (int i = 0; i < items.Count; ++i)
         {
             ZBItem item = items[i] as ZBItem;
@@ -209,12 +209,12 @@ public class ZBZombie : ZBCharacter
     {
         new int[]
         {
-            1,
-            2,
+            ZBWorld.HUMAN,
+            ZBWorld.MAPOBJ,
         },
         new int[]
         {
-            1,
+            ZBWorld.HUMAN,
         },
     };
 
@@ -326,7 +326,7 @@ public class ZBZombie : ZBCharacter
         float checkDistSq = range * range;
         // Starts above any real HP rate, so the first in-range target is always taken.
         float lowestHPRate = 999f;
-        List<ZBGameObject> targets = _OwnerWorld.Objects[0];
+        List<ZBGameObject> targets = _OwnerWorld.Objects[ZBWorld.ZOMBIE];
 
         for (int j = 0; j < targets.Count; ++j)
         {

@@ -34,7 +34,7 @@ public class ZBZombieInventory
 	public bool IsFull()
 	{
 		// Capacity is fixed at 100 cards; AddZombieInfo does not check this, so callers must.
-		return this._ZombieInfoList.Count >= 100;
+		return this._ZombieInfoList.Count >= ZBGameDef.MAX_ZOMBIE;
 	}
 	
 	public void SetFriendZombie(ZBZombieInfo info)

@@ -106,7 +106,7 @@ public class ZBZombieStateMoveTo : ZBZombieState
     {
         // Animation speed tracks half the change in move speed. Example: speed 2 gives 1.5, speed
         // 1 gives 1.
-        float animSpeed = 1f + (_OwnerZombie.CharAbility.MoveSpeed - 1) * 0.5f;
+        float animSpeed = 1f + (_OwnerZombie.CharAbility.MoveSpeed - 1) * ZBGameDef.MOVE_SPEED_VS_ANIM_SPEED_RATE;
         _OwnerZombie.Avatar.PlayAnim("walk", _OwnerZombie.CharRot, animSpeed, true);
     }
 }

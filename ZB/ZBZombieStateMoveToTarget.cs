@@ -91,7 +91,7 @@ public class ZBZombieStateMoveToTarget : ZBZombieState
 
     private void PlayWalkAnim()
     {
-        float animSpeed = 1f + (_OwnerZombie.CharAbility.MoveSpeed - 1) * 0.5f;
+        float animSpeed = 1f + (_OwnerZombie.CharAbility.MoveSpeed - 1) * ZBGameDef.MOVE_SPEED_VS_ANIM_SPEED_RATE;
         _OwnerZombie.Avatar.PlayAnim("walk", _OwnerZombie.CharRot, animSpeed, true);
     }
 

@@ -41,7 +41,7 @@ public class ZBZombieStateRoam : ZBZombieState {
 
 	void FindRandomPath() {
 		// Destination is picked between 10 and 20 units from the current position.
-		Vector2 destPos = _OwnerZombie.OwnerWorld.Map.FindRandomPos(_OwnerZombie.Position, 10f, 20f);
+		Vector2 destPos = _OwnerZombie.OwnerWorld.Map.FindRandomPos(_OwnerZombie.Position, ZBGameDef.CHAR_ROAM_MIN_DIST, ZBGameDef.CHAR_ROAM_MAX_DIST);
 		ZBPathManager.Instance.FindPath(_OwnerZombie.Position, destPos, true, SetMovePath);
 	}
 
@@ -53,7 +53,7 @@ public class ZBZombieStateRoam : ZBZombieState {
 
 		// An empty path, or one ending within 1 unit (squared distance under 1), counts as no
 		// movement, so a retry is made instead.
-		if (path.Count <= 0 || (_OwnerZombie.Position - path[path.Count - 1]).sqrMagnitude < 1f) {
+		if (path.Count <= 0 || (_OwnerZombie.Position - path[path.Count - 1]).sqrMagnitude < ZBGameDef.CHAR_ROAM_REPATHFIND_DIST_TH_SQ) {
 			RetryPathFind();
 			return;
 		}
@@ -82,7 +82,7 @@ public class ZBZombieStateRoam : ZBZombieState {
 
 	void PlayWalkAnim() {
 		// Walk speed scales the animation at half rate: a MoveSpeed of 2 gives a ratio of 1.5.
-		float ratio = 1.0f + (_OwnerZombie.CharAbility.MoveSpeed - 1f) * 0.5f;
+		float ratio = 1.0f + (_OwnerZombie.CharAbility.MoveSpeed - 1f) * ZBGameDef.MOVE_SPEED_VS_ANIM_SPEED_RATE;
 		_OwnerZombie.Avatar.PlayAnim("walk", _OwnerZombie.CharRot, ratio, true);
 	}
 
@@ -115,13 +115,13 @@ public class ZBZombieStateRoam : ZBZombieState {
 	void Normal_Think() {
 		ZBWAAttractZombie attractor = _OwnerZombie.OwnerWorld.ZombieAttractor;
 		if (attractor != null && attractor.IsActive()) {
-			_OwnerZombie.GotoState("MoveToAttractor", 16f);
+			_OwnerZombie.GotoState("MoveToAttractor", ZBGameDef.ZOMBIE_ATTRACTOR_REACH_TH_SQ);
 			return;
 		}
 		
 		ZBGameObject meat = _OwnerZombie.FindMeat();
 		if (meat != null) {
-			_OwnerZombie.GotoState("MoveToTarget", meat, 16f);
+			_OwnerZombie.GotoState("MoveToTarget", meat, ZBGameDef.ZOMBIE_MEAT_REACH_TH_SQ);
 			return;
 		}
 
@@ -137,13 +137,13 @@ public class ZBZombieStateRoam : ZBZombieState {
 	void Attacker_Think() {
 		ZBWAAttractZombie attractor = _OwnerZombie.OwnerWorld.ZombieAttractor;
 		if (attractor != null && attractor.IsActive()) {
-			_OwnerZombie.GotoState("MoveToAttractor", 16f);
+			_OwnerZombie.GotoState("MoveToAttractor", ZBGameDef.ZOMBIE_ATTRACTOR_REACH_TH_SQ);
 			return;
 		}
 
 		ZBGameObject meat = _OwnerZombie.FindMeat();
 		if (meat != null) {
-			_OwnerZombie.GotoState("MoveToTarget", meat, 16f);
+			_OwnerZombie.GotoState("MoveToTarget", meat, ZBGameDef.ZOMBIE_MEAT_REACH_TH_SQ);
 			return;
 		}
 		
@@ -162,13 +162,13 @@ public class ZBZombieStateRoam : ZBZombieState {
 	void Healer_Think() {
 		ZBWAAttractZombie attractor = _OwnerZombie.OwnerWorld.ZombieAttractor;
 		if (attractor != null && attractor.IsActive()) {
-			_OwnerZombie.GotoState("MoveToAttractor", 16f);
+			_OwnerZombie.GotoState("MoveToAttractor", ZBGameDef.ZOMBIE_ATTRACTOR_REACH_TH_SQ);
 			return;
 		}
 
 		ZBGameObject meat = _OwnerZombie.FindMeat();
 		if (meat != null) {
-			_OwnerZombie.GotoState("MoveToTarget", meat, 16f);
+			_OwnerZombie.GotoState("MoveToTarget", meat, ZBGameDef.ZOMBIE_MEAT_REACH_TH_SQ);
 			return;
 		}
 
@@ -189,13 +189,13 @@ public class ZBZombieStateRoam : ZBZombieState {
 	void Generator_Think() {
 		ZBWAAttractZombie attractor = _OwnerZombie.OwnerWorld.ZombieAttractor;
 		if (attractor != null && attractor.IsActive()) {
-			_OwnerZombie.GotoState("MoveToAttractor", 16f);
+			_OwnerZombie.GotoState("MoveToAttractor", ZBGameDef.ZOMBIE_ATTRACTOR_REACH_TH_SQ);
 			return;
 		}
 
 		ZBGameObject meat = _OwnerZombie.FindMeat();
 		if (meat != null) {
-			_OwnerZombie.GotoState("MoveToTarget", meat, 16f);
+			_OwnerZombie.GotoState("MoveToTarget", meat, ZBGameDef.ZOMBIE_MEAT_REACH_TH_SQ);
 			return;
 		}
 

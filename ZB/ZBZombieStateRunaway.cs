@@ -75,7 +75,7 @@ public class ZBZombieStateRunaway : ZBZombieState {
 
 		// Being hit freezes movement for 0.05 seconds; the timer then resumes Move.
 		_State = EState.Stop;
-		_Timer.Set(0.05f, OnTimeOver);
+		_Timer.Set(ZBGameDef.STOP_TIME_ON_GET_DAMAGE, OnTimeOver);
 	}
 
 	void OnTimeOver() {
@@ -113,7 +113,7 @@ public class ZBZombieStateRunaway : ZBZombieState {
 			Vector2 dirToEnemy = _Enemy.Position - _OwnerZombie.Position;
 			// Within 4 units (squared 16) the enemy's side is unreliable, so any tile direction is
 			// picked.
-			if (dirToEnemy.sqrMagnitude < 16f) {
+			if (dirToEnemy.sqrMagnitude < ZBGameDef.CHAR_RA_RNDDIR_DIST_TH_SQ) {
 				dirIdx = Random.Range(0, ZBGameDef.TILE_DIRS.Length);
 			} else {
 				int[] dirIndices = dirToEnemy.x < 0f ? RUNAWAY_DIR[0] : RUNAWAY_DIR[1];
@@ -170,7 +170,7 @@ public class ZBZombieStateRunaway : ZBZombieState {
 	void PlayRunawayAnim() {
 		// Run speed scales the animation at a fifth rate: a RunawaySpeed of 2 gives a ratio of
 		// 1.2.
-		float ratio = 1.0f + (_OwnerZombie.CharAbility.RunawaySpeed - 1f) * 0.2f;
+		float ratio = 1.0f + (_OwnerZombie.CharAbility.RunawaySpeed - 1f) * ZBGameDef.RUNAWAY_SPEED_VS_ANIM_SPEED_RATE;
 		_OwnerZombie.Avatar.PlayAnim("runaway", _OwnerZombie.CharRot, ratio, true);
 	}
 	

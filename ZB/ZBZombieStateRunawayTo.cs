@@ -14,7 +14,7 @@ public class ZBZombieStateRunawayTo : ZBZombieStateMoveTo {
 
 	protected override void PlayWalkAnim() {
 		// A RunawaySpeed of 2 gives a ratio of 1.2.
-		float ratio = 1.0f + (_OwnerZombie.CharAbility.RunawaySpeed - 1f) * 0.2f;
+		float ratio = 1.0f + (_OwnerZombie.CharAbility.RunawaySpeed - 1f) * ZBGameDef.RUNAWAY_SPEED_VS_ANIM_SPEED_RATE;
 		_OwnerZombie.Avatar.PlayAnim("runaway", _OwnerZombie.CharRot, ratio, true);
 	}
 }

@@ -49,12 +49,12 @@ public class ZBZombieStateTrace : ZBZombieState {
 		
 		_OwnerZombie.Move();
 
-		if (Time.time - _LastTargetFindTime > 1f) {
+		if (Time.time - _LastTargetFindTime > ZBGameDef.CHAR_TRACE_TARGET_FIND_INT) {
 			_LastTargetFindTime = Time.time;
 			_FindNewTarget();
 		}
 		
-		if (Time.time - _LastPathFindTime > 0.5f) {
+		if (Time.time - _LastPathFindTime > ZBGameDef.CHAR_TRACE_PATH_FIND_INT) {
 			_LastPathFindTime = Time.time;
 			FindPathToTarget();
 		}
@@ -109,7 +109,7 @@ public class ZBZombieStateTrace : ZBZombieState {
 	}
 
 	void PlayWalkAnim() {
-		float ratio = 1.0f + (_OwnerZombie.CharAbility.MoveSpeed - 1f) * 0.5f;
+		float ratio = 1.0f + (_OwnerZombie.CharAbility.MoveSpeed - 1f) * ZBGameDef.MOVE_SPEED_VS_ANIM_SPEED_RATE;
 		_OwnerZombie.Avatar.PlayAnim("walk", _OwnerZombie.CharRot, ratio, true);
 	}
 

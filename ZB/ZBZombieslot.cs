@@ -11,7 +11,7 @@ public class ZBZombieSlot
 	
 	public ZBZombieSlot()
 	{
-		this._ZombieList = new ZBZombieInfo[5];
+		this._ZombieList = new ZBZombieInfo[NUM_SLOTS];
 		this.Clear();
 	}
 	
@@ -27,13 +27,13 @@ public class ZBZombieSlot
 	{
 		get
 		{
-			return 5;
+			return NUM_SLOTS;
 		}
 	}
 	
 	public void Clear()
 	{
-		for(int i = 0; i < 5; i++)
+		for(int i = 0; i < NUM_SLOTS; i++)
 		{
 			this._ZombieList[i] = null;
 		}
@@ -42,7 +42,7 @@ public class ZBZombieSlot
 	public void SetZombie(int slotIndex, ZBZombieInfo info)
 	{
 		// Only the upper bound is checked; a negative index throws.
-		if(slotIndex >= 5)
+		if(slotIndex >= NUM_SLOTS)
 		{
 			return;
 		}
@@ -52,7 +52,7 @@ public class ZBZombieSlot
 	
 	public ZBZombieInfo GetZombieInfo(int slotIndex)
 	{
-		if(slotIndex >= 5)
+		if(slotIndex >= NUM_SLOTS)
 		{
 			return null;
 		}
@@ -62,7 +62,7 @@ public class ZBZombieSlot
 	
 	public void RemoveZombie(int slotIndex)
 	{
-		if(slotIndex >= 5)
+		if(slotIndex >= NUM_SLOTS)
 		{
 			return;
 		}
@@ -76,7 +76,7 @@ public class ZBZombieSlot
 	/// </summary>
 	public bool IsZombieID(ZBZombieInfo info)
 	{
-		for(int i = 0; i < 5; i++)
+		for(int i = 0; i < NUM_SLOTS; i++)
 		{
 			if(this._ZombieList[i] != null)
 			{
@@ -92,7 +92,7 @@ public class ZBZombieSlot
 	
 	public bool IsZombieInfo(ZBZombieInfo info)
 	{
-		for(int i = 0; i < 5; i++)
+		for(int i = 0; i < NUM_SLOTS; i++)
 		{
 			if(this._ZombieList[i] != null && this._ZombieList[i].Index.Equals(info.Index))
 			{
@@ -105,7 +105,7 @@ public class ZBZombieSlot
 	
 	public bool IsZombieInfo(int idx)
 	{
-		for(int i = 0; i < 5; i++)
+		for(int i = 0; i < NUM_SLOTS; i++)
 		{
 			if(this._ZombieList[i] != null && this._ZombieList[i].Index.Equals(idx))
 			{
@@ -122,7 +122,7 @@ public class ZBZombieSlot
 	public bool IsFirstSlotCheck()
 	{
 		int num = 0;
-		for(int i = 0; i < 5; i++)
+		for(int i = 0; i < NUM_SLOTS; i++)
 		{
 			if(this._ZombieList[i] != null)
 			{
