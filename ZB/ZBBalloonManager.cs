@@ -51,12 +51,12 @@ public class ZBBalloonManager : ZBSingleton<ZBBalloonManager>
 
 	public ZBDummyBalloon GetBalloon(int type)
 	{
-		ZBPooledObject obj = ZBObjectPool.SpawnObject(type == 0 ? "DummyBalloon" : "DummyBalloon2");
-		if (obj == null)
+		ZBPooledObject pooledBalloon = ZBObjectPool.SpawnObject(type == 0 ? "DummyBalloon" : "DummyBalloon2");
+		if (pooledBalloon == null)
 			return null;
 
 		_BalloonCount++;
-		return obj.gameObject.GetComponent<ZBDummyBalloon>();
+		return pooledBalloon.gameObject.GetComponent<ZBDummyBalloon>();
 	}
 
 	public void BalloonDestroyed()

@@ -15,10 +15,10 @@ public static class ZBBulletInfoTable
 	/// </summary>
 	public static ZBBulletInfo GetBulletInfo(int id)
 	{
-		ZBBulletInfo temp;
-		if (_BulletInfoDic.TryGetValue(id,out temp))
+		ZBBulletInfo info;
+		if (_BulletInfoDic.TryGetValue(id,out info))
 		{
-			return temp;	
+			return info;	
 		}
 		
 		return null;

@@ -10,10 +10,10 @@ public static class ZBCameraInfoTable
 	
 	public static ZBCameraInfo GetCameraInfo(int id)
 	{
-		ZBCameraInfo temp;
-		if (_CameraInfoDic.TryGetValue(id,out temp))
+		ZBCameraInfo info;
+		if (_CameraInfoDic.TryGetValue(id,out info))
 		{
-			return temp;	
+			return info;	
 		}
 		
 		return null;

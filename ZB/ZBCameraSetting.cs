@@ -37,20 +37,20 @@ public class ZBCameraSetting : MonoBehaviour
             y = x / targetRatio;
         }
 
-        float l = (Screen.width - x) / Screen.width * 0.5f;
+        float leftMargin = (Screen.width - x) / Screen.width * 0.5f;
         // Drops margins under 0.1% so tiny rounding gaps do not show as bars.
-        if (l < TINY_VAL)
-            l = 0.0f;
+        if (leftMargin < TINY_VAL)
+            leftMargin = 0.0f;
 
-        float t = (Screen.height - y) / Screen.height * 0.5f;
-        if (t < TINY_VAL)
-            t = 0.0f;
+        float topMargin = (Screen.height - y) / Screen.height * 0.5f;
+        if (topMargin < TINY_VAL)
+            topMargin = 0.0f;
 
         Rect rect = new Rect();
-        rect.xMin = l;
-        rect.xMax = 1.0f - l;
-        rect.yMin = t;
-        rect.yMax = 1.0f - t;
+        rect.xMin = leftMargin;
+        rect.xMax = 1.0f - leftMargin;
+        rect.yMin = topMargin;
+        rect.yMax = 1.0f - topMargin;
 
         camera.aspect = targetRatio;
         camera.rect = rect;

@@ -221,16 +221,16 @@ public class ZBCharBuffH1N1 : ZBCharBuff
 
     private void DecDefCharAbility(float rate)
     {
-        ZBCharacterAbility ao = _OwnerChar.CharAbility;
+        ZBCharacterAbility ownerAbility = _OwnerChar.CharAbility;
 
         // Each amount is a fraction of the stat's current value: Attack 10 and rate 0.2 take 2
         // away.
-        float attack = ao.Attack * rate;
-        float moveSpeed = ao.MoveSpeed * rate;
-        float attackSpeed = ao.AttackSpeed * rate;
-        float lifespan = ao.Lifespan * rate;
-        float infectionChance = ao.InfectionChance * rate;
-        float attackCheckDist = ao.AttackCheckDist * rate;
+        float attack = ownerAbility.Attack * rate;
+        float moveSpeed = ownerAbility.MoveSpeed * rate;
+        float attackSpeed = ownerAbility.AttackSpeed * rate;
+        float lifespan = ownerAbility.Lifespan * rate;
+        float infectionChance = ownerAbility.InfectionChance * rate;
+        float attackCheckDist = ownerAbility.AttackCheckDist * rate;
 
         _AddAbility.Attack += attack;
         _AddAbility.MoveSpeed += moveSpeed;
@@ -239,31 +239,31 @@ public class ZBCharBuffH1N1 : ZBCharBuff
         _AddAbility.InfectionChance += infectionChance;
         _AddAbility.AttackCheckDist += attackCheckDist;
 
-        ao.Attack -= attack;
-        ao.MoveSpeed -= moveSpeed;
-        ao.AttackSpeed -= attackSpeed;
-        ao.Lifespan -= lifespan;
-        ao.InfectionChance -= infectionChance;
-        ao.AttackCheckDist -= attackCheckDist;
+        ownerAbility.Attack -= attack;
+        ownerAbility.MoveSpeed -= moveSpeed;
+        ownerAbility.AttackSpeed -= attackSpeed;
+        ownerAbility.Lifespan -= lifespan;
+        ownerAbility.InfectionChance -= infectionChance;
+        ownerAbility.AttackCheckDist -= attackCheckDist;
 
         // The world object's infection chance is a separate copy and is updated by hand after the
         // ability value changes.
-        _OwnerChar.WorldObj.Ability.CurInfectionChance = ao.InfectionChance;
+        _OwnerChar.WorldObj.Ability.CurInfectionChance = ownerAbility.InfectionChance;
         _OwnerChar.ResetMoveSpeed();
     }
 
     private void RestoreDefCharAbility()
     {
-        ZBCharacterAbility ao = _OwnerChar.CharAbility;
+        ZBCharacterAbility ownerAbility = _OwnerChar.CharAbility;
 
-        ao.Attack += _AddAbility.Attack;
-        ao.MoveSpeed += _AddAbility.MoveSpeed;
-        ao.AttackSpeed += _AddAbility.AttackSpeed;
-        ao.Lifespan += _AddAbility.Lifespan;
-        ao.InfectionChance += _AddAbility.InfectionChance;
-        ao.AttackCheckDist += _AddAbility.AttackCheckDist;
+        ownerAbility.Attack += _AddAbility.Attack;
+        ownerAbility.MoveSpeed += _AddAbility.MoveSpeed;
+        ownerAbility.AttackSpeed += _AddAbility.AttackSpeed;
+        ownerAbility.Lifespan += _AddAbility.Lifespan;
+        ownerAbility.InfectionChance += _AddAbility.InfectionChance;
+        ownerAbility.AttackCheckDist += _AddAbility.AttackCheckDist;
 
-        _OwnerChar.WorldObj.Ability.CurInfectionChance = ao.InfectionChance;
+        _OwnerChar.WorldObj.Ability.CurInfectionChance = ownerAbility.InfectionChance;
         _OwnerChar.ResetMoveSpeed();
 
         // Cleared after restoring so a second removal gives nothing back twice.

@@ -74,24 +74,24 @@ public class ZBCharSkillMovingAttack : ZBCharSkill
     protected override void OnAnimEventTrigger(tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip, int frame)
     {
         base.OnAnimEventTrigger(animator, clip, frame);
-        tk2dSpriteAnimationFrame f = clip.frames[frame];
-        if (f.eventInfo.Equals("startmove"))
+        tk2dSpriteAnimationFrame animFrame = clip.frames[frame];
+        if (animFrame.eventInfo.Equals("startmove"))
         {
             _State = EState.Move;
         }
-        else if (f.eventInfo.Equals("endmove"))
+        else if (animFrame.eventInfo.Equals("endmove"))
         {
             _State = EState.MoveEnd;
         }
-        else if (f.eventInfo.Equals("attk") ||
-                 (f.eventInfo.Equals("attk2") && _OwnerChar.CharInfo.SkillLevel >= 2) ||
-                 (f.eventInfo.Equals("attk3") && _OwnerChar.CharInfo.SkillLevel >= 3))
+        else if (animFrame.eventInfo.Equals("attk") ||
+                 (animFrame.eventInfo.Equals("attk2") && _OwnerChar.CharInfo.SkillLevel >= 2) ||
+                 (animFrame.eventInfo.Equals("attk3") && _OwnerChar.CharInfo.SkillLevel >= 3))
         {
             _Attack();
         }
-        else if (f.eventInfo.Equals("attk_eff"))
+        else if (animFrame.eventInfo.Equals("attk_eff"))
         {
-            PlaySkillAttkEffect(f.eventInt);
+            PlaySkillAttkEffect(animFrame.eventInt);
         }
     }
 

@@ -121,10 +121,10 @@ public class ZBCharSkillRushAttack : ZBCharSkill
 			return;
 		_State = EState.Move;
 		
-		int startMoveFrame = _OwnerChar.Avatar.GetCurAnimClipFrameByEventName ("endmove");
+		int endMoveFrame = _OwnerChar.Avatar.GetCurAnimClipFrameByEventName ("endmove");
 		// With no "endmove" event, the move lasts to the end of the clip.
-		if (startMoveFrame < 0) startMoveFrame = _NumAnimFrames;
-		int frame = Mathf.Max (0, startMoveFrame - curFrame);
+		if (endMoveFrame < 0) endMoveFrame = _NumAnimFrames;
+		int frame = Mathf.Max (0, endMoveFrame - curFrame);
 		// Example: endmove at frame 12, current frame 4, 16 fps gives 8/16 = 0.5 s, so the
 		// distance is 0.5 × _MoveSpeed.
 		float castTime = _AnimFps > 0f ? (float)frame / _AnimFps : 0f;
@@ -164,10 +164,10 @@ public class ZBCharSkillRushAttack : ZBCharSkill
 		// The list is shared, so it is cleared before each gather, and every enemy team's results
 		// are added to it.
 		_TargetObjs.Clear ();
-		int[] cols = ZBWorld.ENEMY_INDICES[_OwnerChar.WorldObj.TeamIndex];
-		for (int i = 0; i < cols.Length; i++)
+		int[] teamIndices = ZBWorld.ENEMY_INDICES[_OwnerChar.WorldObj.TeamIndex];
+		for (int i = 0; i < teamIndices.Length; i++)
 		{
-			_OwnerChar.OwnerWorld.GetObjectsInArea (_OwnerChar, _AttackDir, _SkillInfo.Param1.FloatVal, _SkillInfo.Param2.FloatVal, cols[i], _TargetObjs);
+			_OwnerChar.OwnerWorld.GetObjectsInArea (_OwnerChar, _AttackDir, _SkillInfo.Param1.FloatVal, _SkillInfo.Param2.FloatVal, teamIndices[i], _TargetObjs);
 		}
 		for (int i = 0; i < _TargetObjs.Count; i++)
 		{
@@ -179,10 +179,10 @@ public class ZBCharSkillRushAttack : ZBCharSkill
 	private void Attack_Range ()
 	{
 		_TargetObjs.Clear ();
-		int[] cols = ZBWorld.ENEMY_INDICES[_OwnerChar.WorldObj.TeamIndex];
-		for (int i = 0; i < cols.Length; i++)
+		int[] teamIndices = ZBWorld.ENEMY_INDICES[_OwnerChar.WorldObj.TeamIndex];
+		for (int i = 0; i < teamIndices.Length; i++)
 		{
-			_OwnerChar.OwnerWorld.GetObjectsInRange (_OwnerChar, _SkillInfo.Param1.FloatVal, cols[i], _TargetObjs);
+			_OwnerChar.OwnerWorld.GetObjectsInRange (_OwnerChar, _SkillInfo.Param1.FloatVal, teamIndices[i], _TargetObjs);
 		}
 		for (int i = 0; i < _TargetObjs.Count; i++)
 		{

@@ -148,10 +148,10 @@ public class ZBCharSkillShadowClone : ZBCharSkill
 		// Sorting order is raised while dashing and put back to 10 on arrival and in Finish.
 		_OwnerChar.Avatar.SetSortingOrder (16);
 		
-		int startMoveFrame = _OwnerChar.Avatar.GetCurAnimClipFrameByEventName ("endmove");
+		int endMoveFrame = _OwnerChar.Avatar.GetCurAnimClipFrameByEventName ("endmove");
 		// With no "endmove" event, the move lasts to the end of the clip.
-		if (startMoveFrame < 0) startMoveFrame = _NumAnimFrames;
-		int frame = Mathf.Max (0, startMoveFrame - curFrame);
+		if (endMoveFrame < 0) endMoveFrame = _NumAnimFrames;
+		int frame = Mathf.Max (0, endMoveFrame - curFrame);
 		// Example: 8 frames left at 16 fps gives 0.5 s of movement at _MoveSpeed.
 		float castTime = _AnimFps > 0f ? (float)frame / _AnimFps : 0f;
 		
@@ -185,10 +185,10 @@ public class ZBCharSkillShadowClone : ZBCharSkill
 	private void Attack_Area ()
 	{
 		_TargetObjs.Clear ();
-		int[] cols = ZBWorld.ENEMY_INDICES[_OwnerChar.WorldObj.TeamIndex];
-		for (int i = 0; i < cols.Length; i++)
+		int[] teamIndices = ZBWorld.ENEMY_INDICES[_OwnerChar.WorldObj.TeamIndex];
+		for (int i = 0; i < teamIndices.Length; i++)
 		{
-			_OwnerChar.OwnerWorld.GetObjectsInArea (_OwnerChar, _AttackDir, _SkillInfo.Param1.FloatVal, _SkillInfo.Param2.FloatVal, cols[i], _TargetObjs);
+			_OwnerChar.OwnerWorld.GetObjectsInArea (_OwnerChar, _AttackDir, _SkillInfo.Param1.FloatVal, _SkillInfo.Param2.FloatVal, teamIndices[i], _TargetObjs);
 		}
 		for (int i = 0; i < _TargetObjs.Count; i++)
 		{
@@ -200,10 +200,10 @@ public class ZBCharSkillShadowClone : ZBCharSkill
 	private void Attack_Range ()
 	{
 		_TargetObjs.Clear ();
-		int[] cols = ZBWorld.ENEMY_INDICES[_OwnerChar.WorldObj.TeamIndex];
-		for (int i = 0; i < cols.Length; i++)
+		int[] teamIndices = ZBWorld.ENEMY_INDICES[_OwnerChar.WorldObj.TeamIndex];
+		for (int i = 0; i < teamIndices.Length; i++)
 		{
-			_OwnerChar.OwnerWorld.GetObjectsInRange (_OwnerChar, _SkillInfo.Param1.FloatVal, cols[i], _TargetObjs);
+			_OwnerChar.OwnerWorld.GetObjectsInRange (_OwnerChar, _SkillInfo.Param1.FloatVal, teamIndices[i], _TargetObjs);
 		}
 		for (int i = 0; i < _TargetObjs.Count; i++)
 		{

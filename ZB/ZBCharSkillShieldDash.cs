@@ -121,12 +121,12 @@ public class ZBCharSkillShieldDash : ZBCharSkill
 		_State = EState.Move;
 		
 		float moveDist = 0f;
-		int startMoveFrame = _OwnerChar.Avatar.GetCurAnimClipFrameByEventName ("endmove");
+		int endMoveFrame = _OwnerChar.Avatar.GetCurAnimClipFrameByEventName ("endmove");
 		// With no "endmove" event the distance stays 0, so the dash ends immediately instead of
 		// running to the clip end as the other dashes do.
-		if (startMoveFrame >= 0)
+		if (endMoveFrame >= 0)
 		{
-			int frame = Mathf.Max (0, startMoveFrame - curFrame);
+			int frame = Mathf.Max (0, endMoveFrame - curFrame);
 			float castTime = _AnimFps > 0f ? (float)frame / _AnimFps : 0f;
 			moveDist = castTime * _MoveSpeed; 
 		}
@@ -164,10 +164,10 @@ public class ZBCharSkillShieldDash : ZBCharSkill
 	private void Stun_Area ()
 	{
 		_TargetObjs.Clear ();
-		int[] cols = ZBWorld.ENEMY_INDICES[_OwnerChar.WorldObj.TeamIndex];
-		for (int i = 0; i < cols.Length; i++)
+		int[] teamIndices = ZBWorld.ENEMY_INDICES[_OwnerChar.WorldObj.TeamIndex];
+		for (int i = 0; i < teamIndices.Length; i++)
 		{
-			_OwnerChar.OwnerWorld.GetObjectsInArea (_OwnerChar, _AttackDir, _SkillInfo.Param1.FloatVal, _SkillInfo.Param2.FloatVal, cols[i], _TargetObjs);
+			_OwnerChar.OwnerWorld.GetObjectsInArea (_OwnerChar, _AttackDir, _SkillInfo.Param1.FloatVal, _SkillInfo.Param2.FloatVal, teamIndices[i], _TargetObjs);
 		}
 		for (int i = 0; i < _TargetObjs.Count; i++)
 		{
@@ -179,10 +179,10 @@ public class ZBCharSkillShieldDash : ZBCharSkill
 	private void Stun_Range ()
 	{
 		_TargetObjs.Clear ();
-		int[] cols = ZBWorld.ENEMY_INDICES[_OwnerChar.WorldObj.TeamIndex];
-		for (int i = 0; i < cols.Length; i++)
+		int[] teamIndices = ZBWorld.ENEMY_INDICES[_OwnerChar.WorldObj.TeamIndex];
+		for (int i = 0; i < teamIndices.Length; i++)
 		{
-			_OwnerChar.OwnerWorld.GetObjectsInRange (_OwnerChar, _SkillInfo.Param1.FloatVal, cols[i], _TargetObjs);
+			_OwnerChar.OwnerWorld.GetObjectsInRange (_OwnerChar, _SkillInfo.Param1.FloatVal, teamIndices[i], _TargetObjs);
 		}
 		for (int i = 0; i < _TargetObjs.Count; i++)
 		{

@@ -90,8 +90,8 @@ public class ZBCharacterAvatar : MonoBehaviour
 		{
 			// When the model is missing, the fallback is picked from the character ID divided by
 			// 100000: a result of 1 uses 120001, anything else uses 210001.
-			int t = _OwnerChar.CharInfo.CharID / 100000;
-			int replacementID = t == 1 ? ZBID.ZOMBIE_WOMAN : ZBID.HUMAN_MAN;
+			int idPrefix = _OwnerChar.CharInfo.CharID / 100000;
+			int replacementID = idPrefix == 1 ? ZBID.ZOMBIE_WOMAN : ZBID.HUMAN_MAN;
 			szAssetName = string.Format("{0}_Animation", replacementID);
 			go = ZBAssetServer.LoadAsset<GameObject>(szBundleName, szAssetName);
 			if (go == null)
@@ -261,13 +261,13 @@ public class ZBCharacterAvatar : MonoBehaviour
 	
 	private void AttachHpBar()
 	{
-		ZBPooledObject obj = ZBObjectPool.SpawnObject("DummyHpBar");
-		if (obj == null)
+		ZBPooledObject pooledHpBar = ZBObjectPool.SpawnObject("DummyHpBar");
+		if (pooledHpBar == null)
 		{
 			return;
 		}
 		
-		_HPBar = obj.gameObject.GetComponent<ZBDummyHpBar>();
+		_HPBar = pooledHpBar.gameObject.GetComponent<ZBDummyHpBar>();
 		_HPBar.Parent = _Trans;
 		_HPBar.Scale = 1.0f;
 		_HPBar.Rotation = Quaternion.identity;
@@ -288,9 +288,9 @@ public class ZBCharacterAvatar : MonoBehaviour
 	{
 		if (_HPBar != null)
 		{
-			float v = _OwnerChar.CharAbility.MaxHP > 0.0f ? 
+			float hpRate = _OwnerChar.CharAbility.MaxHP > 0.0f ? 
 				_OwnerChar.CharAbility.HP / _OwnerChar.CharAbility.MaxHP : 0.0f;
-			_HPBar.SetValue(v);
+			_HPBar.SetValue(hpRate);
 		}
 	}
 	

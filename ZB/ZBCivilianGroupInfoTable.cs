@@ -8,12 +8,12 @@ public static class ZBCivilianGroupInfoTable
 	private static Dictionary<int,ZBCivilianGroupInfo> _CivilianGroupInfoDic = new Dictionary<int, ZBCivilianGroupInfo>();
 	public static ZBCivilianGroupInfo GetCivilianGroupInfo(int id)
     {
-        ZBCivilianGroupInfo data;
+        ZBCivilianGroupInfo info;
 		// Ids not registered by Setup, or any id before Setup runs, return null, so callers must
 		// check for it.
-		if(_CivilianGroupInfoDic.TryGetValue(id, out data))
+		if(_CivilianGroupInfoDic.TryGetValue(id, out info))
 		{
-			return data;
+			return info;
 		}
         return null;
     }

@@ -56,9 +56,9 @@ public class ZBDummyRange : ZBDummyObj
     /// </summary>
     public void SetRadius(float radius)
     {
-        float w = _Sprite.GetBounds().size.x;
+        float spriteWidth = _Sprite.GetBounds().size.x;
 
-        Scale = w / 20f * radius * 2f;
+        Scale = spriteWidth / 20f * radius * 2f;
     }
 
     /// <summary>

@@ -34,85 +34,85 @@ public class ZBFriendInfo
 		UserIndex 			= 0;
 		HSPIndex			= 0;
 		NickName			= ZBStringTable.Get("DEFAULT_FRIEND_NAME");
-		int nCharID = 0;
+		int mapNum = 0;
 
 		if (MapIndex > 0) {
 			// Reads three digits from offset 5, so a positive MapIndex needs at least eight digits
 			// or Substring throws.
-			nCharID	= int.Parse(MapIndex.ToString().Substring(5, 3));
+			mapNum	= int.Parse(MapIndex.ToString().Substring(5, 3));
 		}
 		
 		ZBBaseZombieInfo zbzInfo = null;
-		int zz_id = ZBID.ZOMBIE_MAN;
+		int zombieID = ZBID.ZOMBIE_MAN;
 		int level = 1;
 		// Raid mode overrides the map-derived ID with the first three digits of the current city
 		// ID.
 		if(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.GameMode.Equals(EZBGAMEMODE.E_RAID)){
-			nCharID = int.Parse(ZBSingletonObj<ZBUIManager>.Instance.CurrentCityID.ToString().Substring(0, 3));
+			mapNum = int.Parse(ZBSingletonObj<ZBUIManager>.Instance.CurrentCityID.ToString().Substring(0, 3));
 		}
 		
 		// IDs not listed keep zombie 110001 at level 1.
-		switch(nCharID){
+		switch(mapNum){
 			case 1:
 			case 2:
 			case 3:
-				zz_id = 100072;
+				zombieID = 100072;
 				break;
 			case 4:
 			case 5: 
 			case 6:
-				zz_id = 100047;
+				zombieID = 100047;
 				break;
 			case 7:
 			case 8:
-				zz_id = 100051;
+				zombieID = 100051;
 				break;
 			case 9:
 			case 10:
 			case 11:
 			case 901:
-				zz_id = 140012;
+				zombieID = 140012;
 				break;
 			case 12:
 			case 13:
-				zz_id = 100074;
+				zombieID = 100074;
 				break;
 			case 14:
 			case 15:
 			case 16:
-				zz_id = 130004;
+				zombieID = 130004;
 				break;
 			case 20:
 			case 22:
 			case 28:
-				zz_id = 100084;
+				zombieID = 100084;
 				break;
 			case 19:
 			case 21:
 			case 23:
 			case 25:	
 			case 902:
-				zz_id = 100079;
+				zombieID = 100079;
 				level = 3;
 				break;
 			case 24:
 			case 26:
 			case 27:
-				zz_id = 100054;
+				zombieID = 100054;
 				level = 3;
 				break;
 			case 31:
 			case 33:
 			case 34:
 			case 35:	
-				zz_id = 100081;
+				zombieID = 100081;
 				level = 3;
 				break;
 			case 29:
 			case 30:
 			case 32:
 			case 38:	
-				zz_id = 100053;
+				zombieID = 100053;
 				level = 3;
 				break;
 			case 36:
@@ -120,7 +120,7 @@ public class ZBFriendInfo
 			case 39:
 			case 40:
 			case 903:	
-				zz_id = 100086;
+				zombieID = 100086;
 				level = 3;
 				break;
 			case 41:
@@ -128,7 +128,7 @@ public class ZBFriendInfo
 			case 43:
 			case 44:
 			case 904:
-				zz_id = 100128;
+				zombieID = 100128;
 				level = 3;
 				break;
 			case 45:
@@ -136,7 +136,7 @@ public class ZBFriendInfo
 			case 47:
 			case 48:
 			case 49:
-				zz_id = 130003;
+				zombieID = 130003;
 				level = 3;
 				break;
 			case 50:
@@ -144,21 +144,21 @@ public class ZBFriendInfo
 			case 52:
 			case 56:
 			case 905:
-				zz_id = 100127;
+				zombieID = 100127;
 				level = 5;
 				break;
 			case 54:
 			case 55:
 			case 58:
 			case 59:
-				zz_id = 140014;
+				zombieID = 140014;
 				level = 5;
 				break;
 			case 53:
 			case 57:
 			case 60:
 			case 61:
-				zz_id = 100097;
+				zombieID = 100097;
 				level = 5;
 				break;
 			case 62:
@@ -166,7 +166,7 @@ public class ZBFriendInfo
 			case 64:
 			case 65:
 			case 67:
-				zz_id = 100085;
+				zombieID = 100085;
 				level = 5;
 				break;
 			case 66:
@@ -175,7 +175,7 @@ public class ZBFriendInfo
 			case 70:
 			case 71:
 			case 906:
-				zz_id = 100107;
+				zombieID = 100107;
 				level = 5;
 				break;
 			case 72:
@@ -184,7 +184,7 @@ public class ZBFriendInfo
 			case 75:
 			case 77:
 			case 78:
-				zz_id = 140018;
+				zombieID = 140018;
 				level = 5;
 				break;
 			case 76:
@@ -194,13 +194,13 @@ public class ZBFriendInfo
 			case 82:
 			case 86:
 			case 907:
-				zz_id = 130007;
+				zombieID = 130007;
 				level = 5;
 				break;
 			case 83:
 			case 84:
 			case 85:
-				zz_id = 100113;
+				zombieID = 100113;
 				level = 5;
 				break;
 			case 87:
@@ -208,14 +208,14 @@ public class ZBFriendInfo
 			case 89:
 			case 90:
 			case 908:
-				zz_id = 100110;
+				zombieID = 100110;
 				level = 5;
 				break;
 			case 91:
 			case 92:
 			case 93:
 			case 94:
-				zz_id = 100109;
+				zombieID = 100109;
 				level = 5;
 				break;
 			case 95:
@@ -223,13 +223,13 @@ public class ZBFriendInfo
 			case 97:
 			case 98:
 			case 909:
-				zz_id = 100102;	
+				zombieID = 100102;	
 				level = 5;
 				break;
 							
 		}
 		
-		zbzInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(zz_id);
+		zbzInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(zombieID);
 		ZombieInfo			= new ZBZombieInfo(zbzInfo);
 		// Level is set before CheckLevel so the inventory check sees the chosen level.
 		ZombieInfo.Level	= level;

@@ -199,14 +199,14 @@ public class ZBGame : MonoBehaviour
 	private void CreateCursor()
 	{
 		string path = "GameObj/Cursor/cursor";
-		GameObject cObj = Resources.Load(path) as GameObject;
-		if (cObj == null)
+		GameObject cursorPrefab = Resources.Load(path) as GameObject;
+		if (cursorPrefab == null)
 			return;
-		GameObject obj = Instantiate(cObj) as GameObject;
-		obj.name = "_" + obj.name;
-		ZBAttach.Attach(obj, _World.gameObject);
+		GameObject cursorObj = Instantiate(cursorPrefab) as GameObject;
+		cursorObj.name = "_" + cursorObj.name;
+		ZBAttach.Attach(cursorObj, _World.gameObject);
 		
-		_Cursor = obj.GetComponent<ZBCursorBase>();
+		_Cursor = cursorObj.GetComponent<ZBCursorBase>();
 		_Cursor.OwnerGame = this;
 		_Cursor.Show(false);
 	}
@@ -239,9 +239,9 @@ public class ZBGame : MonoBehaviour
 		if (ZBSingletonObj<ZBUIManager>.Instance.GameUIObj == null)
 			return;
 		
-		GameObject obj = Instantiate(ZBSingletonObj<ZBUIManager>.Instance.GameUIObj) as GameObject;
-		ZBAttach.Attach(obj, gameObject);
-		_HUD = obj.GetComponent<ZBUIHUDGame>();
+		GameObject hudObj = Instantiate(ZBSingletonObj<ZBUIManager>.Instance.GameUIObj) as GameObject;
+		ZBAttach.Attach(hudObj, gameObject);
+		_HUD = hudObj.GetComponent<ZBUIHUDGame>();
 
 		ZBSingletonObj<ZBUIManager>.Instance.UnloadGameUIObj();
 	}
@@ -255,8 +255,8 @@ public class ZBGame : MonoBehaviour
 	public Vector2 UIToZBWorldPos(Vector2 uiPos)
 	{
 		Vector2 viewPos = _HUD.UICamera.WorldToViewportPoint(uiPos);
-		Vector2 rPos = _Camera.UnityCamera.ViewportToWorldPoint(viewPos);
-		return _World.UnityWorldToZBWorldPos(rPos);
+		Vector2 unityWorldPos = _Camera.UnityCamera.ViewportToWorldPoint(viewPos);
+		return _World.UnityWorldToZBWorldPos(unityWorldPos);
 	}
 	public virtual void CameraModified()
 	{
@@ -583,7 +583,7 @@ public class ZBGame : MonoBehaviour
 		if (IsSelectedItem() == false)
 			return null;
 
-		ZBGameObject obj = null;
+		ZBGameObject spawnedObj = null;
 		if (_SelectedItem.ItemType == ZBGameDef.SIT_ZOMBIE)	//. Is zombie
 		{
 			//. Get char info
@@ -599,8 +599,8 @@ public class ZBGame : MonoBehaviour
 			if (zi != null)
 			{
 				//. spawn zombie
-				obj = _World.SpawnZombie(zi, pos, ZBCharacter.ESpawnType.Normal, 0);
-				if (obj != null)
+				spawnedObj = _World.SpawnZombie(zi, pos, ZBCharacter.ESpawnType.Normal, 0);
+				if (spawnedObj != null)
 				{
 					//. task
 					ZBTaskManager.TaskDone(ZBTaskType.USE_ZOMBIE, this, null, new ZBParam(zi.CharID), new ZBParam(_SelectedItem.bFriendItem ? 1 : 0));
@@ -624,8 +624,8 @@ public class ZBGame : MonoBehaviour
 			if (ii != null)
 			{
 				//. spawn item
-				obj = _World.SpawnItem(ii, null, pos);
-				if (obj != null)
+				spawnedObj = _World.SpawnItem(ii, null, pos);
+				if (spawnedObj != null)
 				{
 					//. task
 					ZBTaskManager.TaskDone(ZBTaskType.USE_ITEM, this, null, new ZBParam(_SelectedItem.ItemId), ZBParam.Null);
@@ -648,7 +648,7 @@ public class ZBGame : MonoBehaviour
 		_HUD.BottomPanel.SetSelectedSlot(-1);
 
 		//. 
-		if (obj == null)
+		if (spawnedObj == null)
 			return null;
 
 		//. check battle infos
@@ -659,7 +659,7 @@ public class ZBGame : MonoBehaviour
 		}
 
 		//..
-		return obj;
+		return spawnedObj;
 	}
 
 
@@ -809,13 +809,13 @@ public class ZBGame : MonoBehaviour
 	public virtual void ShoutForJoy(EWinner winner)
 	{
 		int type = (winner == EWinner.Human) ? (int)ZBWorld.EType.Human : (int)ZBWorld.EType.Zombie;
-		List<ZBGameObject> list = _World.Objects[type];
-		for (int i = 0; i < list.Count; ++i)
+		List<ZBGameObject> winnerObjs = _World.Objects[type];
+		for (int i = 0; i < winnerObjs.Count; ++i)
 		{
-			ZBCharacter obj = list[i] as ZBCharacter;
-			if (ZBWorld.IsValidGameObj(obj))
+			ZBCharacter character = winnerObjs[i] as ZBCharacter;
+			if (ZBWorld.IsValidGameObj(character))
 			{
-				obj.ShoutForJoy();
+				character.ShoutForJoy();
 			}
 		}
 	}

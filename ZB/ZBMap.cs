@@ -108,14 +108,14 @@ public class ZBMap : MonoBehaviour
 
         foreach (Transform point in trans)
         {
-            ZBEventPoint eventPoint = point.gameObject.GetComponent<ZBEventPoint>();
-            if (eventPoint != null)
+            ZBEventPoint regenPoint = point.gameObject.GetComponent<ZBEventPoint>();
+            if (regenPoint != null)
             {
                 string substr = point.name.Substring(3, point.name.Length - 3);
                 int id;
                 // Unlike regen points, a duplicate event ID makes Add throw.
                 if (int.TryParse(substr, out id))
-                    _EventPointDic.Add(id, eventPoint);
+                    _EventPointDic.Add(id, regenPoint);
             }
         }
     }
@@ -266,8 +266,8 @@ public class ZBMap : MonoBehaviour
     {
         // Moves a random distance in one of the fixed tile directions, then pulls the result back
         // inside the map rect.
-        int result = UnityEngine.Random.Range(0, ZBGameDef.TILE_DIRS.Length);
-        Vector2 dir = ZBGameDef.TILE_DIRS[result];
+        int dirIdx = UnityEngine.Random.Range(0, ZBGameDef.TILE_DIRS.Length);
+        Vector2 dir = ZBGameDef.TILE_DIRS[dirIdx];
         Vector2 findPos = basePos + dir * UnityEngine.Random.Range(minDist, maxDist);
         findPos = ClampPos(basePos, findPos);
         return findPos;
@@ -314,8 +314,8 @@ public class ZBMap : MonoBehaviour
     {
         // With no regen points, Range returns 0 and ElementAt throws.
         int index = UnityEngine.Random.Range(0, _RegenPointDic.Count);
-        ZBRegenPoint eventPoint = _RegenPointDic.Values.ElementAt(index);
-        return eventPoint.Position;
+        ZBRegenPoint regenPoint = _RegenPointDic.Values.ElementAt(index);
+        return regenPoint.Position;
     }
 
     public Vector2 GetEventPos(int pointID)

@@ -76,15 +76,15 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 		arry.Add(new JSONData(dna1Idx));
 		arry.Add(new JSONData(dna2Idx));
 		arry.Add(new JSONData(dna3Idx));
-		string item = arry.ToString();
-		wForm.AddField("user_soul_list", item);
+		string soulList = arry.ToString();
+		wForm.AddField("user_soul_list", soulList);
 		wForm.AddField("client_key", reqData.ClientKey);
 
 		reqData.wwwForm = wForm;
 		// The request hash joins the zombie index, the exact JSON text sent as user_soul_list, the
 		// client key and the salt, so the hashed string and the posted field must stay
 		// byte-identical.
-		reqData.HashStr = zombieIdx.ToString() + item + reqData.ClientKey + "INSTALL_DNA_REQ_SALT";
+		reqData.HashStr = zombieIdx.ToString() + soulList + reqData.ClientKey + "INSTALL_DNA_REQ_SALT";
 
 		_ReqDataQ.Enqueue(reqData);
 	}
@@ -459,8 +459,8 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			arry.Add(rowNode);
 		}
 		
-		string item = arry.ToString();
-		wForm.AddField("killed", item);
+		string strKilled = arry.ToString();
+		wForm.AddField("killed", strKilled);
 		// TotNumDeadHumansByItem, BattleTime and the boss HP fields are read through .val and sent
 		// without hashing; only the kill list JSON is hashed.
 		wForm.AddField("killed_by_item", gameResultOrigin.TotNumDeadHumansByItem.val);
@@ -475,7 +475,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 		wForm.AddField("client_key", reqData.ClientKey);
 
 		reqData.wwwForm = wForm;
-		reqData.HashStr = mapId.ToString() + item + reqData.ClientKey + "END_RAID_REQ_SALT";
+		reqData.HashStr = mapId.ToString() + strKilled + reqData.ClientKey + "END_RAID_REQ_SALT";
 
 		_ReqDataQ.Enqueue(reqData);
 	}
@@ -762,8 +762,8 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			arry.Add(rowNode);
 		}
 		
-		string item = arry.ToString();
-		wForm.AddField("killed", item);
+		string strKilled = arry.ToString();
+		wForm.AddField("killed", strKilled);
 		wForm.AddField("killed_by_item", gameResultOrigin.TotNumDeadHumansByItem.val);
 		wForm.AddField("time", (int)gameResultOrigin.BattleTime.val);
 		wForm.AddField("boss_hp", (int)ZBMapInfoTable.GetMapRaidInfo( ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID ).BossMaxHP);
@@ -775,7 +775,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 		reqData.wwwForm = wForm;
 		// The hash uses the same MailIndex as the posted message_index, so both must be read from
 		// the same value.
-		reqData.HashStr = ZBSingletonObj<ZBUIManager>.Instance.MailIndex.ToString() + item + reqData.ClientKey + "END_RAID_HELP_REQ_SALT";
+		reqData.HashStr = ZBSingletonObj<ZBUIManager>.Instance.MailIndex.ToString() + strKilled + reqData.ClientKey + "END_RAID_HELP_REQ_SALT";
 
 		_ReqDataQ.Enqueue(reqData);
 	}

@@ -41,12 +41,12 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 
 		try
 		{
-			JSONNode modeResData;
+			JSONNode resData;
 
 			// CheckResData takes the client key that was sent with this request and the response
 			// key for this endpoint. An error status returns early and leaves mail and count
 			// unchanged.
-			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "OPEN_MESSAGE_RESPONSE_KEY", out modeResData);
+			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "OPEN_MESSAGE_RESPONSE_KEY", out resData);
 			if( IsErrorStatus(iNetResult) )
 			{
 				RequestError(iNetResult);
@@ -59,16 +59,16 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			// mail type. The mail is deleted only when the zombie type is found in the table.
 			if( ZBSingletonObj<ZBUIManager>.Instance.CurrentState == UISTATE.E_MAILCHOOSE )
 			{
-				ZBBaseZombieInfo BaseZombie = ZBBaseZombieInfoTable.GetBaseZombieInfo( (int)modeResData["reward"]["zombie_info"]["type"] );
+				ZBBaseZombieInfo BaseZombie = ZBBaseZombieInfoTable.GetBaseZombieInfo( (int)resData["reward"]["zombie_info"]["type"] );
 				if( BaseZombie != null )
 				{
 					ZBZombieInfo zombieInfo	= new ZBZombieInfo(BaseZombie);
 				
-					zombieInfo.Index		= (int)modeResData["reward"]["zombie_info"]["index"];
-					zombieInfo.Level		= (int)modeResData["reward"]["zombie_info"]["level"];
-					zombieInfo.Expoint		= (int)modeResData["reward"]["zombie_info"]["exp"];
-					zombieInfo.MaxLevel		= (int)modeResData["reward"]["zombie_info"]["max_level"];
-					zombieInfo.SkillLevel	= (int)modeResData["reward"]["zombie_info"]["skill_level"];
+					zombieInfo.Index		= (int)resData["reward"]["zombie_info"]["index"];
+					zombieInfo.Level		= (int)resData["reward"]["zombie_info"]["level"];
+					zombieInfo.Expoint		= (int)resData["reward"]["zombie_info"]["exp"];
+					zombieInfo.MaxLevel		= (int)resData["reward"]["zombie_info"]["max_level"];
+					zombieInfo.SkillLevel	= (int)resData["reward"]["zombie_info"]["skill_level"];
 					
 					// CheckLevel runs before the zombie is added, so the inventory never holds the
 					// unchecked level.
@@ -85,35 +85,35 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 				// it.
 				if( iMessageType.Equals(1) )
 				{
-					ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Pill	= (int)modeResData["user_pill_count"];
+					ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Pill	= (int)resData["user_pill_count"];
 					ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.DeleteMailInfo(ZBSingletonObj<ZBUIManager>.Instance.MailIndex);
 					ZBMessenger.Broadcast(ZBMsgID.MAIL_REWARD);
 					ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk( ZBStringTable.Get("PILL_GET") );
 				}
 				else
 				{
-					int rewType	= (int)modeResData["reward"]["type"];
-					int rewIdx	= (int)modeResData["reward"]["index"];
-					int rewCount= (int)modeResData["reward"]["count"];
+					int rewType	= (int)resData["reward"]["type"];
+					int rewIdx	= (int)resData["reward"]["index"];
+					int rewCount= (int)resData["reward"]["count"];
 					
 					// Reward type 100000 is a zombie. Unlike the mail-choose path, it also reads
 					// socket souls and the deck flag.
 					if( rewType.Equals(100000) )
 					{
-						ZBBaseZombieInfo BaseZombie = ZBBaseZombieInfoTable.GetBaseZombieInfo((int)modeResData["reward"]["zombie_info"]["type"]);
+						ZBBaseZombieInfo BaseZombie = ZBBaseZombieInfoTable.GetBaseZombieInfo((int)resData["reward"]["zombie_info"]["type"]);
 						if( BaseZombie != null )
 						{
 							ZBZombieInfo zombieInfo	= new ZBZombieInfo(BaseZombie);
 
-							zombieInfo.Index		= (int)modeResData["reward"]["zombie_info"]["index"];
-							zombieInfo.Level		= (int)modeResData["reward"]["zombie_info"]["level"];
-							zombieInfo.Expoint		= (int)modeResData["reward"]["zombie_info"]["exp"];
-							zombieInfo.MaxLevel		= (int)modeResData["reward"]["zombie_info"]["max_level"];
-							zombieInfo.SkillLevel	= (int)modeResData["reward"]["zombie_info"]["skill_level"];
+							zombieInfo.Index		= (int)resData["reward"]["zombie_info"]["index"];
+							zombieInfo.Level		= (int)resData["reward"]["zombie_info"]["level"];
+							zombieInfo.Expoint		= (int)resData["reward"]["zombie_info"]["exp"];
+							zombieInfo.MaxLevel		= (int)resData["reward"]["zombie_info"]["max_level"];
+							zombieInfo.SkillLevel	= (int)resData["reward"]["zombie_info"]["skill_level"];
 							
 							ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.CheckLevel(zombieInfo);
 							
-							JSONArray arrayData = modeResData["reward"]["zombie_info"]["socket_info"].AsArray;
+							JSONArray arrayData = resData["reward"]["zombie_info"]["socket_info"].AsArray;
 							if ( arrayData != null )
 							{
 								// Sockets are filled up to the smaller of the reply's array length
@@ -155,9 +155,9 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 						// For soul rewards the reward's own index is the soul type, while the
 						// soul's unique index comes from soul_info.
 						soulInfo.SoulType		= rewIdx;
-						soulInfo.SoulIndex		= (int)modeResData["reward"]["soul_info"]["index"];
-						soulInfo.GetNum			= (int)modeResData["reward"]["soul_info"]["created_time"];
-						soulInfo.Exp			= (int)modeResData["reward"]["soul_info"]["exp"];
+						soulInfo.SoulIndex		= (int)resData["reward"]["soul_info"]["index"];
+						soulInfo.GetNum			= (int)resData["reward"]["soul_info"]["created_time"];
+						soulInfo.Exp			= (int)resData["reward"]["soul_info"]["exp"];
 						
 						ZBSingletonObj<ZBApp>.Instance.UserData.SoulInven.AddSoulInfo(soulInfo);
 					}
@@ -242,9 +242,9 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 	{
 		try
 		{
-			JSONNode modeResData;
+			JSONNode resData;
 
-			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "DELETE_MESSAGE_RESPONSE_KEY", out modeResData);
+			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "DELETE_MESSAGE_RESPONSE_KEY", out resData);
 			if( IsErrorStatus(iNetResult) )
 			{
 				RequestError(iNetResult);
@@ -305,9 +305,9 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 	{
 		try
 		{
-			JSONNode modeResData;
+			JSONNode resData;
 
-			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "UPGRADE_DNA_RESPONSE_KEY", out modeResData);
+			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "UPGRADE_DNA_RESPONSE_KEY", out resData);
 			if( IsErrorStatus(iNetResult) )
 			{
 				RequestError(iNetResult);
@@ -318,10 +318,10 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			ZBZombieInfo info	= ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.GetZombieInfoIndex(iZombieIdx);
 			if( info != null )
 			{
-				ZBSoulInfo dnaInfo	= info.FindSoulInfoBySoulIndex((int)modeResData["object"]["index"]);
+				ZBSoulInfo dnaInfo	= info.FindSoulInfoBySoulIndex((int)resData["object"]["index"]);
 				if( dnaInfo != null )
 				{
-					dnaInfo.Exp		= (int)modeResData["object"]["exp"];
+					dnaInfo.Exp		= (int)resData["object"]["exp"];
 				}
 			}
 			
@@ -329,7 +329,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			// materials disappear. If soul_info is missing, the inventory stays empty.
 			ZBSingletonObj<ZBApp>.Instance.UserData.SoulInven.SoulInvenList.Clear();
 			
-			JSONArray arrayData = modeResData["soul_info"].AsArray;
+			JSONArray arrayData = resData["soul_info"].AsArray;
 			if ( arrayData != null )
 			{
 				for (int i = 0; i < arrayData.Count; ++i)
@@ -350,7 +350,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			}
 			
 			// Gold is replaced with the server's value rather than changed by a local amount.
-			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold	= (int)modeResData["gold"];
+			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold	= (int)resData["gold"];
 			
 			// Stores the new soul count under the "DNA" preference key.
 			PlayerPrefs.SetInt("DNA",		ZBSingletonObj<ZBApp>.Instance.UserData.SoulInven.SoulInvenList.Count);
@@ -397,9 +397,9 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 	{
 		try
 		{
-			JSONNode modeResData;
+			JSONNode resData;
 
-			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "UPDATE_DECK_RESPONSE_KEY", out modeResData);
+			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "UPDATE_DECK_RESPONSE_KEY", out resData);
 			if( IsErrorStatus(iNetResult) )
 			{
 				RequestError(iNetResult);
@@ -409,28 +409,28 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			// For each deck position from the reply, the loop scans the whole inventory. A match
 			// sets bSlot and places that zombie in the slot. Other zombies have bSlot cleared, and
 			// the slot is set to null until a match is found.
-			JSONArray arrayData = modeResData["deck_info"].AsArray;
+			JSONArray arrayData = resData["deck_info"].AsArray;
 			if ( arrayData != null )
 			{
 				for (int i = 0; i < arrayData.Count; ++i)
 				{
 					bool IsChk			= false;
-					foreach(ZBZombieInfo var in ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.ZombieInvenList)
+					foreach(ZBZombieInfo zombieInfo in ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.ZombieInvenList)
 					{
 						// For positions after the first, zombies already marked for the deck are
 						// skipped, so a zombie picked for an earlier slot keeps its flag.
-						if( i != 0 && var.bSlot )
+						if( i != 0 && zombieInfo.bSlot )
 							continue;
 
-						if( var.Index.Equals((int)arrayData[i]) )
+						if( zombieInfo.Index.Equals((int)arrayData[i]) )
 						{
-							var.bSlot			= true;
-							ZBSingletonObj<ZBApp>.Instance.UserData.ZombieSlot.SetZombie(i, var);
+							zombieInfo.bSlot			= true;
+							ZBSingletonObj<ZBApp>.Instance.UserData.ZombieSlot.SetZombie(i, zombieInfo);
 							IsChk				= true;
 						}
 						else
 						{
-							var.bSlot			= false;
+							zombieInfo.bSlot			= false;
 							if( !IsChk )
 								ZBSingletonObj<ZBApp>.Instance.UserData.ZombieSlot.SetZombie(i, null);
 						}
@@ -467,9 +467,9 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 	{
 		try
 		{
-			JSONNode modeResData;
+			JSONNode resData;
 
-			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "USE_ITEM_RESPONSE_KEY", out modeResData);
+			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "USE_ITEM_RESPONSE_KEY", out resData);
 			// This handler returns on error without calling RequestError, unlike the other
 			// handlers.
 			if( IsErrorStatus(iNetResult) )
@@ -477,8 +477,8 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 				return;
 			}
 			
-			int iItemIdx		= (int)modeResData["item_index"];
-			int iCount			= (int)modeResData["item_count"];
+			int iItemIdx		= (int)resData["item_index"];
+			int iCount			= (int)resData["item_count"];
 			
 			ZBItemInfo info		= ZBItemInfoTable.GetItemInfo( iItemIdx );
 			if( info != null )
@@ -514,17 +514,17 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 	{
 		try
 		{
-			JSONNode modeResData;
+			JSONNode resData;
 
-			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "BUY_ITEM_RESPONSE_KEY", out modeResData);
+			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "BUY_ITEM_RESPONSE_KEY", out resData);
 			if( IsErrorStatus(iNetResult) )
 			{
 				RequestError(iNetResult);
 				return;
 			}
 			
-			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold	= (int)modeResData["gold"];
-			ZBMessenger<int>.Broadcast(ZBMsgID.ITEMBUY, (int)modeResData["item_count"]);
+			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.Gold	= (int)resData["gold"];
+			ZBMessenger<int>.Broadcast(ZBMsgID.ITEMBUY, (int)resData["item_count"]);
 		}
 		catch (Exception ex)
 		{
@@ -556,23 +556,23 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 	{
 		try
 		{
-			JSONNode modeResData;
+			JSONNode resData;
 
-			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "FRIEND_LIST_RESPONSE_KEY", out modeResData);
+			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "FRIEND_LIST_RESPONSE_KEY", out resData);
 			if( IsErrorStatus(iNetResult) )
 			{
 				RequestError(iNetResult);
 				return;
 			}
 			
-			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.FriendRecommendCnt	= (int)modeResData["recommanded_count"];
+			ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.FriendRecommendCnt	= (int)resData["recommanded_count"];
 			
 			ZBFriendInfo _friend		= null;
 			
 			// The friend list is cleared before parsing, so a missing array leaves it empty.
 			ZBSingletonObj<ZBApp>.Instance.UserData.GameFriendList.Clear();
 			
-			JSONArray arrayData = modeResData["game_friends_list"].AsArray;
+			JSONArray arrayData = resData["game_friends_list"].AsArray;
 			if ( arrayData != null )
 			{
 				for (int i = 0; i < arrayData.Count; ++i)
@@ -685,9 +685,9 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 	{
 		try
 		{
-			JSONNode modeResData;
+			JSONNode resData;
 
-			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "FRIEND_REQUESTS_RESPONSE_KEY", out modeResData);
+			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "FRIEND_REQUESTS_RESPONSE_KEY", out resData);
 			if( IsErrorStatus(iNetResult) )
 			{
 				RequestError(iNetResult);
@@ -699,7 +699,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 		
 			ZBSingletonObj<ZBApp>.Instance.UserData.InviteFriendList.Clear();
 			
-			JSONArray arrayData		= modeResData["requests"].AsArray;
+			JSONArray arrayData		= resData["requests"].AsArray;
 			if ( arrayData != null )
 			{
 				for (int i = 0; i < arrayData.Count; ++i)
@@ -749,7 +749,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			// cleared first.
 			ZBSingletonObj<ZBApp>.Instance.UserData.FindFriendList.Clear();
 			
-			arrayData						= modeResData["game_friend_recommandations"].AsArray;
+			arrayData						= resData["game_friend_recommandations"].AsArray;
 			if ( arrayData != null )
 			{
 				for (int i = 0; i < arrayData.Count; ++i)
@@ -828,9 +828,9 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 	{
 		try
 		{
-			JSONNode modeResData;
+			JSONNode resData;
 
-			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "UPGRADE_ZOMBIE_RESPONSE_KEY", out modeResData);
+			int iNetResult = CheckResData(_CurReqInfo.www.text, _CurReqInfo.Data.ClientKey, "UPGRADE_ZOMBIE_RESPONSE_KEY", out resData);
 			if( IsErrorStatus(iNetResult) )
 			{
 				RequestError(iNetResult);
@@ -841,7 +841,7 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			// index are replaced with the new objects so they don't point at stale ones.
 			ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.ZombieInvenList.Clear();
 			
-			JSONArray arrayData = modeResData["zombie_info"].AsArray;
+			JSONArray arrayData = resData["zombie_info"].AsArray;
 			if ( arrayData != null )
 			{
 				for (int i = 0; i < arrayData.Count; ++i)
@@ -862,20 +862,20 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 					
 					ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.CheckLevel(zombieInfo);
 					
-					JSONArray _arrayData 		= Info["socket_info"].AsArray;
-					if ( _arrayData != null )
+					JSONArray socketArr 		= Info["socket_info"].AsArray;
+					if ( socketArr != null )
 					{
-						for (int j = 0; j < _arrayData.Count && j < zombieInfo.SoketCount; ++j)
+						for (int j = 0; j < socketArr.Count && j < zombieInfo.SoketCount; ++j)
 						{
-							JSONClass _Info = _arrayData[j].AsObject;
-							if ( _Info != null )
+							JSONClass socketInfo = socketArr[j].AsObject;
+							if ( socketInfo != null )
 							{
 								ZBSoulInfo soulInfo		= new ZBSoulInfo();								
 
-								soulInfo.SoulIndex		= (int)_Info["index"];
-								soulInfo.SoulType		= (int)_Info["type"];
-								soulInfo.Exp			= (int)_Info["exp"];
-								soulInfo.GetNum			= (int)_Info["created_time"];
+								soulInfo.SoulIndex		= (int)socketInfo["index"];
+								soulInfo.SoulType		= (int)socketInfo["type"];
+								soulInfo.Exp			= (int)socketInfo["exp"];
+								soulInfo.GetNum			= (int)socketInfo["created_time"];
 								
 								zombieInfo.Soulinfo[j]	= soulInfo;
 							}

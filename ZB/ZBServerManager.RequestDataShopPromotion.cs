@@ -437,8 +437,8 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 			if (ErrCode.Equals(ZBRS.STATUS_PROMOTION_REMAINTIM))
 			{
 				string remainTime = (string)node["remainTime"];
-				System.DateTime result = System.DateTime.Now.AddMilliseconds(long.Parse(remainTime)).ToLocalTime();
-				System.TimeSpan interval = result - System.DateTime.Now;
+				System.DateTime readyTime = System.DateTime.Now.AddMilliseconds(long.Parse(remainTime)).ToLocalTime();
+				System.TimeSpan interval = readyTime - System.DateTime.Now;
 				string timeStr = interval.Hours + " : " + (string.Format("{0:D2}", interval.Minutes));
 				string errStr = string.Format(ZBStringTable.Get("PROMOTION_FAIL"), timeStr);
 				ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(errStr);

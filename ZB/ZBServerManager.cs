@@ -120,19 +120,19 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 		form.AddField("gold", gameResult.TotEarnedGold.val);
 		form.AddField("gem", 0);
 		
-		string[] cTmp = new string[4];	
+		string[] clearFlags = new string[4];	
 		
 		for(int ii=0; ii < gameResult.ChallengeResults.Length; ++ii ) {
 			if( gameResult.ChallengeResults[ii].bSuccess ) {
-				cTmp[ii] = "1";
+				clearFlags[ii] = "1";
 			}
 			else {
-				cTmp[ii] = "0";
+				clearFlags[ii] = "0";
 			}
 		}
 		// One character per challenge, in ChallengeResults order, "1" for success. For example,
 		// success, fail, success, fail gives "1010".
-		string challages = string.Format("{0}{1}{2}{3}", cTmp[0],cTmp[1],cTmp[2],cTmp[3]);
+		string challages = string.Format("{0}{1}{2}{3}", clearFlags[0],clearFlags[1],clearFlags[2],clearFlags[3]);
 		form.AddField("challenges", challages);		
 		form.AddField("human_max", gameResult.TotNumHumans.val);	
 		form.AddField("client_key", newReq.ClientKey);
@@ -280,13 +280,13 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 			for(int ii=0; ii < ZBMapInfoTable.MapOpenArray.Length; ++ii ) {
 				
 				// mission
-				int val = int.Parse(jResData["mission"].ToString().Substring(ZBMapInfoTable.MapOpenArray[ii], 1));
+				int clearedDifficulty = int.Parse(jResData["mission"].ToString().Substring(ZBMapInfoTable.MapOpenArray[ii], 1));
 				ZBMapInfo mapInfo = ZBMapInfoTable.GetMapInfoNum(ZBMapInfoTable.MapOpenArray[ii]);
 								
 				if( mapInfo != null ) {
 					
-					mapInfo.DiffiultClear = val;
-					if (val > 0) {
+					mapInfo.DiffiultClear = clearedDifficulty;
+					if (clearedDifficulty > 0) {
 						mapInfo.IsCityLock = false;
 						ZBMapInfoTable.MapLockClear(mapInfo.MapID);
 						bPreClear = false;
@@ -315,11 +315,11 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager> {
 					}					
 					
 					// challenge
-					JSONArray 	jArray = jResData["challengs"] as JSONArray;
-					if( jArray != null ) {																	
+					JSONArray 	jChallenges = jResData["challengs"] as JSONArray;
+					if( jChallenges != null ) {																	
 						// The challenge mask array is indexed by the same map position as the
 						// mission string.
-						int clear = (int)jArray[ZBMapInfoTable.MapOpenArray[ii]];
+						int clear = (int)jChallenges[ZBMapInfoTable.MapOpenArray[ii]];
 						// (clear | n) equals clear only when bit n is already set. For example,
 						// clear = 5 marks challenges 0 and 2 cleared and 1 and 3 not.
 						if( (clear | 1).Equals(clear) ) {

@@ -64,8 +64,8 @@ public class ZBTutorial_1001011 : ZBSubTutorial
 		Vector2 pos = game.World.Map.GetEventPos(3);
 		// OnLalaReachDestPos is the arrival callback; it supplies one of the two flags
 		// CheckComplete waits for.
-		ZBZombieStateMoveTo.EnterParam param0 = new ZBZombieStateMoveTo.EnterParam(pos, "Stand", OnLalaReachDestPos);
-		game.Lala.GotoState("MoveTo", param0, null);
+		ZBZombieStateMoveTo.EnterParam param = new ZBZombieStateMoveTo.EnterParam(pos, "Stand", OnLalaReachDestPos);
+		game.Lala.GotoState("MoveTo", param, null);
 		game.HUD.TutorialPanel.LalaPanel.Close();
 		game.HUD.TutorialPanel.HideTouchScreenPanel();
 		

@@ -91,8 +91,8 @@ public class ZBTutorial_1001012: ZBSubTutorial
 			Vector2 spawnPos = game.World.Map.GetEventPos(10 + i);
 			Vector2 destPos = game.World.Map.GetEventPos(20 + i);
 			ZBHuman human = game.SpawnHuman(spawnInfo, spawnPos, ZBCharacter.ESpawnType.Tutorial);
-			ZBHumanStateMoveTo.EnterParam param0 = new ZBHumanStateMoveTo.EnterParam(destPos, "Stand", null);
-			human.GotoState("MoveTo", param0, null);
+			ZBHumanStateMoveTo.EnterParam param = new ZBHumanStateMoveTo.EnterParam(destPos, "Stand", null);
+			human.GotoState("MoveTo", param, null);
 		}
 	}
 
@@ -109,8 +109,8 @@ public class ZBTutorial_1001012: ZBSubTutorial
 		Vector2 spawnPos = game.World.Map.GetEventPos(30);
 		Vector2 destPos = game.World.Map.GetEventPos(31);
 		ZBHuman human = game.SpawnHuman(spawnInfo, spawnPos, ZBCharacter.ESpawnType.Tutorial);
-		ZBHumanStateMoveTo.EnterParam param0 = new ZBHumanStateMoveTo.EnterParam(destPos, "Stand", OnCommanderReachDestPos);
-		human.GotoState("MoveTo", param0, null);
+		ZBHumanStateMoveTo.EnterParam param = new ZBHumanStateMoveTo.EnterParam(destPos, "Stand", OnCommanderReachDestPos);
+		human.GotoState("MoveTo", param, null);
 	}
 
 	private void OnCommanderReachDestPos(ZBCharacter ch)

@@ -73,11 +73,11 @@ public class ZBTutorial_1004005 : ZBSubTutorial       // [튜토리얼] 입력
 
         ShowCursor(true);
 
-        ZBUIHUDCharacter comp = ZBSingletonObj<ZBUIManager>.Instance.CharacterScene.GetComponent<ZBUIHUDCharacter>();
+        ZBUIHUDCharacter hudCharacter = ZBSingletonObj<ZBUIManager>.Instance.CharacterScene.GetComponent<ZBUIHUDCharacter>();
         // The character info stays locked until OnComplete unlocks it, so the player cannot switch
         // to another character in the middle of the stage.
-        comp.LockCharInfo = true;                                       // 캐릭터 정보 고정							
-        comp.GradeLineupForcedly(true);
+        hudCharacter.LockCharInfo = true;                                       // 캐릭터 정보 고정							
+        hudCharacter.GradeLineupForcedly(true);
     }
 
     protected override void OnComplete()
@@ -87,8 +87,8 @@ public class ZBTutorial_1004005 : ZBSubTutorial       // [튜토리얼] 입력
         tpanel.HideAllInputBlockGroups();								// 7001 > 입력 모두 해제
         ShowCursor(false);
 
-        ZBUIHUDCharacter comp = ZBSingletonObj<ZBUIManager>.Instance.CharacterScene.GetComponent<ZBUIHUDCharacter>();
-        comp.LockCharInfo = false;                                      // 캐릭터 정보 해지							
+        ZBUIHUDCharacter hudCharacter = ZBSingletonObj<ZBUIManager>.Instance.CharacterScene.GetComponent<ZBUIHUDCharacter>();
+        hudCharacter.LockCharInfo = false;                                      // 캐릭터 정보 해지							
 
         base.OnComplete();
     }
@@ -107,10 +107,10 @@ public class ZBTutorial_1004005 : ZBSubTutorial       // [튜토리얼] 입력
         // After each drop, the next step is chosen from the current state. If the slot is empty,
         // nothing changes. If the slot is filled and the list is empty, the player is moved on to
         // choosing material. If the list has entries, the stage is complete.
-        ZBUIHUDCharacter comp = ZBSingletonObj<ZBUIManager>.Instance.CharacterScene.GetComponent<ZBUIHUDCharacter>();
-        if (comp.PowZombie != null)
+        ZBUIHUDCharacter hudCharacter = ZBSingletonObj<ZBUIManager>.Instance.CharacterScene.GetComponent<ZBUIHUDCharacter>();
+        if (hudCharacter.PowZombie != null)
         {
-            if (comp.PowZombieList.Count > 0)
+            if (hudCharacter.PowZombieList.Count > 0)
             {
                 // The return is needed because OnComplete has already hidden the cursor, and
                 // nothing more should run after it.
@@ -118,7 +118,7 @@ public class ZBTutorial_1004005 : ZBSubTutorial       // [튜토리얼] 입력
                 return;
             }
 
-            comp.MaterialLineupForcedly(true);                                // 그레이드화
+            hudCharacter.MaterialLineupForcedly(true);                                // 그레이드화
         }
     }
 
@@ -142,8 +142,8 @@ public class ZBTutorial_1004005 : ZBSubTutorial       // [튜토리얼] 입력
         // this again after a drop moves the hint on to the next target.
         if (bShow == true)
         {
-            ZBUIHUDCharacter comp = ZBSingletonObj<ZBUIManager>.Instance.CharacterScene.GetComponent<ZBUIHUDCharacter>();
-            if (comp.PowZombie == null)
+            ZBUIHUDCharacter hudCharacter = ZBSingletonObj<ZBUIManager>.Instance.CharacterScene.GetComponent<ZBUIHUDCharacter>();
+            if (hudCharacter.PowZombie == null)
             {
                 tpanel.ShowDragCursor(25, 26);                          // *** Hard Coding  감염열차5 -> 감염포
                 tpanel.ShowScreenMessage(ZBStringTable.Get("TUTORIAL_SCRMSG_4_1"));

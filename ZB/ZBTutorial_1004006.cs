@@ -48,10 +48,10 @@ public class ZBTutorial_1004006 : ZBSubTutorial       // [튜토리얼] 입력
     {
         ZBSingletonObj<ZBUIManager>.Instance.TopInfo.TutorialPanel.HideCursor();
 
-        ZBUIHUDCharacter comp = ZBSingletonObj<ZBUIManager>.Instance.CharacterScene.GetComponent<ZBUIHUDCharacter>();
+        ZBUIHUDCharacter hudCharacter = ZBSingletonObj<ZBUIManager>.Instance.CharacterScene.GetComponent<ZBUIHUDCharacter>();
         // The tutorial calls the registration handler directly here, so registration happens even
         // though the click that completed the stage is consumed by the tutorial.
-        comp.OnZombiePow();      // 강제 호출
+        hudCharacter.OnZombiePow();      // 강제 호출
 
         base.OnComplete();
     }

@@ -50,10 +50,10 @@ public class ZBTutorial_1004007 : ZBSubTutorial // [튜토리얼] 입력
         top.TutorialPanel.HideInputBlockPanel();
 
         // 감염열차결과창 강제 종료
-        ZBUIHUDCharacter comp = ZBSingletonObj<ZBUIManager>.Instance.CharacterScene.GetComponent<ZBUIHUDCharacter>();
+        ZBUIHUDCharacter hudCharacter = ZBSingletonObj<ZBUIManager>.Instance.CharacterScene.GetComponent<ZBUIHUDCharacter>();
         // The "as" cast gives null if the dialog is missing or is of a different type, and then
         // HideSelf would throw.
-        ZBUIDlgZombiePowInfo dlg = comp.FindDlg(ZBRes.EDlgID.ZombiePowResult) as ZBUIDlgZombiePowInfo;
+        ZBUIDlgZombiePowInfo dlg = hudCharacter.FindDlg(ZBRes.EDlgID.ZombiePowResult) as ZBUIDlgZombiePowInfo;
         dlg.HideSelf();
 
         base.OnComplete();

@@ -46,10 +46,10 @@ public class ZBTutorial_1005003 : ZBSubTutorial       // [튜토리얼] DNA 장�
     {
         ZBSingletonObj<ZBUIManager>.Instance.TopInfo.TutorialPanel.HideCursor();
 
-        ZBUIReady comp = ZBSingletonObj<ZBUIManager>.Instance.ReadyScene.GetComponent<ZBUIReady>();
+        ZBUIReady ready = ZBSingletonObj<ZBUIManager>.Instance.ReadyScene.GetComponent<ZBUIReady>();
         // The tutorial calls the character-screen handler directly, so the screen changes even
         // though the tutorial consumed the click.
-        comp.OnGoCharacter();   // 강제 호출
+        ready.OnGoCharacter();   // 강제 호출
 
         base.OnComplete();
     }

@@ -266,12 +266,12 @@ public class ZBTutorial_1099004 : ZBSubTutorial
     }
     bool HasFrogItem()
     {
-        System.Collections.Generic.List<ZBMailInfo> lst = ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailGift;
-        for (int ii = 0; ii < lst.Count; ii++)
+        System.Collections.Generic.List<ZBMailInfo> gifts = ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailGift;
+        for (int ii = 0; ii < gifts.Count; ii++)
         {
             // Success means a gift with reward type 609003 has arrived. An empty gift list
             // abandons the tutorial.
-            if (lst[ii].RewardType==609003) return true;
+            if (gifts[ii].RewardType==609003) return true;
         }
         return false;
     }

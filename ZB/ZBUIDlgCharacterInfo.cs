@@ -216,29 +216,29 @@ public class ZBUIDlgCharacterInfo : ZBUIDlg
                 {
                     _UnLockTipObj.SetActive(true);
                     _ShopBtnObj.SetActive(false);
-                    string str = string.Empty;
+                    string difficultyName = string.Empty;
                     // Only difficulties 1 to 3 have a name. Any other value leaves the brackets in
                     // the tip empty.
                     switch (_ZombieInfo.ShopMapDefault)
                     {
                         case 1:
                             {
-                                str = ZBStringTable.Get("MAP_EASY");
+                                difficultyName = ZBStringTable.Get("MAP_EASY");
                             }
                             break;
                         case 2:
                             {
-                                str = ZBStringTable.Get("MAP_NORMAL");
+                                difficultyName = ZBStringTable.Get("MAP_NORMAL");
                             }
                             break;
                         case 3:
                             {
-                                str = ZBStringTable.Get("MAP_HARD");
+                                difficultyName = ZBStringTable.Get("MAP_HARD");
                             }
                             break;
                     }
 
-                    _UnLockTipLabel.text = string.Format("{0} : {1}({2})", ZBStringTable.Get("OPEN_CONDITION"), stageInfo.CityName, str);
+                    _UnLockTipLabel.text = string.Format("{0} : {1}({2})", ZBStringTable.Get("OPEN_CONDITION"), stageInfo.CityName, difficultyName);
                 }
             }
             else if (_ZombieInfo.ShopInfo == SHOPINFO.E_HIDDEN)

@@ -138,10 +138,10 @@ public class ZBUIDragDropSlotItem : ZBUIDragDropItem
 
 		if(zombieslot != null)
 		{
-			ZBUIDragDropSlotContainer itemhatch = zombieslot ?
+			ZBUIDragDropSlotContainer container = zombieslot ?
                 NGUITools.FindInParents<ZBUIDragDropSlotContainer>(zombieslot) : null;
 			
-			if(itemhatch != null)
+			if(container != null)
 			{
 				// Dropping onto itself changes nothing locally, but the refresh and deck send
 				// below still run.

@@ -37,7 +37,7 @@ public class ZBUIEventType4 : ZBUIEventTypeBase
 		for(int i=0; i<5; i++)
 		{
 			bool bComplete = false;
-			string str = string.Empty;
+			string rewardText = string.Empty;
 			if(_Info.CheckMissionList[i] > 0)
 			{
 				// Because slots are visited in order, a later completed slot overwrites the reward
@@ -62,7 +62,7 @@ public class ZBUIEventType4 : ZBUIEventTypeBase
                             ZBBaseZombieInfo zbi = ZBBaseZombieInfoTable.GetBaseZombieInfo(_Info.MissionItemList[i]);
                             _RewardImages[i].atlas = ZBSingletonObj<ZBUIManager>.Instance.GetZombieImgAtlas(zbi.AtlasImgType);
                             _RewardImages[i].spriteName = zbi.SpriteName;
-                            str = zbi.Name;
+                            rewardText = zbi.Name;
                         }
                         break;
 
@@ -75,14 +75,14 @@ public class ZBUIEventType4 : ZBUIEventTypeBase
                                 //골드
                                 _RewardImages[i].atlas = _GoldGemAtlas;
                                 _RewardImages[i].spriteName = _Info.MissionItemList[i].ToString();
-                                str = info.MissionItemCountList[i] + ZBStringTable.Get("GOLD");
+                                rewardText = info.MissionItemCountList[i] + ZBStringTable.Get("GOLD");
                             }
                             else if (_Info.MissionItemList[i].ToString().Substring(0, 3).Equals("602"))
                             {
                                 //젬
                                 _RewardImages[i].atlas = _GoldGemAtlas;
                                 _RewardImages[i].spriteName = _Info.MissionItemList[i].ToString();
-                                str = info.MissionItemCountList[i] + ZBStringTable.Get("GEM");
+                                rewardText = info.MissionItemCountList[i] + ZBStringTable.Get("GEM");
                             }
                             else if (_Info.MissionItemList[i].ToString().Substring(0, 3).Equals("606"))
                             {
@@ -93,21 +93,21 @@ public class ZBUIEventType4 : ZBUIEventTypeBase
                                 _RewardImages[i].atlas = _GoldGemAtlas;
                                 // Soul rewards use the "B" variant of the soul sprite.
                                 _RewardImages[i].spriteName = powSoulInfo.SoulSprite + "B";
-                                str = string.Format(ZBStringTable.Get("CHALLENGE_REWARD_SOUL"), powSoulInfo.Grade, ZBStringTable.Get(_Info.MissionItemList[i].ToString()), powSoulInfo.SoulValue, info.MissionItemCountList[i]);
+                                rewardText = string.Format(ZBStringTable.Get("CHALLENGE_REWARD_SOUL"), powSoulInfo.Grade, ZBStringTable.Get(_Info.MissionItemList[i].ToString()), powSoulInfo.SoulValue, info.MissionItemCountList[i]);
                             }
                             else if (_Info.MissionItemList[i].ToString().Substring(0, 3).Equals("607"))
                             {
                                 //스킬 포인트
                                 _RewardImages[i].atlas = _ChooseAtlas;
                                 _RewardImages[i].spriteName = _Info.MissionItemList[i].ToString();
-                                str = ZBStringTable.Get(_Info.MissionItemList[i].ToString()) + info.MissionItemCountList[i] + ZBStringTable.Get("UNIT");
+                                rewardText = ZBStringTable.Get(_Info.MissionItemList[i].ToString()) + info.MissionItemCountList[i] + ZBStringTable.Get("UNIT");
                             }
                             else if (_Info.MissionItemList[i].ToString().Substring(0, 3).Equals("609"))
                             {
                                 //아이템
                                 _RewardImages[i].atlas = _GoldGemAtlas;
                                 _RewardImages[i].spriteName = ZBItemInfoTable.GetItemInfo(_Info.MissionItemList[i]).SpriteName;
-                                str = ZBStringTable.Get(_Info.MissionItemList[i].ToString()) + " " + info.MissionItemCountList[i] + ZBStringTable.Get("UNIT");
+                                rewardText = ZBStringTable.Get(_Info.MissionItemList[i].ToString()) + " " + info.MissionItemCountList[i] + ZBStringTable.Get("UNIT");
                             }
                         }
                         break;
@@ -122,7 +122,7 @@ public class ZBUIEventType4 : ZBUIEventTypeBase
 
 					_RewardIcon.atlas = _RewardImages[i].atlas;
 					_RewardIcon.spriteName = _RewardImages[i].spriteName;
-					_RewardText.text = str;
+					_RewardText.text = rewardText;
 				}
 			}
 			else

@@ -64,8 +64,8 @@ public class ZBUIEventTypeBase : MonoBehaviour
 		{
 			// Remaining time is reduced by the milliseconds since CurrentTime, so a stale info
 			// still counts down correctly; the result can be negative.
-			long ret = _Info.RemainingTime - (long)(DateTime.Now - _Info.CurrentTime).TotalMilliseconds;			
-			_TimeCheck.SetTimeCheck(_Time, ret, string.Empty);
+			long remainingTime = _Info.RemainingTime - (long)(DateTime.Now - _Info.CurrentTime).TotalMilliseconds;			
+			_TimeCheck.SetTimeCheck(_Time, remainingTime, string.Empty);
 			// The callback is hooked only once, so repeated setups do not register it twice.
 			if(_TimeCheck.OnTimeEnd == null)
 			{

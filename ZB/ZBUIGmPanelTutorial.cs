@@ -104,10 +104,10 @@ public class ZBUIGmPanelTutorial : MonoBehaviour
     /// </summary>
     public Vector2 GetTouchPointPos(int pointID)
     {
-        TouchPoint o;
-        if (_TouchPointDic.TryGetValue(pointID, out o))
+        TouchPoint touchPoint;
+        if (_TouchPointDic.TryGetValue(pointID, out touchPoint))
         {
-            return o.pos;
+            return touchPoint.pos;
         }
         return Vector2.zero;
 
@@ -224,18 +224,18 @@ public class ZBUIGmPanelTutorial : MonoBehaviour
     public void ShowCursor(int pointID, ZBTT.ECursorType cursorType)
     {
         HideCursor();
-        TouchPoint o;
-        if (!_TouchPointDic.TryGetValue(pointID, out o))
+        TouchPoint touchPoint;
+        if (!_TouchPointDic.TryGetValue(pointID, out touchPoint))
         {
             return;
         }
 
         int cursorIndex = (int)cursorType;
 		_Cursor[cursorIndex].Show(true);
-        _Cursor[cursorIndex].transform.localPosition = o.pos;
+        _Cursor[cursorIndex].transform.localPosition = touchPoint.pos;
 
         _TouchRectPanel.Show(true);
-        _TouchRectPanel.SetRect(o.pos + o.bcCenter, o.bcSize);
+        _TouchRectPanel.SetRect(touchPoint.pos + touchPoint.bcCenter, touchPoint.bcSize);
     }
 
 

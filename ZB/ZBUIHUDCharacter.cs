@@ -97,13 +97,13 @@ public class ZBUIHUDCharacter : ZBUIHUD
 			NGUITools.DestroyImmediate(go);
 		}
 
-		List<ZBZombieInfo> list = new List<ZBZombieInfo>(ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.ZombieInvenList);
+		List<ZBZombieInfo> zombieList = new List<ZBZombieInfo>(ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.ZombieInvenList);
 		if (_Lineup == ELineup.Grade)
-			list.Sort((a, b) => b.Grade.CompareTo(a.Grade));
+			zombieList.Sort((a, b) => b.Grade.CompareTo(a.Grade));
 		else if (_Lineup == ELineup.Material)
-			list.Sort((a, b) => a.Grade.CompareTo(b.Grade));
+			zombieList.Sort((a, b) => a.Grade.CompareTo(b.Grade));
 
-		foreach (ZBZombieInfo info in list) {
+		foreach (ZBZombieInfo info in zombieList) {
 			ZBUIDragDropInvenItem item = NGUITools.AddChild(_InvenGrid.gameObject, _InvenItemPrefab).GetComponent<ZBUIDragDropInvenItem>();
 			item.Hud = this;
 			item.SetZombie(info);

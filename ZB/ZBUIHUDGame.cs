@@ -284,8 +284,8 @@ public class ZBUIHUDGame : ZBUIHUD
     /// </summary>
     public Vector3 UIPosToWorldPos(Vector3 uiPos)
     {
-        var uiPos2 = transform.TransformPoint(uiPos);
-        var vpPos = _UICamera.WorldToViewportPoint(uiPos2);
+        var uiWorldPos = transform.TransformPoint(uiPos);
+        var vpPos = _UICamera.WorldToViewportPoint(uiWorldPos);
         
         var gameCam = ZBSingletonObj<ZBApp>.Instance.CurGame.GameCamera;
         var worldPos = gameCam.UnityCamera.ViewportToWorldPoint(vpPos);

@@ -79,18 +79,18 @@ public class ZBUIHUDGameResult : ZBUIHUD
 			_ResulTitleLM.SetActive(true);
 
 			int lalaTextIdx = _GameResult.TotNumDeadHumans.val;
-			int stFFor = 0;
+			int boundIndex = 0;
 			// Picks the first bound not below the kill count; counts above 1900 stop at the last
 			// index, 19. Example: 250 kills gives index 2, 100 kills gives 0.
-			for(stFFor = 0; stFFor < _LM_LalaTextSt.Length-1; stFFor++){
-				if(lalaTextIdx <= _LM_LalaTextSt[stFFor]){
+			for(boundIndex = 0; boundIndex < _LM_LalaTextSt.Length-1; boundIndex++){
+				if(lalaTextIdx <= _LM_LalaTextSt[boundIndex]){
 					break;
 				}
 			}
 
 
 			// The key takes the form "80000001_<index>", e.g. "80000001_2".
-			string key = 80000001.ToString() +"_" + stFFor.ToString();
+			string key = 80000001.ToString() +"_" + boundIndex.ToString();
 
 			_ResultLala.SetLaLa(ZBStringTable.Get(key), false, this);
 		}

@@ -20,33 +20,33 @@ public class ZBUILoadingCharInfo : MonoBehaviour
     /// </summary>
     private void OnEnable()
     {
-        ZBBaseZombieInfo zBBaseZombieInfo = null;
+        ZBBaseZombieInfo baseZombieInfo = null;
         // Draws again until an entry resolves; if the table has no valid entry from index 1 on,
         // this loop never ends.
-        while (zBBaseZombieInfo == null)
+        while (baseZombieInfo == null)
         {
             // The lower bound of 1 means entry 0 of ZombieOder is never drawn.
-            zBBaseZombieInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(ZBBaseZombieInfoTable.ZombieOder[UnityEngine.Random.Range(1, ZBBaseZombieInfoTable.ZombieOder.Length)]);
+            baseZombieInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(ZBBaseZombieInfoTable.ZombieOder[UnityEngine.Random.Range(1, ZBBaseZombieInfoTable.ZombieOder.Length)]);
         }
         if (this._ZombieSprite != null)
         {
-            this._ZombieSprite.atlas = ZBSingletonObj<ZBUIManager>.Instance.GetZombieImgAtlas(zBBaseZombieInfo.AtlasImgType);
-            this._ZombieSprite.spriteName = zBBaseZombieInfo.SpriteName;
+            this._ZombieSprite.atlas = ZBSingletonObj<ZBUIManager>.Instance.GetZombieImgAtlas(baseZombieInfo.AtlasImgType);
+            this._ZombieSprite.spriteName = baseZombieInfo.SpriteName;
         }
         if (this._ZombieName != null)
         {
-            this._ZombieName.text = zBBaseZombieInfo.Name;
+            this._ZombieName.text = baseZombieInfo.Name;
         }
         if (this._ZombieDesc != null)
         {
-            this._ZombieDesc.text = ZBStringTable.Get(zBBaseZombieInfo.CharID.ToString() + "_Desc");
+            this._ZombieDesc.text = ZBStringTable.Get(baseZombieInfo.CharID.ToString() + "_Desc");
         }
         if (this._StarObjs != null)
         {
             // Six stars are always set, so _StarObjs needs at least six entries.
             for (int i = 0; i < 6; i++)
             {
-                if (zBBaseZombieInfo.Grade > i)
+                if (baseZombieInfo.Grade > i)
                 {
                     this._StarObjs[i].SetActive(true);
                 }

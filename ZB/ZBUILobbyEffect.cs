@@ -120,21 +120,21 @@ public class ZBUILobbyEffect : MonoBehaviour {
     void Update() {
     }
 
-    IEnumerator DescEffect( string effectStr, int num ) {
+    IEnumerator DescEffect( string effectStr, int descNum ) {
         if( effectStr != null && effectStr.Length > 1 ) {
             // Each step shows one more character. _TextCnt is reset to 0 between strings, so it
             // indexes the current string only.
             _DescLabel.text = effectStr.Substring( 0, _TextCnt );
             
             if( _CheckCnt.Equals(0) == false ) {
-                if (num > 1)
+                if (descNum > 1)
                 {
                     for (int i = 1; i < _LobbyEffect.SpriteNameArray.Count; i++)
                     {
                         int TotalLength = 0;
                         // Adds the lengths of the strings already typed, so switch points count
                         // characters across all strings.
-                        for (int j = 0; j < num-1; j++)
+                        for (int j = 0; j < descNum-1; j++)
                         {
                             TotalLength += (_LobbyEffect.DescArray[j] as string).Length;
                         }
@@ -167,11 +167,11 @@ public class ZBUILobbyEffect : MonoBehaviour {
         // enables closing only after the last one is typed.
         if( effectStr != null && effectStr.Length.Equals( _TextCnt ) == false ) {
             _TextCnt ++;
-            StartCoroutine( DescEffect( effectStr, num ) );
+            StartCoroutine( DescEffect( effectStr, descNum ) );
         }else {
-            if( _LobbyEffect.DescArray.Count > num ) {
+            if( _LobbyEffect.DescArray.Count > descNum ) {
                 _TextCnt = 0;
-                StartCoroutine( DescEffect( _LobbyEffect.DescArray[num] as string, num+1 ) );
+                StartCoroutine( DescEffect( _LobbyEffect.DescArray[descNum] as string, descNum+1 ) );
             }else {
                 _bEffectEnd     = true;
             }

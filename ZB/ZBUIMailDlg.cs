@@ -303,8 +303,8 @@ public class ZBUIMailDlg : ZBUIDlg
 		
 		// At most 8 rows are created. When there is no mail, only the empty notice is shown and no
 		// ring is built.
-		int num = System.Math.Min(8, ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailPill.Count);
-		if (num <= 0)
+		int rowCount = System.Math.Min(8, ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailPill.Count);
+		if (rowCount <= 0)
 		{
 			_PillNonMailObj.SetActive(true);						
 			return;
@@ -312,7 +312,7 @@ public class ZBUIMailDlg : ZBUIDlg
 
 		ZBUIMailPill firstPill = null;
 		ZBUIMailPill prevPill = null;
-		for(int i = 0; i < num; ++i)
+		for(int i = 0; i < rowCount; ++i)
 		{			
 			ZBUIMailPill cloneMailPill = null;
 			cloneMailPill = NGUITools.AddChild(_PillGird.gameObject, _MailPill.gameObject).GetComponent<ZBUIMailPill>();		
@@ -379,9 +379,9 @@ public class ZBUIMailDlg : ZBUIDlg
 			ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailHelp.Count, 
 			ZBGameDef.MAX_MAIL);
 		
-		int num = System.Math.Min(8, 
+		int rowCount = System.Math.Min(8, 
 			ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailHelp.Count);
-		if (num <= 0)
+		if (rowCount <= 0)
 		{
 			_HelpNonMailObj.SetActive(true);						
 			return;
@@ -390,7 +390,7 @@ public class ZBUIMailDlg : ZBUIDlg
 		ZBUIMailHelp firstHelp = null;
 		ZBUIMailHelp prevHelp = null;
 
-		for(int i = 0; i < num; ++i)
+		for(int i = 0; i < rowCount; ++i)
 		{
 			ZBUIMailHelp cloneMailHelp = null;
 			cloneMailHelp = NGUITools.AddChild(_HelpGrid.gameObject, _MailHelp.gameObject).GetComponent<ZBUIMailHelp>();		
@@ -456,8 +456,8 @@ public class ZBUIMailDlg : ZBUIDlg
 			ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailGift.Count, 
 			ZBGameDef.MAX_MAIL);
 		
-		int num = System.Math.Min(8, ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailGift.Count);
-		if (num <= 0)
+		int rowCount = System.Math.Min(8, ZBSingletonObj<ZBApp>.Instance.UserData.MailInven.MailGift.Count);
+		if (rowCount <= 0)
 		{
 			_GiftNonMailObj.SetActive(true);						
 			return;
@@ -466,7 +466,7 @@ public class ZBUIMailDlg : ZBUIDlg
 		ZBUIMailGift firstGift = null;
 		ZBUIMailGift prevGift = null;
 		
-		for(int i = 0; i < num; ++i)
+		for(int i = 0; i < rowCount; ++i)
 		{
 			ZBUIMailGift cloneMailGift = null;
 			cloneMailGift = NGUITools.AddChild(_GiftGrid.gameObject, _MailGift.gameObject).GetComponent<ZBUIMailGift>();		

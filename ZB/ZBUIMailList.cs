@@ -30,10 +30,10 @@ public class ZBUIMailList : MonoBehaviour
 	{
         // Ignores moves of 0.05 or less; past the y threshold of 0.9 in the direction of motion
         // the row is refilled at the other end.
-        float fCha = transform.position.y - _PrevPosY;
-        if (Mathf.Abs(fCha) > 0.05f)
+        float yMoveDelta = transform.position.y - _PrevPosY;
+        if (Mathf.Abs(yMoveDelta) > 0.05f)
         {
-            if (fCha > 0f)
+            if (yMoveDelta > 0f)
             {
                 if (transform.position.y > 0.9f)
                 {
@@ -41,7 +41,7 @@ public class ZBUIMailList : MonoBehaviour
                 }
             }
 
-            if (fCha < 0f)
+            if (yMoveDelta < 0f)
             {
                 if (transform.position.y < -0.9f)
                 {

@@ -128,15 +128,15 @@ public class ZBUIMapSelect : ZBUIHUD
                 continue;
             }
 
-            GameObject obj = child.gameObject;
-            if (obj == null)
+            GameObject childObj = child.gameObject;
+            if (childObj == null)
             {
                 continue;
             }
             // The child is unparented before it is destroyed, so the following Reposition no
             // longer counts it.
-            obj.transform.parent = null;
-            NGUITools.DestroyImmediate(obj);
+            childObj.transform.parent = null;
+            NGUITools.DestroyImmediate(childObj);
         }
 		
 		_NationGrid.Reposition(); 	
@@ -233,221 +233,221 @@ public class ZBUIMapSelect : ZBUIHUD
             _NationObj = null;
         }
 	
-        GameObject obj = null;
+        GameObject mapPrefab = null;
 
         if (NationID.Equals(ZBID.MAP_ASIA_KOREA))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_01_skorea");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_01_skorea");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_NKOREA))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_03_nkorea");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_03_nkorea");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_JAPAN))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_02_japan");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_02_japan");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_CHINA))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_04_china");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_04_china");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_MONGOLIA))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_05_mongolia");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_05_mongolia");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_VIETNAM))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_06_vietnam");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_06_vietnam");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_PHILIPPINE))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_07_philippine");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_07_philippine");
 		}
 		else if (NationID.Equals(ZBID.MAP_ASIA_CAMBODIA))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_08_cambodia");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_08_cambodia");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_INDONESIA))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_09_indonesia");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_09_indonesia");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_MALAYSIA))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_10_malaysia");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_10_malaysia");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_SINGAPORE))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_11_singapore");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_11_singapore");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_THAILAND))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_12_thailand");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_12_thailand");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_BANGLADESH))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_13_bangladesh");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_13_bangladesh");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_NEPAL))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_14_nepal");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_14_nepal");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_INDIA))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_15_india");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_15_india");
         }
         else if (NationID.Equals(ZBID.MAP_ASIA_PAKISTAN))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_16_pakistan");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_16_pakistan");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_TURKMENISTAN))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_17_turkmenistan");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_17_turkmenistan");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_UZBEKISTAN))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_18_uzbekistan");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_18_uzbekistan");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_KAZAKHSTAN))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_19_kazakhstan");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_19_kazakhstan");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_AFGHANISTAN))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_20_afghanistan");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_20_afghanistan");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_IRAN))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_21_iran");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_21_iran");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_UAE))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_22_uae");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_22_uae");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_IRAQ))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_23_iraq");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_23_iraq");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_SAUDIARABIA))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_24_saudiArabia");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_24_saudiArabia");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_SYRIA))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_25_syria");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_25_syria");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_LEBANON))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_26_lebanon");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_26_lebanon");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_ISRAEL))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_27_israel");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_27_israel");
         }
 		else if (NationID.Equals(ZBID.MAP_ASIA_TURKEY))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_28_turkey");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_28_turkey");
         }
 		else if (NationID.Equals(ZBID.MAP_EUROPE_GREECE))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_29_greece");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_29_greece");
         }
 		else if (NationID.Equals(ZBID.MAP_EUROPE_ROMANIA))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_30_romania");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_30_romania");
         }
 		else if (NationID.Equals(ZBID.MAP_EUROPE_UKRAINE))
 		{
-			obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_31_ukraine");
+			mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_31_ukraine");
 		}
 		else if (NationID.Equals(ZBID.MAP_EUROPE_ESTONIA))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_32_estonia");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_32_estonia");
         }
 		else if (NationID.Equals(ZBID.MAP_EUROPE_RUSSIA))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_33_russia");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_33_russia");
         }
 		else if (NationID.Equals(ZBID.MAP_EUROPE_FINLAND))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_34_finland");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_34_finland");
         }
 		else if (NationID.Equals(ZBID.MAP_EUROPE_POLAND))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_35_poland");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_35_poland");
         }
 		else if (NationID.Equals(ZBID.MAP_EUROPE_GERMANY))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_36_germany");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_36_germany");
         }
 		else if (NationID.Equals(ZBID.MAP_EUROPE_NORWAY))
 		{
-			obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_37_norway");
+			mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_37_norway");
         }
 		else if (NationID.Equals(ZBID.MAP_EUROPE_NETHERLANDS))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_38_netherlands");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_38_netherlands");
         }
 		else if (NationID.Equals(ZBID.MAP_EUROPE_SWITZERLAND))
 		{
-			obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_39_switzerland");
+			mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_39_switzerland");
         }
 		else if (NationID.Equals(ZBID.MAP_EUROPE_ITALY))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_40_italy");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_40_italy");
         }
 		else if (NationID.Equals(ZBID.MAP_EUROPE_FRANCE))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_41_france");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_41_france");
         }
 		else if (NationID.Equals(ZBID.MAP_EUROPE_SPAIN))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_42_spain");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_42_spain");
         }	   	
 		else if (NationID.Equals(ZBID.MAP_EUROPE_UNITEDKINGDOM))
 		{
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_43_unitedKingdom");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_43_unitedKingdom");
         }
 		else if (NationID.Equals(ZBID.MAP_EUROPE_ICELAND))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_44_iceland");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_44_iceland");
 		} 
 		else if (NationID.Equals(ZBID.MAP_ASIA_TAIWAN))
 		{
-			obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_45_taiwan");
+			mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_45_taiwan");
 		}
 		
         else if (RaidNumCheck(NationID).Equals(1))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_raid_1_01");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_raid_1_01");
         }
         else if (RaidNumCheck(NationID).Equals(2))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_raid_1_02");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_raid_1_02");
         }
         else if (RaidNumCheck(NationID).Equals(3))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_raid_1_03");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_raid_1_03");
         }
         else if (RaidNumCheck(NationID).Equals(4))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_raid_1_04");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_raid_1_04");
         }
         else if (RaidNumCheck(NationID).Equals(5))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_raid_1_05");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_raid_1_05");
         }
         else if (RaidNumCheck(NationID).Equals(6))
         {
-            obj = ZBAssetServer.LoadAsset<GameObject>("ui", "map_raid_1_06");
+            mapPrefab = ZBAssetServer.LoadAsset<GameObject>("ui", "map_raid_1_06");
         }
 
-        if (obj)
+        if (mapPrefab)
         {
 			// The prefab's own local position is kept, because AddChild resets the new instance's
 			// transform.
-			Vector3 initPos	= obj.transform.localPosition;
+			Vector3 initPos	= mapPrefab.transform.localPosition;
 
-            _NationObj 		= NGUITools.AddChild(_NationPanel, obj);
+            _NationObj 		= NGUITools.AddChild(_NationPanel, mapPrefab);
 			
 			_NationObj.transform.localPosition 	= initPos;
 			

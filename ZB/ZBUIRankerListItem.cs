@@ -25,9 +25,9 @@ public class ZBUIRankerListItem : ZBUIListItem
 	{
 		// A missing entry blanks the row instead of leaving the previous index's data on a
 		// recycled item.
-		ZBRankerInfo ZBInfo = ZBSingletonObj<ZBApp>.Instance.GameData.RankerList.GetRankerInfo(index);
+		ZBRankerInfo rankerInfo = ZBSingletonObj<ZBApp>.Instance.GameData.RankerList.GetRankerInfo(index);
 		
-		if (ZBInfo == null)
+		if (rankerInfo == null)
 		{
 			this.InitInfo();
 			return;
@@ -35,13 +35,13 @@ public class ZBUIRankerListItem : ZBUIListItem
 
 		base.ResetInfo(index);
 
-		ZBBaseZombieInfo BaseZombieInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(ZBInfo.ZombieID);
+		ZBBaseZombieInfo BaseZombieInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(rankerInfo.ZombieID);
 
 		// An unknown zombie ID clears the icon rather than failing, so the name and counts still
 		// show.
 		this._ZombieIcon.spriteName = (BaseZombieInfo != null) ? BaseZombieInfo.SpriteName : string.Empty;
-		this._NickNameLabel.text = ZBInfo.Nickname;
-		this._RankLabel.text = string.Format(ZBStringTable.Get("RANK"), ZBInfo.Rank);
-		this._KillCountLabel.text = string.Format(ZBStringTable.Get("HUMAN_COUNT"), ZBInfo.KillCount);
+		this._NickNameLabel.text = rankerInfo.Nickname;
+		this._RankLabel.text = string.Format(ZBStringTable.Get("RANK"), rankerInfo.Rank);
+		this._KillCountLabel.text = string.Format(ZBStringTable.Get("HUMAN_COUNT"), rankerInfo.KillCount);
 	}
 }

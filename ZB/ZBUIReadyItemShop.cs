@@ -164,9 +164,9 @@ public class ZBUIReadyItemShop : ZBUIHUD
 				}
 				else
 				{
-					ZBUIReadyItem ius = _ItemUseList[0];
-					ius.IsUse = false;
-					ius.SelectCancle();
+					ZBUIReadyItem oldestItem = _ItemUseList[0];
+					oldestItem.IsUse = false;
+					oldestItem.SelectCancle();
 					_ItemUseList.RemoveAt(0);
 
 					_ItemUseList.Add(item);
@@ -207,9 +207,9 @@ public class ZBUIReadyItemShop : ZBUIHUD
 				}
 				else
 				{
-					ZBUIReadyItem ius = _ItemUseList[0];
-					ius.IsUse = false;
-					ius.SelectCancle();
+					ZBUIReadyItem oldestItem = _ItemUseList[0];
+					oldestItem.IsUse = false;
+					oldestItem.SelectCancle();
 					_ItemUseList.RemoveAt(0);
 
 					_ItemUseList.Add(item);

@@ -51,14 +51,14 @@ public class ZBUIResultLala : MonoBehaviour
     {
         // Read once, before any unlock step below can write, so each step compares against the
         // value from the start of this screen and at most one new outfit notice shows per visit.
-        int @int = PlayerPrefs.GetInt("LALAImg");
+        int lalaImgValue = PlayerPrefs.GetInt("LALAImg");
         // Each stage check below pairs a "LALAImg" value with the next one, so the chain only
         // advances one step at a time: 0 -> 103 -> 104 ... -> 113.
         if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_KOREA_SEOUL).IsCityLock)
         {
             // Zero is what GetInt returns when the key was never saved, so this notice fires the
             // first time this stage is found unlocked.
-            if (@int.Equals(0))
+            if (lalaImgValue.Equals(0))
             {
                 ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(string.Format(ZBStringTable.Get("LALA_DRESS"), ZBStringTable.Get("WHITE_DRESS")));
                 PlayerPrefs.SetInt("LALAImg", 103);
@@ -75,7 +75,7 @@ public class ZBUIResultLala : MonoBehaviour
         this._LALAImgList.Add("lala_02");
         if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_JAPAN_HIROSHIMA).IsCityLock)
         {
-            if (@int.Equals(103))
+            if (lalaImgValue.Equals(103))
             {
                 ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(string.Format(ZBStringTable.Get("LALA_DRESS"), ZBStringTable.Get("WHITE_JEANS")));
                 PlayerPrefs.SetInt("LALAImg", 104);
@@ -86,7 +86,7 @@ public class ZBUIResultLala : MonoBehaviour
         }
         if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_CHINA_MACAO).IsCityLock)
         {
-            if (@int.Equals(104))
+            if (lalaImgValue.Equals(104))
             {
                 ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(string.Format(ZBStringTable.Get("LALA_DRESS"), ZBStringTable.Get("KAETGEOL_SUIT")));
                 PlayerPrefs.SetInt("LALAImg", 105);
@@ -95,7 +95,7 @@ public class ZBUIResultLala : MonoBehaviour
         }
         if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_VIETNAM_HANOI).IsCityLock)
         {
-            if (@int.Equals(105))
+            if (lalaImgValue.Equals(105))
             {
                 ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(string.Format(ZBStringTable.Get("LALA_DRESS"), ZBStringTable.Get("BIKINI")));
                 PlayerPrefs.SetInt("LALAImg", 106);
@@ -104,7 +104,7 @@ public class ZBUIResultLala : MonoBehaviour
         }
         if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_NEPAL_KATHMANDU).IsCityLock)
         {
-            if (@int.Equals(106))
+            if (lalaImgValue.Equals(106))
             {
                 ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(string.Format(ZBStringTable.Get("LALA_DRESS"), ZBStringTable.Get("NURSING_CLOTHING")));
                 PlayerPrefs.SetInt("LALAImg", 107);
@@ -113,7 +113,7 @@ public class ZBUIResultLala : MonoBehaviour
         }
         if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_PAKISTAN_KARACHI).IsCityLock)
         {
-            if (@int.Equals(107))
+            if (lalaImgValue.Equals(107))
             {
                 ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(string.Format(ZBStringTable.Get("LALA_DRESS"), ZBStringTable.Get("PICNIC_FASHION")));
                 PlayerPrefs.SetInt("LALAImg", 108);
@@ -122,7 +122,7 @@ public class ZBUIResultLala : MonoBehaviour
         }
         if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_ASIA_SYRIA_DAMASCUS).IsCityLock)
         {
-            if (@int.Equals(108))
+            if (lalaImgValue.Equals(108))
             {
                 ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(string.Format(ZBStringTable.Get("LALA_DRESS"), ZBStringTable.Get("T_PAJAMAS")));
                 PlayerPrefs.SetInt("LALAImg", 109);
@@ -131,7 +131,7 @@ public class ZBUIResultLala : MonoBehaviour
         }
         if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_EUROPE_RUSSIA_MOSKVA).IsCityLock)
         {
-            if (@int.Equals(109))
+            if (lalaImgValue.Equals(109))
             {
                 ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(string.Format(ZBStringTable.Get("LALA_DRESS"), ZBStringTable.Get("STAR_LEGGINGS")));
                 PlayerPrefs.SetInt("LALAImg", 110);
@@ -140,7 +140,7 @@ public class ZBUIResultLala : MonoBehaviour
         }
         if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_EUROPE_ITALY_MILANO).IsCityLock)
         {
-            if (@int.Equals(110))
+            if (lalaImgValue.Equals(110))
             {
                 ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(string.Format(ZBStringTable.Get("LALA_DRESS"), ZBStringTable.Get("SLIMLINE_HIGHSKIRT")));
                 PlayerPrefs.SetInt("LALAImg", 111);
@@ -149,7 +149,7 @@ public class ZBUIResultLala : MonoBehaviour
         }
         if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_EUROPE_FRANCE_LYON).IsCityLock)
         {
-            if (@int.Equals(111))
+            if (lalaImgValue.Equals(111))
             {
                 ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(string.Format(ZBStringTable.Get("LALA_DRESS"), ZBStringTable.Get("ROCOCO_DRESS")));
                 PlayerPrefs.SetInt("LALAImg", 112);
@@ -158,7 +158,7 @@ public class ZBUIResultLala : MonoBehaviour
         }
         if (!ZBMapInfoTable.GetMapInfo(ZBID.MAP_EUROPE_UNITEDKINGDOM_LONDON).IsCityLock)
         {
-            if (@int.Equals(112))
+            if (lalaImgValue.Equals(112))
             {
                 ZBSingletonObj<ZBUIManager>.Instance.ShowMessageOk(string.Format(ZBStringTable.Get("LALA_DRESS"), ZBStringTable.Get("RIDING_CLOTHES")));
                 PlayerPrefs.SetInt("LALAImg", 113);
@@ -199,13 +199,13 @@ public class ZBUIResultLala : MonoBehaviour
     public void SetLaLa(string resultstr, bool bSucess, ZBUIHUDGameResult hud)
     {
         this._Hud = hud;
-        bool flag = ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.GameMode.Equals(EZBGAMEMODE.E_LIMITLESS);
-        this._Grp_tt.gameObject.SetActive(!flag);
+        bool bLimitless = ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.GameMode.Equals(EZBGAMEMODE.E_LIMITLESS);
+        this._Grp_tt.gameObject.SetActive(!bLimitless);
         if (this._Grp_tt_LM != null)
         {
-            this._Grp_tt_LM.gameObject.SetActive(flag);
+            this._Grp_tt_LM.gameObject.SetActive(bLimitless);
         }
-        this._Cur_Grp_tt = ((!flag) ? (ZBUIResultLala_grp_tt_base)this._Grp_tt : this._Grp_tt_LM);
+        this._Cur_Grp_tt = ((!bLimitless) ? (ZBUIResultLala_grp_tt_base)this._Grp_tt : this._Grp_tt_LM);
         this._Cur_Grp_tt.SetGameResultInfo();
         this._Cur_Grp_tt.ShowMissionResult(bSucess);
         this._Cur_Grp_tt.StartTextEffect(resultstr);

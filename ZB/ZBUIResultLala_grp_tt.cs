@@ -15,11 +15,11 @@ public class ZBUIResultLala_grp_tt : ZBUIResultLala_grp_tt_base
     protected override void Awake()
     {
         base.Awake();
-        TweenPosition component = base.GetComponent<TweenPosition>();
-        if (component != null)
+        TweenPosition tween = base.GetComponent<TweenPosition>();
+        if (tween != null)
         {
-            component.ResetToBeginning();
-            component.PlayForward();
+            tween.ResetToBeginning();
+            tween.PlayForward();
         }
     }
 

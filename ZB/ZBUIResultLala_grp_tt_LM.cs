@@ -26,9 +26,9 @@ public class ZBUIResultLala_grp_tt_LM : ZBUIResultLala_grp_tt_base
     protected override void Awake()
     {
         base.Awake();
-        TweenPosition component = base.GetComponent<TweenPosition>();
-        component.ResetToBeginning();
-        component.PlayForward();
+        TweenPosition tween = base.GetComponent<TweenPosition>();
+        tween.ResetToBeginning();
+        tween.PlayForward();
     }
 
     public override void SetGameResultInfo()

@@ -109,24 +109,24 @@ public class ZBUIResultReward : MonoBehaviour
             this._ButtonScales[i].enabled = false;
         }
         ZBGameResult gameResult = ZBSingletonObj<ZBApp>.Instance.GameData.GameResult;
-        ZBRewardInfo zBRewardInfo;
+        ZBRewardInfo rewardInfo;
         if (0 < gameResult.PresentBoxs.Count)
         {
-            zBRewardInfo = gameResult.PresentBoxs.Dequeue();
+            rewardInfo = gameResult.PresentBoxs.Dequeue();
             // The reward type's leading digits choose the category: 1 for a zombie, 6 for currency
             // or soul. Other values leave the box without a picture.
-            switch (zBRewardInfo.Type / 100000)
+            switch (rewardInfo.Type / 100000)
             {
                 case 1:
                     {
-                        ZBBaseZombieInfo baseZombieInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(zBRewardInfo.Index);
+                        ZBBaseZombieInfo baseZombieInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(rewardInfo.Index);
                         this._ItemSprites[idx].atlas = ZBSingletonObj<ZBUIManager>.Instance.GetZombieImgAtlas(baseZombieInfo.AtlasImgType);
                         this._ItemSprites[idx].spriteName = baseZombieInfo.SpriteName;
                         this._ItemNames[idx].text = string.Concat(new object[]
 					{
 						baseZombieInfo.Name,
 						"\n",
-						zBRewardInfo.Count,
+						rewardInfo.Count,
 						ZBStringTable.Get("UNIT")
 					});
                         break;
@@ -134,35 +134,35 @@ public class ZBUIResultReward : MonoBehaviour
                 case 6:
                     // For category 6, the first three digits of the index choose gold, gem or
                     // soul.
-                    if (zBRewardInfo.Index.ToString().Substring(0, 3).Equals("601"))
+                    if (rewardInfo.Index.ToString().Substring(0, 3).Equals("601"))
                     {
                         this._ItemSprites[idx].atlas = this._RewardGold;
                         this._ItemSprites[idx].spriteName = "601001";
                         this._ItemNames[idx].text = string.Concat(new object[]
 					{
 						" ",
-						zBRewardInfo.Count,
+						rewardInfo.Count,
 						ZBStringTable.Get("GOLD")
 					});
                     }
-                    else if (zBRewardInfo.Index.ToString().Substring(0, 3).Equals("602"))
+                    else if (rewardInfo.Index.ToString().Substring(0, 3).Equals("602"))
                     {
                         this._ItemSprites[idx].atlas = this._RewardGold;
-                        this._ItemSprites[idx].spriteName = zBRewardInfo.Index.ToString();
+                        this._ItemSprites[idx].spriteName = rewardInfo.Index.ToString();
                         this._ItemNames[idx].text = string.Concat(new object[]
 					{
 						" ",
-						zBRewardInfo.Count,
+						rewardInfo.Count,
 						ZBStringTable.Get("GEM")
 					});
                     }
-                    else if (zBRewardInfo.Index.ToString().Substring(0, 3).Equals("606"))
+                    else if (rewardInfo.Index.ToString().Substring(0, 3).Equals("606"))
                     {
-                        ZBPowSoulInfo zBPowSoulInfo;
-                        ZBBaseSoulInfoTable.GetPowSoulInfo(zBRewardInfo.Index, zBRewardInfo.Value, out zBPowSoulInfo);
+                        ZBPowSoulInfo powSoulInfo;
+                        ZBBaseSoulInfoTable.GetPowSoulInfo(rewardInfo.Index, rewardInfo.Value, out powSoulInfo);
                         this._ItemSprites[idx].atlas = this._RewardSoul;
-                        this._ItemSprites[idx].spriteName = zBPowSoulInfo.SoulSprite + "B";
-                        this._ItemNames[idx].text = ZBSoulInfo.GetGradeStr(zBPowSoulInfo) + "\n " + ZBStringTable.Get(zBRewardInfo.Index.ToString()) + " DNA";
+                        this._ItemSprites[idx].spriteName = powSoulInfo.SoulSprite + "B";
+                        this._ItemNames[idx].text = ZBSoulInfo.GetGradeStr(powSoulInfo) + "\n " + ZBStringTable.Get(rewardInfo.Index.ToString()) + " DNA";
                     }
                     break;
             }
@@ -171,7 +171,7 @@ public class ZBUIResultReward : MonoBehaviour
         // cleared so a later result screen starts empty.
         while (0 < gameResult.Rewards.Count)
         {
-            zBRewardInfo = gameResult.Rewards.Dequeue();
+            rewardInfo = gameResult.Rewards.Dequeue();
         }
         gameResult.PresentBoxs.Clear();
         gameResult.Rewards.Clear();

@@ -6,9 +6,9 @@ public static class ZBUITwneer
     /// Forward play rewinds each child tween to 0 and plays it; tweens with a delay are reset so
     /// the delay runs again.
     /// </summary>
-    public static void PlayRecurs(Transform obj, bool bForward)
+    public static void PlayRecurs(Transform root, bool bForward)
     {
-        UITweener[] tweenrArray = obj.GetComponentsInChildren<UITweener>();
+        UITweener[] tweenrArray = root.GetComponentsInChildren<UITweener>();
 
         foreach(var tweener in tweenrArray)
         {

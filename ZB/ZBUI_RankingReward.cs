@@ -50,9 +50,9 @@ public class ZBUIRankingRewardListItem : ZBUIListItem
 
 	public override void ResetInfo(int index)
 	{
-		ZBRankingRewardInfo ZBInfo = ZBSingletonObj<ZBApp>.Instance.GameData.RankingRewardList.GetRewardInfo(index);
+		ZBRankingRewardInfo rewardInfo = ZBSingletonObj<ZBApp>.Instance.GameData.RankingRewardList.GetRewardInfo(index);
 
-		if (ZBInfo == null)
+		if (rewardInfo == null)
 		{
 			this.InitInfo();
 			return;
@@ -64,20 +64,20 @@ public class ZBUIRankingRewardListItem : ZBUIListItem
 
 		// Both bounds positive gives a range such as "11 ~ 20"; otherwise only RankRange1 is
 		// shown, as a single rank.
-		if (ZBInfo.RankRange0 > 0 && ZBInfo.RankRange1 > 0)
+		if (rewardInfo.RankRange0 > 0 && rewardInfo.RankRange1 > 0)
 		{
-			rankString = ZBInfo.RankRange0.ToString() + " ~ " + ZBInfo.RankRange1.ToString();
+			rankString = rewardInfo.RankRange0.ToString() + " ~ " + rewardInfo.RankRange1.ToString();
 		}
 		else
 		{
-			rankString = ZBInfo.RankRange1.ToString();
+			rankString = rewardInfo.RankRange1.ToString();
 		}
 
-		if (ZBInfo.RankType == 1)
+		if (rewardInfo.RankType == 1)
 		{
 			rankString += ZBStringTable.Get("RANK2");		// 위
 		}
-		else if (ZBInfo.RankType == 2)
+		else if (rewardInfo.RankType == 2)
 		{
 			// RankType 2 treats the numbers as a percentage band, so RankRange1 of 10 reads as the
 			// top 10%.
@@ -94,15 +94,15 @@ public class ZBUIRankingRewardListItem : ZBUIListItem
 			this._RewardLabels[i].text = string.Empty;
 		}
 
-		if (ZBInfo.RewardItems != null)
+		if (rewardInfo.RewardItems != null)
 		{
-			for (int i = 0; i < ZBInfo.RewardItems.Length; i++)
+			for (int i = 0; i < rewardInfo.RewardItems.Length; i++)
 			{
 				// Rewards beyond the number of slots are dropped silently.
 				if (i >= this._RewardSprites.Length)
 					break;
 
-				ZBRankingRewardInfo.RewardItemInfo RewordItemInfo = ZBInfo.RewardItems[i];
+				ZBRankingRewardInfo.RewardItemInfo RewordItemInfo = rewardInfo.RewardItems[i];
 
 				if (RewordItemInfo == null)
 					continue;
@@ -221,9 +221,9 @@ public class ZBUIWeeklyRewardListItem : ZBUIListItem
 
 	public override void ResetInfo(int index)
 	{
-		ZBWeeklyRewardInfo ZBInfo = ZBSingletonObj<ZBApp>.Instance.GameData.WeeklyRewardList.GetRewardInfo(index);
+		ZBWeeklyRewardInfo rewardInfo = ZBSingletonObj<ZBApp>.Instance.GameData.WeeklyRewardList.GetRewardInfo(index);
 
-		if (ZBInfo == null)
+		if (rewardInfo == null)
 		{
 			this.InitInfo();
 			return;
@@ -233,7 +233,7 @@ public class ZBUIWeeklyRewardListItem : ZBUIListItem
 
 		// Weekly rewards are keyed by kill count, so RankRange0 is the kill threshold shown, not a
 		// rank.
-		this._RankLabel.text = ZBInfo.RankRange0.ToString() + ZBStringTable.Get("KILL2");
+		this._RankLabel.text = rewardInfo.RankRange0.ToString() + ZBStringTable.Get("KILL2");
 
 		for (int i = 0; i < this._RewardSprites.Length; i++)
 		{
@@ -241,14 +241,14 @@ public class ZBUIWeeklyRewardListItem : ZBUIListItem
 			this._RewardLabels[i].text = string.Empty;
 		}
 
-		if (ZBInfo.RewardItems != null)
+		if (rewardInfo.RewardItems != null)
 		{
-			for (int i = 0; i < ZBInfo.RewardItems.Length; i++)
+			for (int i = 0; i < rewardInfo.RewardItems.Length; i++)
 			{
 				if (i >= this._RewardSprites.Length)
 					break;
 
-				ZBWeeklyRewardInfo.RewardItemInfo RewordItemInfo = ZBInfo.RewardItems[i];
+				ZBWeeklyRewardInfo.RewardItemInfo RewordItemInfo = rewardInfo.RewardItems[i];
 
 				if (RewordItemInfo == null)
 					continue;

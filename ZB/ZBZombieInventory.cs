@@ -86,16 +86,16 @@ public class ZBZombieInventory
 	
 	public int GetZombieCountID(int zombieID)
 	{
-		int num = 0;
+		int count = 0;
 		foreach(ZBZombieInfo zombieInfo in this._ZombieInfoList)
 		{
 			if(zombieInfo.CharID.Equals(zombieID))
 			{
-				num++;
+				count++;
 			}
 		}
 		
-		return num;
+		return count;
 	}
 	
 	/// <summary>

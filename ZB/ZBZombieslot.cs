@@ -121,16 +121,16 @@ public class ZBZombieSlot
 	/// </summary>
 	public bool IsFirstSlotCheck()
 	{
-		int num = 0;
+		int filledCount = 0;
 		for(int i = 0; i < NUM_SLOTS; i++)
 		{
 			if(this._ZombieList[i] != null)
 			{
-				num++;
+				filledCount++;
 			}
 		}
 		
-		if(num > 1)
+		if(filledCount > 1)
 		{
 			return true;
 		}
