@@ -42,7 +42,6 @@ public static class ZBAchievementInfoTable {
 	/// been claimed; before any save data is applied it reads "0 / 57".
 	/// </summary>
 	public static string GetAchieveCountInfo() {
-		string str = string.Empty;
 		int TotalAchiev = 0;
 		int AchieveCount = 0;
 
@@ -56,9 +55,8 @@ public static class ZBAchievementInfoTable {
 			}
 		}
 
-		str = AchieveCount + " / " + TotalAchiev;
+		return AchieveCount + " / " + TotalAchiev;
 
-		return str;
 	}
 
     /// <summary>

@@ -103,8 +103,7 @@ public abstract class ZBTutorial : ZBTutorialBase {
 	}
 
 	private ZBSubTutorial FindSubTutorialByID( int tid ) {
-		ZBSubTutorial found = _SubTutorials.Find( (ZBSubTutorial st) => { return (st.TutorialID == tid); } );
-		return found;
+		return _SubTutorials.Find( (ZBSubTutorial st) => { return (st.TutorialID == tid); } );
 	}
 	
 	override public void Update() {

@@ -16,7 +16,7 @@ public class ZBChallengeEarnGold : ZBChallenge
 
 	public override void TaskDone(int taskType, Object instigator, Object target, ZBParam param1, ZBParam param2)
 	{
-		if (_bFinished || taskType != (int)ZBTaskType.EARN_GOLD)
+		if (_bFinished || taskType != ZBTaskType.EARN_GOLD)
 		{
 			return;
 		}

@@ -7,15 +7,15 @@ public static class ZBChallengeFactory
 	{
 		switch (challengeType)
 		{
-		case (int)ZBTaskType.KILL_HUMAN:
+		case ZBTaskType.KILL_HUMAN:
 			return new ZBChallengeKillHuman();
-		case (int)ZBTaskType.USE_ZOMBIE:
+		case ZBTaskType.USE_ZOMBIE:
 			return new ZBChallengeUseZombie();
-		case (int)ZBTaskType.KILL_ALL_HUMANS:
+		case ZBTaskType.KILL_ALL_HUMANS:
 			return new ZBChallengeKillAllHumans();
-		case (int)ZBTaskType.EARN_GOLD:
+		case ZBTaskType.EARN_GOLD:
 			return new ZBChallengeEarnGold();
-		case (int)ZBTaskType.USE_ITEM:
+		case ZBTaskType.USE_ITEM:
 			return new ZBChallengeUseItem();
 		}
 		return null;

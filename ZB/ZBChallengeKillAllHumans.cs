@@ -22,7 +22,7 @@ public class ZBChallengeKillAllHumans : ZBChallenge
 		{
 			return;
 		}
-		if (taskType != (int)ZBTaskType.KILL_ALL_HUMANS)
+		if (taskType != ZBTaskType.KILL_ALL_HUMANS)
 		{
 			return;
 		}

@@ -31,7 +31,7 @@ public class ZBChallengeKillHuman : ZBChallenge
 		{
 			return;
 		}
-		if (taskType != (int)ZBTaskType.KILL_HUMAN)
+		if (taskType != ZBTaskType.KILL_HUMAN)
 		{
 			return;
 		}

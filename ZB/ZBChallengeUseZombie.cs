@@ -8,7 +8,7 @@ public class ZBChallengeUseZombie : ZBChallenge
 
 	public override void TaskDone(int taskType, Object instigator, Object target, ZBParam param1, ZBParam param2)
 	{
-		if (_bFinished || taskType != (int)ZBTaskType.USE_ZOMBIE)
+		if (_bFinished || taskType != ZBTaskType.USE_ZOMBIE)
 		{
 			return;
 		}

@@ -301,7 +301,7 @@ public class ZBCharSkillElecAttack : ZBCharSkill
                                             pos,
                                             rot,
                                             false,
-                                            (int)_OwnerChar.CharRot,
+                                            _OwnerChar.CharRot,
                                             _AnimSpeed);
     }
 
@@ -319,7 +319,7 @@ public class ZBCharSkillElecAttack : ZBCharSkill
                                             pos,
                                             Quaternion.identity,
                                             false,
-                                            (int)_OwnerChar.CharRot,
+                                            _OwnerChar.CharRot,
                                             _AnimSpeed);
     }
 }

@@ -64,7 +64,7 @@ public class ZBCharSkillGenerateItem : ZBCharSkill
                                             pos,
                                             Quaternion.identity,
                                             false,
-                                            (int)_OwnerChar.CharRot,
+                                            _OwnerChar.CharRot,
                                             _AnimSpeed);
     }
 }

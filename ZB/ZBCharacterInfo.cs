@@ -230,8 +230,7 @@ public class ZBCharacterInfo
 			int nAryIndex = Mathf.Min(skillLevel - 2, _ExtSkillIDs.Length - 1);
 			// The extra ID is appended as one more decimal digit, e.g. DefSkillID 1234 with entry
 			// 5 gives 12345.
-			int nSkillID = _DefSkillID * 10 + _ExtSkillIDs[nAryIndex];
-			return nSkillID;
+			return _DefSkillID * 10 + _ExtSkillIDs[nAryIndex];
 		}
 
 		return _DefSkillID;

@@ -18,7 +18,7 @@ public static class ZBConvert
 	{
 		// Masking p2 stops its sign from filling the high half. Example: p1=1 and p2=-1 give
 		// 0x0001FFFF.
-		return (int)((p1 << 16) | (p2 & 0xffff));
+		return (p1 << 16) | (p2 & 0xffff);
 	}
 	
 	public static short HISHORT(int val)

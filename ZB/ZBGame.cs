@@ -198,8 +198,7 @@ public class ZBGame : MonoBehaviour
 	//----------------------------------------------------------//
 	private void CreateCursor()
 	{
-		string path = "GameObj/Cursor/cursor";
-		GameObject cursorPrefab = Resources.Load(path) as GameObject;
+		GameObject cursorPrefab = Resources.Load("GameObj/Cursor/cursor") as GameObject;
 		if (cursorPrefab == null)
 			return;
 		GameObject cursorObj = Instantiate(cursorPrefab) as GameObject;
@@ -881,8 +880,7 @@ public class ZBGame : MonoBehaviour
 	}
 	protected virtual void PlayBattleSound()
 	{
-		int rand = Random.Range(0, 3);
-		switch (rand)
+		switch (Random.Range(0, 3))
 		{
 		case 0: ZBSingletonObj<ZBSoundManager>.Instance.PlayBGM("BGM_ingame_battle01", "mp3"); break;
 		case 1: ZBSingletonObj<ZBSoundManager>.Instance.PlayBGM("BGM_ingame_battle02", "mp3"); break;

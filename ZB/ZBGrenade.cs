@@ -187,8 +187,7 @@ public class ZBGrenade : ZBGameObject
     private void RotateFromDir(Vector2 dir)
     {
         // The model's up axis is turned to face the flight direction.
-        Quaternion quat = Quaternion.FromToRotation(new Vector2(0f, 1f), dir);
-        _Trans.localRotation = quat;
+        _Trans.localRotation = Quaternion.FromToRotation(new Vector2(0f, 1f), dir);
     }
 
     /// <summary>

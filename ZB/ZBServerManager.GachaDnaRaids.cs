@@ -71,7 +71,6 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 		WWWForm wForm = new WWWForm();
 		wForm.AddField("user_index", ZBSingletonObj<ZBApp>.Instance.UserData.UserInfo.UserIndex);
 		wForm.AddField("user_zombie_index", zombieIdx);
-		ZBItemSlot itemslot = ZBSingletonObj<ZBApp>.Instance.UserData.ItemSlot;
 		JSONArray arry = new JSONArray();
 		arry.Add(new JSONData(dna1Idx));
 		arry.Add(new JSONData(dna2Idx));

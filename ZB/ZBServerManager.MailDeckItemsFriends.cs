@@ -251,7 +251,6 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 				return;
 			}
 			
-			int iMessageType			= _CurReqInfo.Data.Param;
 
 			// Deletes the mail selected in the UI, not the index from the request, so changing the
 			// selection before the reply arrives affects a different mail.
@@ -715,7 +714,6 @@ public partial class ZBServerManager : ZBSingletonObj<ZBServerManager>
 						string strLastLoginTime	= ((string)Info["latest_login_time"]);
 						long textTime			= long.Parse(strLastLoginTime);
 						
-						DateTime _latestLoginTime	= new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 						_friend.LastGameTime		= DateTime.Now.AddMilliseconds(Convert.ToDouble(textTime)).ToLocalTime() - DateTime.Now;
 						
 						ZBBaseZombieInfo baseZombie = ZBBaseZombieInfoTable.GetBaseZombieInfo( (int)Info["first_deck_zombie_type"] );

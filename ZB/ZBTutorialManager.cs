@@ -252,8 +252,7 @@ public class ZBTutorialManager : ZBSingletonObj<ZBTutorialManager>
     /// </summary>
     ZBTutorial FindTutorialByID(int tid)
     {
-        ZBTutorial result = _TutorialList.Find(delegate(ZBTutorial t) { return (t.TutorialID == tid); });
-        return result;
+        return _TutorialList.Find(delegate(ZBTutorial t) { return (t.TutorialID == tid); });
     }
 
     /// <summary>

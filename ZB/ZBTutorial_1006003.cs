@@ -36,8 +36,7 @@ public class ZBTutorial_1006003 : ZBSubTutorial
         pan.HideInputBlockPanel();
         pan.ShowInputBlockGroup("ib_zombie_sel");
 
-        string txt = ZBStringTable.Get("TUTORIAL_SCRMSG_6_1");
-        pan.ShowScreenMessage(txt);
+        pan.ShowScreenMessage(ZBStringTable.Get("TUTORIAL_SCRMSG_6_1"));
 
     }
     protected override void OnComplete()
@@ -65,8 +64,7 @@ public class ZBTutorial_1006003 : ZBSubTutorial
             top.TutorialPanel.ShowInputBlockPanel();
             top.TutorialPanel.HideAllInputBlockGroups();
             top.TutorialPanel.HideScreenMessage();
-            string txt = ZBStringTable.Get("TUTORIAL_MSG_6_1");
-            top.ShowMsgBox(ZBRes.EMsgBoxType.MB_OK, txt, 0, MsgBoxOK_OnClose);
+            top.ShowMsgBox(ZBRes.EMsgBoxType.MB_OK, ZBStringTable.Get("TUTORIAL_MSG_6_1"), 0, MsgBoxOK_OnClose);
         }
     }
 

@@ -117,8 +117,7 @@ public class ZBTutorial_1006005 : ZBSubTutorial
         if (bShow)
         {
             pan.ShowDragCursor((int)ZBTT.EID.SOUL_POW_ITEM, (int)ZBTT.EID.SoulPowSlot, 1.0f);
-            string txt = ZBStringTable.Get("TUTORIAL_SCRMSG_6_2");
-            pan.ShowScreenMessage(txt);
+            pan.ShowScreenMessage(ZBStringTable.Get("TUTORIAL_SCRMSG_6_2"));
         }
         else
         {

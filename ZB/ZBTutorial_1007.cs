@@ -81,7 +81,7 @@ public class ZBTutorial_1007001 : ZBSubTutorial
     {
         if (ZBSingletonObj<ZBTutorialManager>.Instance.IsAnyTutorialActive(_PriorTutorials)) return false;
         // All three flags must be set: lobby entered, raid opened, and reporter closed.
-        if (false == _Flags.IsSet((int)(ENTER_LOBBY | RAID_OPEN | LOBBY_REPORTER_CLOSED )) ) return false;
+        if (false == _Flags.IsSet(ENTER_LOBBY | RAID_OPEN | LOBBY_REPORTER_CLOSED) ) return false;
         return true;
     }
 

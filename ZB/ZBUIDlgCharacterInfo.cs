@@ -632,7 +632,7 @@ public class ZBUIDlgCharacterInfo : ZBUIDlg
     public void OnDismantleEnd(ZBSoulInfo sInfo)
     {
         _DismantleSprite.spriteName = sInfo.SoulSprite + "B";
-        _DismantleLabel.text = string.Format("[fff568]" + ZBSoulInfo.GetGradeStr(sInfo) + ZBStringTable.Get(((int)sInfo.SoulType).ToString()) + ZBStringTable.Get("ZOMBIE_DISMANTLE_SUCCESS"));
+        _DismantleLabel.text = string.Format("[fff568]" + ZBSoulInfo.GetGradeStr(sInfo) + ZBStringTable.Get(sInfo.SoulType.ToString()) + ZBStringTable.Get("ZOMBIE_DISMANTLE_SUCCESS"));
         // The zombie leaves the inventory here, but _ZombieInfo keeps the reference, so the dialog
         // can still display it until it closes.
         ZBSingletonObj<ZBApp>.Instance.UserData.ZombieInven.RemoveZombieInfo(_ZombieInfo);

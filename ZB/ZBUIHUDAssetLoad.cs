@@ -178,8 +178,7 @@ public class ZBUIHUDAssetLoad : ZBUIHUD
     /// </summary>
     private void MsgBoxOK_OnClose(int btnIndex, int data)
     {
-        int msgData = data;
-        switch (msgData)
+        switch (data)
         {
             case MBUD_ERROR:
                 SetProgressInfo(0);

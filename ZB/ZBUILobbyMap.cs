@@ -312,7 +312,7 @@ public class ZBUILobbyMap : MonoBehaviour
         // enabled region starts the coroutine.
         if (ZBSingletonObj<ZBUIManager>.Instance.IsLobbyEffect)
         {
-            StartCoroutine(StartEffectNation((int)ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapNationID));
+            StartCoroutine(StartEffectNation(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapNationID));
         }
     }
 
@@ -454,7 +454,7 @@ public class ZBUILobbyMap : MonoBehaviour
 
         if (ZBSingletonObj<ZBUIManager>.Instance.IsLobbyEffect)
         {
-            StartCoroutine(StartEffectNation((int)ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapNationID));
+            StartCoroutine(StartEffectNation(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapNationID));
         }
     }
 
@@ -544,7 +544,7 @@ public class ZBUILobbyMap : MonoBehaviour
 
         if (ZBSingletonObj<ZBUIManager>.Instance.IsLobbyEffect)
         {
-            StartCoroutine(StartEffectNation((int)ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapNationID));
+            StartCoroutine(StartEffectNation(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapNationID));
         }
     }
 
@@ -636,7 +636,7 @@ public class ZBUILobbyMap : MonoBehaviour
 
         if (ZBSingletonObj<ZBUIManager>.Instance.IsLobbyEffect)
         {
-            StartCoroutine(StartEffectNation((int)ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapNationID));
+            StartCoroutine(StartEffectNation(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapNationID));
         }
     }
 
@@ -787,7 +787,7 @@ public class ZBUILobbyMap : MonoBehaviour
 
         if (ZBSingletonObj<ZBUIManager>.Instance.IsLobbyEffect)
         {
-            StartCoroutine(StartEffectNation((int)ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapNationID));
+            StartCoroutine(StartEffectNation(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapNationID));
         }
     }
 
@@ -938,7 +938,7 @@ public class ZBUILobbyMap : MonoBehaviour
 
         if (ZBSingletonObj<ZBUIManager>.Instance.IsLobbyEffect)
         {
-            StartCoroutine(StartEffectNation((int)ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapNationID));
+            StartCoroutine(StartEffectNation(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapNationID));
         }
     }
 
@@ -1090,7 +1090,7 @@ public class ZBUILobbyMap : MonoBehaviour
 
         if (ZBSingletonObj<ZBUIManager>.Instance.IsLobbyEffect)
         {
-            StartCoroutine(StartEffectNation((int)ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapNationID));
+            StartCoroutine(StartEffectNation(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapNationID));
         }
     }	
 

@@ -563,8 +563,7 @@ public class ZBUIManager : ZBSingletonObj<ZBUIManager>
 	{
 		if (SceneObj != null)
 		{
-			GameObject instance = NGUITools.AddChild(_BaseObj, SceneObj);
-			return instance;
+			return NGUITools.AddChild(_BaseObj, SceneObj);
 		}
 		return null;
 	}

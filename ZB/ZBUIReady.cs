@@ -242,8 +242,7 @@ public class ZBUIReady : ZBUIHUD
 
 	public void OnVideoButtonClick()
 	{
-		bool bOn = ZBAppOption.RecordGame;
-		ZBAppOption.RecordGame = !bOn;
+		ZBAppOption.RecordGame = !ZBAppOption.RecordGame;
 		SetVideoButtonStatus(ZBAppOption.RecordGame);
 
 	}

@@ -139,8 +139,7 @@ public class ZBUIResultInfo : MonoBehaviour
 					if(ZBMapInfoTable.MapOpenArray[i] == int.Parse(ZBSingletonObj<ZBApp>.Instance.GameData.CurGameInfo.MapID.ToString().Substring(5,3))){
 						// Matching the last entry would index past MapOpenArray; the result screen
 						// hides this button in that case.
-						int _idx = i + 1;
-						ZBMapInfo _mapInfo =  ZBMapInfoTable.GetMapInfoNum(ZBMapInfoTable.MapOpenArray[_idx]);
+						ZBMapInfo _mapInfo =  ZBMapInfoTable.GetMapInfoNum(ZBMapInfoTable.MapOpenArray[i + 1]);
 						ZBSingletonObj<ZBUIManager>.Instance.CurrentCityID = _mapInfo.MapID;
 						ZBSingletonObj<ZBUIManager>.Instance.CurrentNationID = _mapInfo.Parent.NationID;
 						ZBSingletonObj<ZBUIManager>.Instance.CurrentContinentID = _mapInfo.Parent.Parent.ContinentID;
@@ -219,9 +218,9 @@ public class ZBUIResultInfo : MonoBehaviour
 
 			// Challenge rows 2 and 3 appear only at difficulty 2 and higher and at 3 and higher
 			// respectively.
-			if((int)ZBSingletonObj<ZBUIManager>.Instance.CurrentDifficult > 1){
+			if(ZBSingletonObj<ZBUIManager>.Instance.CurrentDifficult > 1){
 				_QuestObjs[2].SetActive(true);
-				if((int)ZBSingletonObj<ZBUIManager>.Instance.CurrentDifficult > 2)
+				if(ZBSingletonObj<ZBUIManager>.Instance.CurrentDifficult > 2)
 					_QuestObjs[3].SetActive(true);
 				else
 					_QuestObjs[3].SetActive(false);
@@ -255,7 +254,7 @@ public class ZBUIResultInfo : MonoBehaviour
 					ZBChallengeInfo _challInfo = ZBChallengeInfoTable.GetChallengeInfo(_mapInfo.Challenges[i]);
 					_QuestLabels[i].text = _challInfo.ChallengeDesc;
 					// The reward category is the reward ID divided by 100000, e.g. 601xxx gives 6.
-					switch((int)(_challInfo.RewardID/100000)){
+					switch(_challInfo.RewardID/100000){
 
 					case (int)ETYPEZT.ZOMBIE:
 						ZBBaseZombieInfo _zombieInfo = ZBBaseZombieInfoTable.GetBaseZombieInfo(_challInfo.RewardID);

@@ -484,8 +484,7 @@ public class ZBWorld : MonoBehaviour
             if (LastIdx >= 0)
             {
                 int useIdx = Mathf.Clamp(infectionCount - 1, 0, LastIdx);
-                float reAb_tmp = oriAbility * ZBGameDef.ZOMBIE_ABILITY_DEC_RATE_TABLE[AbIdx][useIdx];
-                return reAb_tmp;
+                return oriAbility * ZBGameDef.ZOMBIE_ABILITY_DEC_RATE_TABLE[AbIdx][useIdx];
             }
         }
 
