@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Experience a zombie needs per level, by grade. The first commit holds no experience data, so
+/// Experience a zombie needs per level, by grade. No experience data ships with the game, so
 /// the table is one plain rule: reaching level L (L >= 2) takes 100 * (L - 1) more experience, for
 /// every grade. Rows run to MAX_LEVEL + 1 so the next-level lookup at the top level still answers.
 /// </summary>
