@@ -129,7 +129,7 @@ public class BattleTests : GameTest
 		ZBZombie zombie = SpawnZombie(Vector2.zero);
 		ZBItemInfo cat = ZBItemInfoTable.GetItemInfo(609011);
 
-		ZBItem far = _World.SpawnItem(cat, null, new Vector2(12f, 0f));
+		_World.SpawnItem(cat, null, new Vector2(12f, 0f));
 		Assert.Null(zombie.FindMeat());
 		ZBItem near = _World.SpawnItem(cat, null, new Vector2(3f, 0f));
 		Assert.Same(near, zombie.FindMeat());
