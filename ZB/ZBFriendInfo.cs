@@ -8,7 +8,10 @@ public class ZBFriendInfo
 	public string NickName;
 	public ZBZombieInfo ZombieInfo;
 	public TimeSpan LastGameTime;
-	public TimeSpan SendPillTime;
+	// The gift cooldown left, counted from the end time that it was set to, so it runs down between
+	// the rebuilds of the friend list.
+	public TimeSpan SendPillTime { get { return _SendPillEndTime - DateTime.Now; } set { _SendPillEndTime = DateTime.Now + value; } }
+	private DateTime _SendPillEndTime;
 	public bool IsMessage;
 	public bool IsFriend			= false;
 	

@@ -171,9 +171,10 @@ public class ZBUIDragDropSlotItem : ZBUIDragDropItem
 						NGUITools.SetActiveChildren(zombieslot, true);
 						NGUITools.SetActiveChildren(gameObject, false);
 						
-						_ZombieInfo.bSlot = false;
+						// The character stays in the team, in its new slot.
+						_ZombieInfo.bSlot = true;
 						_Hud.SetInvenZombieInfo(_ZombieInfo);
-						// Clear only after the inventory hand-off, since RemoveZombie and the
+						// Clear only after its inventory card is redrawn, since RemoveZombie and the
 						// refresh below must see this slot as empty.
 						_ZombieInfo = null;
 						

@@ -129,7 +129,7 @@ public class ZBUIGmItemUseGrp1 : ZBUIGmItemUseGrp
     private ZBItem SpawnSelectedItem(Vector2 touchPos)
     {
         var itemType = ZBSingletonObj<ZBApp>.Instance.CurGame.SelectedItem.ItemType;
-        // Only the camp bomb is spawned here. For other item types a touch does nothing.
+        // Only a selected item is spawned here. With a zombie selected a touch does nothing.
         if (itemType != ZBGameDef.SIT_ITEM)
             return null;
 

@@ -213,6 +213,7 @@ public class ZBUIMapAeraInfo : ZBUIHUD {
 		_Raid.SetActive(false);
 		
 		_ReadyObj.SetActive(true);
+		_ReadyDisableObj.SetActive(false);
 		
 		_DifficultSprites[1].spriteName = "btn_level_normal";
 		_DifficultSprites[2].spriteName = "btn_level_normal";

@@ -181,6 +181,29 @@ public class ScreensTests : GameTest
 		Assert.Same(upgraded, Assert.Single(Cards<ZBUIDragDropInvenItem>(grid)).ZombieInfo);
 	}
 
+	// The manage tab: the team's zombie dragged from its slot to an empty one stays in the team, in the new slot.
+	[Fact]
+	public void ZombieMovedToAnEmptyTeamSlotStaysInTheTeam()
+	{
+		SignIn();
+		ZBZombieInfo lead = User.ZombieSlot.ZombieSlotList[0];
+		ZBUIHUDCharacter hud = CharacterScreen();
+		ZBUIDragDropSlotItem[] slots = Kids<ZBUIDragDropSlotItem>(Get<GameObject>(hud, "_SlotObj").AddComponent<ZBUIDragDropSlotContainer>(), 2);
+		foreach (ZBUIDragDropSlotItem slot in slots) Set(slot, "_ZombieDna", Kids<UISprite>(slot, 3));
+		Set(hud, "_Slots", slots);
+		Show(hud);
+
+		// Picked up and let go over the empty slot, as Drag does, and looked at before the deck's reply marks the team anew.
+		slots[0].gameObject.SendMessage("OnDragStart");
+		UICamera.hoveredObject = slots[1].gameObject;
+		Reply(() => {
+			slots[0].gameObject.SendMessage("OnDragEnd");
+			Assert.True(lead.bSlot);
+		});
+		Assert.Equal(new[] { null, lead }, User.ZombieSlot.ZombieSlotList.Take(2));
+		Assert.Same(lead, slots[1].ZombieInfo);
+	}
+
 	[Fact]
 	public void SkillUpgradeOnADuplicateDropsTheConsumedZombieFromTheCharacterScreen()
 	{
@@ -384,6 +407,29 @@ public class ScreensTests : GameTest
 		Assert.Equal(0, list.FriendUserIndex);
 	}
 
+	// The friend screen from the lobby: a gift sent to a friend, then the list rebuilt a moment later by another
+	// friend's delete; the gift row counts down from the send, not from four hours again.
+	[Fact]
+	public void FriendsGiftCooldownRunsOnAcrossRebuildsOfTheFriendList()
+	{
+		SignIn();
+		OpenLobby();
+		UI.TopInfo.OnGoFriend();
+		ZBUIGameFriend screen = Get<ZBUIGameFriend>(Get<GameObject>(UI, "_FriendScene").GetComponent<ZBUIHUDFriend>(), "_GameFriend");
+		Assert.True(Wait(() => screen.gameObject.activeSelf));	// the friend list's reply
+		User.GameFriendList.Add(new ZBFriendInfo { UserIndex = 7, IsFriend = true });
+		User.GameFriendList.Add(new ZBFriendInfo { UserIndex = 8, IsFriend = true });
+
+		screen.FriendIndex = 7;
+		ZBMessenger.Broadcast(ZBMsgID.SEND_PILL);	// the gift's reply
+		DateTime end = DateTime.Now.AddHours(4);
+		System.Threading.Thread.Sleep(50);
+		screen.FriendIndex = 8;
+		ZBMessenger.Broadcast(ZBMsgID.FRIEND_DELETE);	// the delete's reply
+		ZBUIGameFriendList row = Assert.Single(Cards<ZBUIGameFriendList>(Get<UIGrid>(screen, "_FriendGrid")));
+		Assert.True(Get<DateTime>(Get<ZBUITimeCheck>(row, "_TimeCheckSend"), "_RemainTime") <= end);
+	}
+
 	// The back key over two open dialogs of the top bar closes the one opened last.
 	[Fact]
 	public void BackKeyClosesTheDialogOpenedLast()
@@ -401,6 +447,27 @@ public class ScreensTests : GameTest
 		EngineHost.RunFrame();
 		Assert.False(quit.gameObject.activeSelf);
 		Assert.True(message.gameObject.activeSelf);
+	}
+
+	// The map select's info panel, shared by raids and maps: a cleared raid shows only the disabled ready
+	// button, and a map opened after it only the ready button.
+	[Fact]
+	public void AreaInfoShowsOneReadyButtonForAClearedRaidThenAMap()
+	{
+		ZBUIMapAeraInfo panel = Show(Prefab<ZBUIMapAeraInfo>("Panel_area_info"));
+		Set(panel, "_DifficultSprites", Kids<UISprite>(panel, 3));
+		Set(panel, "_QuestObj", Kids<UIWidget>(panel, 4).Select(q => q.gameObject).ToArray());
+		Set(panel, "_QuestLabels", Kids<UILabel>(panel, 4));
+		Set(panel, "_QuestChecks", Kids<UIWidget>(panel, 4).Select(q => q.gameObject).ToArray());
+		UI.CurrentDifficult = 1;
+		GameObject ready = new GameObject("btn_leady"), disabled = new GameObject("btn_leady_disable");
+		ready.transform.SetParent(panel.transform, false);
+		disabled.transform.SetParent(panel.transform, false);
+
+		panel.SetRaidAreaInfo(new ZBMapRaidInfo { MapRaidID = 90101001, IsClear = true });
+		Assert.Equal((false, true), (ready.activeSelf, disabled.activeSelf));
+		panel.SetAreaInfo(ZBMapInfoTable.GetMapInfo(31001001));
+		Assert.Equal((true, false), (ready.activeSelf, disabled.activeSelf));
 	}
 
 	// The endless game's result: a touch finishes Lala's text, the next shows the rankers passed, the one after leaves.
